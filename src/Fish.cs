@@ -1,4 +1,3 @@
-using Evbevel;
 public class Fish
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Mr;
 
 public class PaintInfoGameScreen : AvMain {
 	public static int idkeyFire = 0;

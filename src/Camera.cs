@@ -1,0 +1,6 @@
+public class Camera
+{
+	public int xCam;
+
+	public int yCam;
+}

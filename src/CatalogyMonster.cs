@@ -1,0 +1,4 @@
+public class CatalogyMonster
+{
+	public mVector vecResist;
+}

@@ -1,0 +1,4 @@
+public class ChatTextField
+{
+	public static bool isShow;
+}

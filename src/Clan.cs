@@ -1,0 +1,8 @@
+public class Clan
+{
+	public int levelInClan;
+
+	public string shortName;
+
+	public mVector vecChat;
+}

@@ -1,0 +1,4 @@
+public class CreateChar : MainScreen
+{
+	public static bool isCreate;
+}

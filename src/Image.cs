@@ -1,0 +1,7 @@
+public class Image
+{
+	public int getHeight()
+	{
+		return 0;
+	}
+}

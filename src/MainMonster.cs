@@ -1,0 +1,7 @@
+public class MainMonster
+{
+	public static CatalogyMonster getCatalogyMonster(int idCat)
+	{
+		return null;
+	}
+}

@@ -1,0 +1,6 @@
+public class ServerBuff
+{
+	public static void paint(mGraphics g, int x, int y)
+	{
+	}
+}

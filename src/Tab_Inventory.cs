@@ -1,0 +1,6 @@
+public class Tab_Inventory : MainTab
+{
+	public void setTypeInven(int type)
+	{
+	}
+}
