@@ -1,3 +1,6 @@
+/// <summary>
+/// The world camera: the map pixel at the screen's top-left corner.
+/// </summary>
 public class Camera
 {
 	public int xCam;

@@ -1,11 +1,78 @@
+/// <summary>
+/// One chat message, as the chat lists hold them (PaintInfoGameScreen.vecChatWorld, Clan.vecChat):
+/// "name: text" in colour id color (AvMain.setTextColor), wrapped to the HUD chat box width when
+/// it is made. The statics measure and paint such lists.
+/// </summary>
 public class ChatDetail
 {
-	public static void chatClanPaint(mGraphics g, mVector vec, int x, int y, int w, int yStart, int yEnd)
+	public string name;
+
+	public string text;
+
+	public int color;
+
+	public string[] lines;
+
+	public ChatDetail(string name, string text, int color)
 	{
+		this.name = name;
+		this.text = text;
+		this.color = color;
+		string s = name + ": " + text;
+		int w = (GameScreen.infoGame == null) ? 0 : (GameScreen.infoGame.wKhungChat - 10);
+		if (w > 0)
+		{
+			lines = AvMain.setTextColor(color, 0).splitFontArray(s, w);
+		}
+		else
+		{
+			lines = new string[1] { s };
+		}
 	}
 
+	public static int getHLine()
+	{
+		return mFont.pixel_white.getHeight() + 2;
+	}
+
+	/// <summary>Height in px of the first size messages of vec.</summary>
 	public static int getH(int size, mVector vec)
 	{
-		return 0;
+		int h = 0;
+		for (int i = 0; i < size; i++)
+		{
+			ChatDetail c = (ChatDetail)vec.elementAt(i);
+			if (c != null)
+			{
+				h += c.lines.Length * getHLine();
+			}
+		}
+		return h;
+	}
+
+	/// <summary>
+	/// Paints the messages from y down, at x (w wide); only the lines within yStart..yEnd (the
+	/// visible window in the same translated coordinates) are drawn.
+	/// </summary>
+	public static void chatClanPaint(mGraphics g, mVector vec, int x, int y, int w, int yStart, int yEnd)
+	{
+		int hLine = getHLine();
+		for (int i = 0; i < vec.size(); i++)
+		{
+			ChatDetail c = (ChatDetail)vec.elementAt(i);
+			if (c == null)
+			{
+				continue;
+			}
+			mFont f = AvMain.setTextColor(c.color, 0);
+			for (int j = 0; j < c.lines.Length; j++)
+			{
+				if (y + hLine > yStart && y < yEnd)
+				{
+					f.drawString(g, c.lines[j], x, y + 1, 0);
+				}
+				y += hLine;
+			}
+		}
 	}
 }

@@ -40,12 +40,14 @@ public class Fish
         {
             this.transform = 1;
         }
+        this.imgBig_Fish = mImage.createImage("/interface/fish_big.png");
+        this.imgSmall_Fish = mImage.createImage("/interface/fish_small.png");
     }
 
     public void paint(mGraphics g)
     {
         // Drawing and movement both happen only while at least one of the two images is set. The
-        // constructor assigns neither, so a fish whose images stay null never moves.
+        // constructor loads both.
         if ((this.imgBig_Fish != null) || (this.imgSmall_Fish != null))
         {
             // Parallax: every fish adds xCam >> deltaX to its x and subtracts yCam >> deltaY from

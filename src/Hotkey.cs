@@ -1,10 +1,14 @@
+/// <summary>
+/// One skill hotkey slot; skill is null while the slot is empty.
+/// </summary>
 public class Hotkey
 {
-	public Hotkey()
-	{
-	}
-
+	// The number of hotkey slots in use.
 	public static int indexHotKey;
 
 	public Skill_Info skill;
+
+	public Hotkey()
+	{
+	}
 }

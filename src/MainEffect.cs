@@ -1,8 +1,20 @@
+/// <summary>
+/// Base of the short effects a tab runs (MainTab.vecEff). update counts frames and marks the
+/// effect removed when its time is up; subclasses draw it.
+/// </summary>
 public class MainEffect
 {
 	public bool isRemove;
 
 	public int levelPaint;
+
+	public int x;
+
+	public int y;
+
+	public int f;
+
+	public int fMax = 6;
 
 	public virtual void paint(mGraphics g)
 	{
@@ -10,5 +22,10 @@ public class MainEffect
 
 	public virtual void update()
 	{
+		f++;
+		if (f >= fMax)
+		{
+			isRemove = true;
+		}
 	}
 }

@@ -1,30 +1,93 @@
+/// <summary>
+/// A quest as the quest tab shows it: the name in the list, the text pre-split to the info pane
+/// width, the reward items and the items that may be received.
+/// </summary>
 public class MainQuest
 {
+	public string name;
+
+	public int typeMainSub;
+
 	public string[] contentPaint;
 
-	public int gethVecItem(int w, bool flag)
+	public mVector vecItem = new mVector("vecItem quest");
+
+	public mVector vecMaybeItem = new mVector("vecMaybeItem quest");
+
+	/// <summary>
+	/// typeMainSub: 1 main quest, 0 sub quest, 2 daily, 3 achievement.
+	/// </summary>
+	public MainQuest(string name, string content, int typeMainSub)
 	{
-		return 0;
+		this.name = name;
+		this.typeMainSub = typeMainSub;
+		contentPaint = AvMain.setTextColor(0, 0).splitFontArray(content, MainTab.wInfo - 4);
 	}
 
+	/// <summary>
+	/// Frame of AvMain.fraCorner for the quest kinds other than main: sub 0, daily 1, achievement 2.
+	/// </summary>
 	public int setColorIcon()
 	{
-		return 0;
+		if (typeMainSub <= 0)
+		{
+			return 0;
+		}
+		return typeMainSub - 1;
+	}
+
+	/// <summary>
+	/// Height of the reward block (isMaybe: of the maybe-received block) laid out in width w,
+	/// plus the 5 px gap MainTab.paintInfo leaves after it; 0 when it is empty.
+	/// </summary>
+	public int gethVecItem(int w, bool isMaybe)
+	{
+		mVector vec = isMaybe ? vecMaybeItem : vecItem;
+		if (vec.size() == 0)
+		{
+			return 0;
+		}
+		int num = getNumRow(w);
+		return (vec.size() + num - 1) / num * (getwItem() + 2) + 5;
 	}
 
 	public int[][] setPosVecItem(int x, int y, int w)
 	{
-		return null;
+		return setPos(vecItem, x, y, w);
 	}
 
 	public int[][] setPosVecMaybeItem(int x, int y, int w)
 	{
-		return null;
+		return setPos(vecMaybeItem, x, y, w);
 	}
 
-	public int typeMainSub;
+	/// <summary>
+	/// Slots of 2 px spacing from (x, y), as many to a row as fit in w.
+	/// </summary>
+	private int[][] setPos(mVector vec, int x, int y, int w)
+	{
+		int[][] pos = mSystem.new_M_Int(vec.size(), 2);
+		int num = getNumRow(w);
+		for (int i = 0; i < vec.size(); i++)
+		{
+			pos[i][0] = x + i % num * (getwItem() + 2);
+			pos[i][1] = y + i / num * (getwItem() + 2);
+		}
+		return pos;
+	}
 
-	public mVector vecItem;
+	private static int getwItem()
+	{
+		return mImage.getImageWidth(AvMain.imgTab[4].image);
+	}
 
-	public mVector vecMaybeItem;
+	private static int getNumRow(int w)
+	{
+		int num = (w - 2) / (getwItem() + 2);
+		if (num < 1)
+		{
+			num = 1;
+		}
+		return num;
+	}
 }

@@ -740,6 +740,7 @@ public class PaintInfoGameScreen : AvMain {
 
 	public void setPosSkill() {
 		maxCaptchaPaint = 6;
+		maxSkillPaint = mPosKillCur.Length;
 		// There is one hotkey per entry in mPosKillCur (7) plus 6 captcha slots. Reassigning these
 		// replaces the player's hotkey arrays.
 		Player.hotkeyPlayer = new Hotkey[mPosKillCur.Length];

@@ -1,18 +1,44 @@
+/// <summary>
+/// A skill: its template id, name, whether it is a buff (no target) and its range in pixels.
+/// </summary>
 public class Skill_Info
 {
-	public static Skill_Info getSkill_idTem(int idTemplate, int mode, mVector vecSkill)
-	{
-		return null;
-	}
+	// [class][i]: the skill template ids of each class; [class][0] is its first skill.
+	public static int[][] listSkill_template = new int[][] { new int[1], new int[1], new int[1], new int[1], new int[1] };
 
-	public int getSkill_range()
-	{
-		return 0;
-	}
+	// The skills the player has learnt.
+	public static mVector vec_Active_Skill = new mVector("vec_Active_Skill");
+
+	static Skill_Info skillNull = new Skill_Info();
+
+	public int id;
+
+	public string name = string.Empty;
 
 	public bool isBuff;
 
-	public static int[][] listSkill_template;
+	public int range = 60;
 
-	public static mVector vec_Active_Skill;
+	public int getSkill_range()
+	{
+		return range;
+	}
+
+	/// <summary>
+	/// The skill of template idTemplate in vecSkill, or a plain one of the default range when it
+	/// is not there. mode is not used.
+	/// </summary>
+	public static Skill_Info getSkill_idTem(int idTemplate, int mode, mVector vecSkill)
+	{
+		for (int i = 0; i < vecSkill.size(); i++)
+		{
+			Skill_Info skill = (Skill_Info)vecSkill.elementAt(i);
+			if (skill != null && skill.id == idTemplate)
+			{
+				return skill;
+			}
+		}
+		skillNull.id = idTemplate;
+		return skillNull;
+	}
 }

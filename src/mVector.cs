@@ -1,5 +1,12 @@
+/// <summary>
+/// J2ME Vector of objects. elementAt answers null outside 0..size()-1 instead of throwing.
+/// </summary>
 public class mVector
 {
+	private object[] data = new object[10];
+
+	private int count;
+
 	public mVector()
 	{
 	}
@@ -10,27 +17,59 @@ public class mVector
 
 	public void addElement(object o)
 	{
+		if (count == data.Length)
+		{
+			object[] bigger = new object[data.Length * 2];
+			System.Array.Copy(data, bigger, count);
+			data = bigger;
+		}
+		data[count++] = o;
 	}
 
 	public object elementAt(int index)
 	{
-		return null;
+		if (index < 0 || index >= count)
+		{
+			return null;
+		}
+		return data[index];
 	}
 
 	public void removeAllElements()
 	{
+		for (int i = 0; i < count; i++)
+		{
+			data[i] = null;
+		}
+		count = 0;
 	}
 
+	/// <summary>Removes the first occurrence; later elements move down one place.</summary>
 	public void removeElement(object o)
 	{
+		for (int i = 0; i < count; i++)
+		{
+			if (data[i] == o)
+			{
+				removeElementAt(i);
+				return;
+			}
+		}
 	}
 
 	public void removeElementAt(int index)
 	{
+		if (index < 0 || index >= count)
+		{
+			return;
+		}
+		count--;
+		System.Array.Copy(data, index + 1, data, index, count - index);
+		data[count] = null;
 	}
 
 	public int size()
 	{
-		return 0;
+		return count;
 	}
 }
