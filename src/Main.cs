@@ -16,6 +16,7 @@ public class Main : MonoBehaviour
 			LangEng.loadLangEng();
 		}
 		loadImage();
+		TabScreen.createTabScr();
 		GameCanvas.loadmap = new LoadMap();
 		MainScreen.cameraMain = new Camera();
 		GameCanvas.game = new GameScreen();
@@ -32,7 +33,6 @@ public class Main : MonoBehaviour
 
 	public void OnGUI()
 	{
-		EngineFrame.begin();
 		GameCanvas.paint(g);
 	}
 
@@ -49,11 +49,14 @@ public class Main : MonoBehaviour
 		AvMain.imgBg_corner = AvMain.getImage("/interface/", "bg_corner");
 		AvMain.imgMain_Corner = AvMain.getImage("/interface/", "main_corner");
 		AvMain.imgVS = AvMain.getImage("/interface/", "vs");
+		AvMain.imgDelay4 = AvMain.getImage("/interface/", "delay");
 		AvMain.fraPk = AvMain.getFraImage("/interface/", "pk", 12);
 		AvMain.frabtn_vuong0 = AvMain.getFraImage("/interface/", "btn_vuong_0", 4);
 		AvMain.frabtn_vuong1 = AvMain.getFraImage("/interface/", "btn_vuong_1", 4);
 		AvMain.frabtn_vuong_1_0 = AvMain.getFraImage("/interface/", "btn_vuong_1_0", 4);
 		AvMain.frabtn_vuong_1_1 = AvMain.getFraImage("/interface/", "btn_vuong_1_1", 4);
+		AvMain.fraTextField = AvMain.getFraImage("/interface/", "text_field", 4);
+		AvMain.fraTextField1 = AvMain.getFraImage("/interface/", "text_field_1", 4);
 		AvMain.fra_Money = AvMain.getFraImage("/interface/", "money", 3);
 		AvMain.fraHPboss = AvMain.getFraImage("/interface/", "hp_boss", 4);
 		AvMain.fraHPboss_1 = AvMain.getFraImage("/interface/", "hp_boss_1", 2);

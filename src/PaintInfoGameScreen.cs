@@ -2300,7 +2300,7 @@ public class PaintInfoGameScreen : AvMain {
 	public void doToEnd() {
 		if (!isChatMessMore) {
 			mVector _vec = getVecKhungChat();
-			listKhungChat.setToX(ChatDetail.getH(_vec.size(), _vec));
+			(typeChat == 1 ? listKhungChat_world : listKhungChat).setToX(ChatDetail.getH(_vec.size(), _vec));
 		}
 	}
 

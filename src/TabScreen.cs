@@ -22,6 +22,8 @@ public class TabScreen : MainScreen
 		idSelect = AvMain.resetSelect(id, vecTab.size() - 1, false);
 		tabCurrent = (MainTab)vecTab.elementAt(idSelect);
 		tabCurrent.beginFocus();
+		// Back, and the right soft key on touch (AvMain.updatekeyPC), close like the close button.
+		backCMD = MainTab.cmdClose;
 	}
 
 	/// <summary>

@@ -22,7 +22,10 @@ public class Tab_Inventory : MainTab
 		this.typeTab = typeTab;
 		this.indexIconTab = indexIconTab;
 		this.vecItem = vecItem;
-		vecCmd.addElement(cmdMenu);
+		if (!isPaint_Tab_InfoItem)
+		{
+			vecCmd.addElement(cmdMenu);
+		}
 		setPosCmd(vecCmd);
 	}
 
@@ -37,7 +40,8 @@ public class Tab_Inventory : MainTab
 
 	/// <summary>
 	/// On touch the commands are buttons under the grid; on keys the first is the centre soft
-	/// key. The right soft key stays the close command.
+	/// key. The right soft key stays the close command. The only command is select, which shows
+	/// the floating info box of small screens at once.
 	/// </summary>
 	public override void setPosCmd(mVector vec)
 	{

@@ -133,6 +133,7 @@ public static class Program
 
 	static void frame()
 	{
+		EngineFrame.begin();
 		main.Update();
 		main.OnGUI();
 		Input.endFrame();

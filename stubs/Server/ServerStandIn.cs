@@ -1,6 +1,7 @@
 // Stand-in for the game server (not the server): it listens on this machine, prints every request
 // line the client sends and sends the client each line it is handed. It holds no game logic and
 // makes up no answers.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
@@ -60,8 +61,9 @@ public class ServerStandIn
 				r.Start(new StreamReader(s, new UTF8Encoding(false)));
 			}
 		}
-		catch (SocketException)
+		catch (Exception)
 		{
+			// Stopped.
 		}
 	}
 
@@ -76,7 +78,7 @@ public class ServerStandIn
 				print("server got: " + line);
 			}
 		}
-		catch (IOException)
+		catch (Exception)
 		{
 		}
 		print("server: client left");

@@ -1,0 +1,193 @@
+using UnityEngine;
+using Xunit;
+
+// The tab screens (inventory, quests) and the other character's info dialog, run through frames
+// of Main on a 480x320 touch screen with no server.
+public class TabTests
+{
+	static Main main;
+
+	static void start()
+	{
+		Application.platform = RuntimePlatform.Android;
+		Screen.width = 480;
+		Screen.height = 320;
+		Input.reset();
+		PlayerPrefs.SetInt("port", 1);
+		main = new Main();
+		main.Start();
+		TabScreen.createTabScr();
+		GameScreen.player = new Player();
+		GameScreen.player.maxHp = GameScreen.player.maxMp = GameScreen.player.overpowerMax = 100;
+		GameCanvas.game.Show(GameCanvas.game);
+	}
+
+	static string frame()
+	{
+		EngineFrame.begin();
+		main.Update();
+		main.OnGUI();
+		Input.endFrame();
+		return string.Join("\n", EngineFrame.lines);
+	}
+
+	static string tap(int x, int y)
+	{
+		Input.setTouch(0, x, 320 - y, TouchPhase.Began);
+		frame();
+		Input.setTouch(0, x, 320 - y, TouchPhase.Ended);
+		frame();
+		return frame();
+	}
+
+	static string key(KeyCode k)
+	{
+		Input.pressKey(k);
+		frame();
+		Input.releaseKey(k);
+		return frame();
+	}
+
+	static MainItem item(string name, int color, sbyte slot, string info)
+	{
+		MainItem it = new MainItem(1, name, color, 2, slot);
+		it.addInfo(info, 1, 0, -1);
+		it.addInfo("500", 0, 0, 0);
+		return it;
+	}
+
+	[Fact]
+	public void InventoryShowsItemsAndInfoThenCloses()
+	{
+		start();
+		Tab_Inventory.vecInven.removeAllElements();
+		Tab_Inventory.vecInven.addElement(item("Kiem", 3, 0, "Tan cong +15"));
+		Tab_Inventory.vecInven.addElement(item("Giap", 4, 0, "Phong thu +9"));
+		GameScreen.infoGame.commandPointer(3, 0);
+		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
+		Assert.True(GameCanvas.isTabScreen());
+		string drawn = frame();
+		int x0 = Tab_Inventory.getCellX(0), x1 = Tab_Inventory.getCellX(1), y = Tab_Inventory.getCellY(0);
+		// Both items in their cells (icon squares in their colours), the first one's info shown.
+		Assert.Contains("fill " + (x0 + 4) + " " + (y + 4) + " 12 12 color e86617", drawn);
+		Assert.Contains("fill " + (x1 + 4) + " " + (y + 4) + " 12 12 color 3a57e0", drawn);
+		Assert.Contains("text \"Kiem\"", drawn);
+		Assert.Contains("text \"Tan cong +15\"", drawn);
+		Assert.Contains("text \"500\"", drawn);
+		Assert.DoesNotContain("text \"Phong thu +9\"", drawn);
+		drawn = tap(x1 + 5, y + 5);
+		Assert.Contains("text \"Phong thu +9\"", drawn);
+		Assert.DoesNotContain("text \"Tan cong +15\"", drawn);
+		// The tap marker runs a few frames, then the tab drops it.
+		Assert.Equal(1, GameCanvas.tabInven.vecEff.size());
+		for (int i = 0; i < 6; i++)
+		{
+			frame();
+		}
+		Assert.Equal(0, GameCanvas.tabInven.vecEff.size());
+		drawn = tap(Tab_Inventory.getCellX(3) + 5, y + 5);
+		Assert.Contains("text \"" + mFont.tahoma_7b_white.splitFontArray(Lang.mInfoTab[0], MainTab.wInfo - 4)[0] + "\"", drawn);
+		// The close button (touch) goes back to the game.
+		tap(MainTab.cmdClose.xCmd + 5, MainTab.cmdClose.yCmd + 5);
+		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
+		Assert.False(GameCanvas.isTabScreen());
+	}
+
+	[Fact]
+	public void QuestTabShowsTextAndRewards()
+	{
+		start();
+		Tab_Quest.vecQuest.removeAllElements();
+		MainQuest q = new MainQuest("Tim kiem", "Giet 10 con soi o rung", 0);
+		q.vecItem.addElement(item("Mu", 2, 0, "x"));
+		Tab_Quest.vecQuest.addElement(q);
+		GameCanvas.tabAllScr.idSelect = 0;
+		GameCanvas.tabAllScr.Show(GameCanvas.game);
+		frame();
+		// Right moves the inventory's selection; a tap on the second tab opens the quests.
+		key(KeyCode.RightArrow);
+		Assert.Equal(1, GameCanvas.tabInven.mainSelect);
+		tap(MainTab.xTab - MainTab.wTabmini / 2, MainTab.yTab + 19 + 12);
+		Assert.Equal(MainTab.TAB_QUEST, GameCanvas.tabAllScr.tabCurrent.typeTab);
+		string drawn = frame();
+		Assert.Contains("text \"Tim kiem\"", drawn);
+		Assert.Contains("text \"Giet 10 con soi o rung\"", drawn);
+		Assert.Contains("color 9536cc", drawn);
+		key(KeyCode.LeftArrow);
+		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
+	}
+
+	[Fact]
+	public void OtherCharInfoSelectsTogglesFashionAndCloses()
+	{
+		start();
+		Player other = new Player();
+		other.name = "Binh";
+		other.maxHp = 200;
+		other.hp = 150;
+		mVector equip = new mVector();
+		equip.addElement(item("Non", 0, 0, "Giap +1"));
+		equip.addElement(item("Nhan", 5, 2, "Chi mang +3"));
+		mVector fashion = new mVector();
+		fashion.addElement(item("Ao choang", 2, 5, "Dep"));
+		GameCanvas.currentDialog = new MsgOtherCharInfo(other, equip, fashion);
+		string drawn = frame();
+		Assert.Contains("text \"Binh\"", drawn);
+		Assert.Contains("text \"Giap +1\"", drawn);
+		key(KeyCode.RightArrow);
+		drawn = key(KeyCode.RightArrow);
+		Assert.Contains("text \"Chi mang +3\"", drawn);
+		// No wrap past the row's last slot.
+		for (int i = 0; i < 8; i++)
+		{
+			key(KeyCode.RightArrow);
+		}
+		MsgOtherCharInfo dia = (MsgOtherCharInfo)GameCanvas.currentDialog;
+		Assert.Equal(5, dia.idSelect);
+		// Down to the second row lands past the 10 slots and is clamped; fashion has 6.
+		key(KeyCode.DownArrow);
+		Assert.Equal(9, dia.idSelect);
+		key(KeyCode.F1);
+		Assert.Equal(Lang.Tab_trangbi, dia.cmdFashion.caption);
+		Assert.Equal(5, dia.idSelect);
+		drawn = tap(MsgOtherCharInfo.mposEquip[5][0] + 5, MsgOtherCharInfo.mposEquip[5][1] + 5);
+		Assert.Contains("text \"Dep\"", drawn);
+		key(KeyCode.F1);
+		Assert.Equal(Lang.cmdFashion, dia.cmdFashion.caption);
+		tap(dia.cmdClose.xCmd + 5, dia.cmdClose.yCmd + 5);
+		Assert.Null(GameCanvas.currentDialog);
+	}
+
+	[Fact]
+	public void AlertTapOpensChatTabsAndCloseReturns()
+	{
+		start();
+		GameScreen.infoGame.startServerAlert("Loa", "Xin chao", 0, 2);
+		for (int i = 0; i < 30; i++)
+		{
+			frame();
+		}
+		// The strip along the bottom between the right arrow and the focus button.
+		tap((PaintInfoGameScreen.btn_Right.x + 40 + PaintInfoGameScreen.btn_Focus.x - 10) / 2, 320 - 6);
+		Assert.Same(GameCanvas.tabChatScr, GameCanvas.currentScreen);
+		Assert.Equal(0, GameCanvas.tabChatScr.idSelect);
+		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", frame());
+		key(KeyCode.F2);
+		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
+	}
+
+	[Fact]
+	public void ShopClosesToInventoryWhileShowHanhTrang()
+	{
+		start();
+		mVector items = new mVector();
+		items.addElement(item("Binh mau", 6, 0, "Hoi 50 HP"));
+		TabScreen.startShop("Tiem", items, true);
+		Assert.Contains("text \"Hoi 50 HP\"", frame());
+		key(KeyCode.F2);
+		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
+		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
+		key(KeyCode.F2);
+		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
+	}
+}
