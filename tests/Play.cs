@@ -1,0 +1,85 @@
+using UnityEngine;
+
+// Runs the client as the host does, without a server: Main with the engine stand-in, server
+// messages handed straight to the message handler, input through the engine's Input.
+public static class Play
+{
+	public static Main main;
+
+	public static int w, h;
+
+	/// <summary>Starts the client on a touch phone (or a PC) and shows the game with a character.</summary>
+	public static void start(bool pc, int width, int height)
+	{
+		Application.platform = pc ? RuntimePlatform.WindowsPlayer : RuntimePlatform.Android;
+		Screen.width = w = width;
+		Screen.height = h = height;
+		Input.reset();
+		PlayerPrefs.SetInt("port", 1);
+		GameScreen.player = null;
+		GameScreen.objFocus = null;
+		GameScreen.vecplayers = new mVector();
+		GameCanvas.currentScreen = null;
+		PaintInfoGameScreen.monPaintHp = null;
+		PaintInfoGameScreen.luckyJar = null;
+		PaintInfoGameScreen.phuban_Info = null;
+		main = new Main();
+		main.Start();
+		send("map|0|3|1200|600|0");
+		send("money|1500|20|7|0|0");
+		send("char|1|Anh|0|12|45|0|80|120|30|50|200|300|20|100|-1");
+	}
+
+	public static void send(string message)
+	{
+		MessageHandler.gI().onMessage(message);
+	}
+
+	/// <summary>Runs one frame and returns what it drew, one line each.</summary>
+	public static string frame()
+	{
+		EngineFrame.begin();
+		main.Update();
+		main.OnGUI();
+		Input.endFrame();
+		return string.Join("\n", EngineFrame.lines);
+	}
+
+	public static string frames(int n)
+	{
+		string s = "";
+		for (int i = 0; i < n; i++)
+		{
+			s = frame();
+		}
+		return s;
+	}
+
+	/// <summary>Pointer i goes down (or moves, or goes up) at screen x y for one frame.</summary>
+	public static string pointer(int i, int x, int y, TouchPhase phase)
+	{
+		if (Application.platform == RuntimePlatform.WindowsPlayer)
+		{
+			Input.setMouse(x, h - y, phase != TouchPhase.Ended);
+		}
+		else
+		{
+			Input.setTouch(i, x, h - y, phase);
+		}
+		return frame();
+	}
+
+	public static string tap(int x, int y)
+	{
+		pointer(0, x, y, TouchPhase.Began);
+		return pointer(0, x, y, TouchPhase.Ended);
+	}
+
+	public static string key(KeyCode k)
+	{
+		Input.pressKey(k);
+		frame();
+		Input.releaseKey(k);
+		return frame();
+	}
+}
