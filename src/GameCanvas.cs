@@ -482,9 +482,13 @@ public class GameCanvas
 		currentDialog = dia;
 	}
 
-	/// <summary>Closes the current dialog; from only names the caller.</summary>
+	/// <summary>Closes the current dialog; from names the caller, printed while isShowText (the admin menu's "Sysout") is on.</summary>
 	public static void end_Dialog(string from)
 	{
 		currentDialog = null;
+		if (isShowText)
+		{
+			mSystem.printlnErr("end_Dialog: " + from);
+		}
 	}
 }

@@ -81,11 +81,12 @@ public class Item_Drop
 
 	public void paint(mGraphics g)
 	{
-		if (img == null || img.img == null)
+		if (img == null)
 		{
 			img = ObjectData.getImageAll(typeIcon, idIcon, ObjectData.hashImagePotion);
 		}
-		if (img != null && img.img != null)
+		// An icon without its art is a plain square.
+		if (img.img.image != null)
 		{
 			g.drawImage(img.img, x, y, 33);
 		}

@@ -53,6 +53,9 @@ public class MainObject
 
 	public PopupChat popupChat;
 
+	// What the object offers when focused (lines of text; PopupGiaoTiep lists them).
+	public mVector vecGiaoTiep = new mVector("vecGiaoTiep");
+
 	// Where the object walks to while isMove is set, speed pixels a frame.
 	public int xTo;
 

@@ -14,14 +14,17 @@ using UnityEngine;
 /// | money     | coin, gem, battle points, clan coin, clan gem                                     |
 /// | map       | Lang.mapNames id, zone, width, height, type (0 normal, 1 boss, 2 challenge,       |
 /// |           | 3 instance); the map's other objects and fish go                                  |
-/// | obj       | type, id, name, level, hp, maxHp, x, y, monster category, typePK (add or update)   |
+/// | obj       | type, id, name, level, hp, maxHp, x, y, monster category, typePK[, invisible]     |
+/// |           | (add or update)                                                                   |
 /// | move      | type, id, x, y (others walk there)                                                |
 /// | hp        | type, id, hp, maxHp (hp 0 = dead)                                                 |
 /// | clan      | type, id, short name, rank in clan (an empty name: no clan)                       |
+/// | offer     | type, id, line... (what the object offers when focused; none: nothing)            |
 /// | skill     | template id, range, buff (a skill the player has learnt)                          |
 /// | template  | class, template id... (the class's skill templates, the first one is its reach)   |
 /// | hotkeys   | template id... (one per slot, -1 empty; the count is Hotkey.indexHotKey)          |
 /// | captcha   | on                                                                                |
+/// | mount     | on (the player flies: the up and down buttons replace the jump)                   |
 /// | resist    | monster category, resist icon frame...                                            |
 /// | alert     | type, color, text, info                                                           |
 /// | notify    | color, text                                                                       |
@@ -142,6 +145,7 @@ public class MessageHandler
 					obj.x = i(f[7]);
 					obj.y = i(f[8]);
 					obj.idCatMonster = i(f[9]);
+					obj.isTangHinh = f.Length > 11 && f[11] == "1";
 					if (obj is Player)
 					{
 						((Player)obj).typePK = (sbyte)i(f[10]);
@@ -185,6 +189,14 @@ public class MessageHandler
 						obj.clan.levelInClan = i(f[4]);
 					}
 					break;
+				case "offer":
+					obj = findObject(i(f[1]), i(f[2]));
+					obj.vecGiaoTiep.removeAllElements();
+					for (int k = 3; k < f.Length; k++)
+					{
+						obj.vecGiaoTiep.addElement(text(f[k]));
+					}
+					break;
 				case "skill":
 					Skill_Info skill = getSkill(i(f[1]));
 					if (skill == null)
@@ -214,6 +226,9 @@ public class MessageHandler
 					break;
 				case "captcha":
 					p.isCaptcha = f[1] == "1";
+					break;
+				case "mount":
+					p.isMount = f[1] == "1";
 					break;
 				case "resist":
 					CatalogyMonster cat = new CatalogyMonster();
@@ -398,7 +413,7 @@ public class MessageHandler
 	}
 
 	/// <summary>
-	/// hp 0 is dead. The player alive again takes down the respawn choices.
+	/// hp 0 is dead. The player alive again takes down the respawn choices and gets the controls back.
 	/// </summary>
 	static void setHp(MainObject obj, int hp, int maxHp)
 	{
@@ -411,6 +426,7 @@ public class MessageHandler
 			GameCanvas.game.left = null;
 			GameCanvas.game.center = null;
 			GameCanvas.game.right = null;
+			PaintInfoGameScreen.setShowInfo(true);
 		}
 	}
 

@@ -314,7 +314,8 @@ public class Player : MainObject
 
 	/// <summary>
 	/// Uses the skill on hotkey index on the focus and tells the server. 10 is the focus button:
-	/// the class's first skill. A buff needs no target; an empty hotkey does nothing.
+	/// the class's first skill. A buff needs no target; an empty hotkey does nothing, and so does
+	/// an attack in the instance's no-fight zone (inCantFightZone).
 	/// </summary>
 	public void setActionHotKey(int index)
 	{
@@ -334,6 +335,10 @@ public class Player : MainObject
 		MainObject target = null;
 		if (!skill.isBuff)
 		{
+			if (inCantFightZone)
+			{
+				return;
+			}
 			if (GameScreen.objFocus == null)
 			{
 				setFocus(false);

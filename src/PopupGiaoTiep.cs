@@ -1,7 +1,7 @@
 /// <summary>
-/// What the focused object offers (vecGiaoTiep, lines of text), shown at the top right under the
-/// object's name with the HUD's OK command (talk: GameScreen.objFocus.Giaotiep()) and its change
-/// command (the next object in reach). The list empties when nothing is focused.
+/// What the focused object offers (vecGiaoTiep: each frame a copy of GameScreen.objFocus.vecGiaoTiep,
+/// lines of text), shown at the top right under the object's name with the HUD's OK command (talk:
+/// GameScreen.objFocus.Giaotiep()) and its change command (the next object in reach).
 /// </summary>
 public class PopupGiaoTiep
 {
@@ -31,10 +31,14 @@ public class PopupGiaoTiep
 
 	public static void updateVec()
 	{
+		vecGiaoTiep.removeAllElements();
 		if (GameScreen.objFocus == null)
 		{
-			vecGiaoTiep.removeAllElements();
 			return;
+		}
+		for (int i = 0; i < GameScreen.objFocus.vecGiaoTiep.size(); i++)
+		{
+			vecGiaoTiep.addElement(GameScreen.objFocus.vecGiaoTiep.elementAt(i));
 		}
 		if (vecGiaoTiep.size() == 0)
 		{

@@ -1,0 +1,244 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// PaintInfoGameScreen's controls from the start (tests/Play.cs). Touch at 480x320: arrows at
+// x 29 and 87, y 275; change tab 58,234; skill slots 0 366,275, 1 366,234, 2 424,234; jump 424,275;
+// focus 308,275; the map shows 140 px up. PC at 800x480: slot i at 774 - 35 i, 445; the map shows
+// 60 px up. The player stands at (200, 300) with skills 1, 2 and the buff 3 on the hotkeys, the
+// monsters Soi (7) at 240 and Ho (8) at 400, and the NPC Ba (9) at 150.
+public class HudControlsTests
+{
+	static Player start(bool pc, string hotkeys)
+	{
+		PaintInfoGameScreen.isPaint_PointerMove = true;
+		PaintInfoGameScreen.isPaint_PointerSkill = true;
+		PaintInfoGameScreen.isChangeTabSkill = false;
+		Skill_Info.vec_Active_Skill = new mVector();
+		if (pc)
+		{
+			Play.start(true, 800, 480);
+		}
+		else
+		{
+			Play.start(false, 480, 320);
+		}
+		Play.send("skill|1|80|0");
+		Play.send("skill|2|80|0");
+		Play.send("skill|3|80|1");
+		Play.send("template|0|1|2|3");
+		Play.send("hotkeys|" + hotkeys);
+		Play.send("obj|1|7|Soi|10|50|50|240|300|2|-1");
+		Play.send("obj|1|8|Ho|10|50|50|400|300|2|-1");
+		Play.send("obj|2|9|Ba|10|50|50|150|300|0|-1");
+		Play.frame();
+		return GameScreen.player;
+	}
+
+	static void run(System.Action<StringWriter> job)
+	{
+		StringWriter output = new StringWriter();
+		ServerStandIn server = NetTests.connect(output);
+		try
+		{
+			job(output);
+		}
+		finally
+		{
+			Session.gI().close();
+			server.stop();
+		}
+	}
+
+	[Fact]
+	public void HoldingAnArrowMovesThePlayerAndHighlightsIt()
+	{
+		Player p = start(false, "1|2|3");
+		Play.pointer(0, 35, 280, TouchPhase.Began);
+		string s = Play.frames(3);
+		Assert.Equal(200 - 4 * p.speed, p.x);
+		Assert.Contains("btn_focus_1 src 0 0 21 21 dst 29 275", s);
+		s = Play.pointer(0, 35, 280, TouchPhase.Ended);
+		Play.frames(2);
+		Assert.Equal(200 - 4 * p.speed, p.x);
+		Assert.Contains("btn_1 src 0 0 21 21 dst 29 275", Play.frame());
+		p = start(true, "1|2|3");
+		Input.pressKey(KeyCode.RightArrow);
+		Play.frames(3);
+		Input.releaseKey(KeyCode.RightArrow);
+		Play.frames(2);
+		Assert.Equal(200 + 3 * p.speed, p.x);
+	}
+
+	[Fact]
+	public void JumpRisesAndLandsAndMountedUpAndDownFly()
+	{
+		Player p = start(false, "1|2|3");
+		Play.tap(430, 285);
+		int yMin = 300;
+		for (int i = 0; i < 30; i++)
+		{
+			Play.frame();
+			yMin = System.Math.Min(yMin, p.y);
+		}
+		Assert.True(yMin < 280);
+		Assert.Equal(300, p.y);
+		Play.send("mount|1");
+		string s = Play.frame();
+		Assert.Contains("btn_icon/btn_1 src 0 63 21 21 dst 424 275", s);
+		Assert.Contains("btn_icon/btn_2 src 0 0 21 21 dst 366 275", s);
+		Play.pointer(0, 430, 285, TouchPhase.Began);
+		Play.frames(2);
+		Play.pointer(0, 430, 285, TouchPhase.Ended);
+		Assert.Equal(300 - 3 * p.speed, p.y);
+		Play.pointer(0, 370, 285, TouchPhase.Began);
+		Play.pointer(0, 370, 285, TouchPhase.Ended);
+		Assert.Equal(300 - 2 * p.speed, p.y);
+	}
+
+	[Fact]
+	public void ChangeTabFlipsTheSkillPages()
+	{
+		start(false, "1|2|3|2|1");
+		string jump = "btn_1 src 0 84 21 21 dst 424 275";
+		Assert.Contains("btn_1 src 0 42 21 21 dst 58 234", Play.frame());
+		Play.tap(65, 240);
+		string s = Play.frame();
+		Assert.DoesNotContain(jump, s);
+		Assert.Contains("fill 426 276 18 18", s);
+		Play.tap(65, 240);
+		Assert.Contains(jump, Play.frame());
+	}
+
+	[Fact]
+	public void TapOnAFarMonsterWalksThereAndOnANearOneFocusesItWithItsHpBar()
+	{
+		foreach (bool pc in new bool[] { false, true })
+		{
+			Player p = start(pc, "1|2|3");
+			int y = pc ? 230 : 150;
+			Play.tap(240, y);
+			Assert.Equal(7, GameScreen.objFocus.id);
+			Assert.Contains("image interface/hp_mon", Play.frames(10));
+			Play.tap(400, y);
+			Play.frames(60);
+			Assert.Equal(400, p.x);
+			Assert.Equal(7, GameScreen.objFocus.id);
+		}
+	}
+
+	[Fact]
+	public void TapsOnTheHudAreIgnoredAndAWorldTapLeavesTheTapMark()
+	{
+		Player p = start(false, "1|2|3");
+		Assert.DoesNotContain("f2f2f4", Play.tap(140, 240));
+		Assert.DoesNotContain("f2f2f4", Play.tap(300, 250));
+		Play.frames(5);
+		Assert.Equal(200, p.x);
+		Assert.Contains("fill 298 58 4 1 color f2f2f4", Play.tap(300, 60));
+		Play.frames(30);
+		Assert.Equal(300, p.x);
+		Assert.Equal(200, p.y);
+		p = start(true, "1|2|3");
+		Assert.DoesNotContain("f2f2f4", Play.tap(500, 450));
+		Play.frames(5);
+		Assert.Equal(200, p.x);
+	}
+
+	[Fact]
+	public void ASkillFiresOnReleaseAndTheServerIsTold()
+	{
+		Player p = start(false, "1|2|3");
+		run(output =>
+		{
+			Play.pointer(0, 375, 240, TouchPhase.Began);
+			Assert.Contains("fill 368 235 18 18 color cd823a", Play.frame());
+			Assert.Null(p.skillCur);
+			Play.pointer(0, 375, 240, TouchPhase.Ended);
+			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: useSkill|2|7")), output.ToString());
+		});
+	}
+
+	[Fact]
+	public void ASecondFingerFiresASkillWhileTheFirstMoves()
+	{
+		Player p = start(false, "1|2|3");
+		Play.pointer(0, 35, 280, TouchPhase.Began);
+		Play.pointer(1, 430, 240, TouchPhase.Began);
+		Assert.Null(p.skillCur);
+		Play.pointer(1, 430, 240, TouchPhase.Ended);
+		Play.frame();
+		Assert.Equal(3, p.skillCur.id);
+		Assert.Equal(200 - 4 * p.speed, p.x);
+	}
+
+	[Fact]
+	public void PcSkillRowShowsTheHotkeySlotsWithNumbersAndAClickSelectsAndFires()
+	{
+		Player p = start(true, "1|2|3");
+		string s = Play.frame();
+		Assert.Contains("text \"3\" 712 467 font small_yellow", s);
+		Assert.DoesNotContain("text \"4\" 677 467", s);
+		Assert.Contains("fill 741 446 18 18 color cd823a", Play.pointer(0, 745, 450, TouchPhase.Began));
+		Play.pointer(0, 745, 450, TouchPhase.Ended);
+		Assert.Equal(2, p.skillCur.id);
+		Assert.Equal(7, p.objSkill.id);
+		// The focus button sits left of the three slots and fires hotkey 10, the first skill.
+		Assert.Contains("btn_2 src 0 84 21 21 dst 669 445", Play.frame());
+		Play.tap(675, 450);
+		Assert.Equal(1, p.skillCur.id);
+	}
+
+	[Fact]
+	public void FocusButtonShowsOnlyWithANonPkFocusAndNoCaptchaAndFiresHotkey10()
+	{
+		Player p = start(false, "1|2|3");
+		string btn = "btn_2 src 0 84 21 21 dst 308 275";
+		Assert.DoesNotContain(btn, Play.frame());
+		Play.tap(240, 150);
+		Assert.Contains(btn, Play.frame());
+		Play.tap(315, 280);
+		Assert.Equal(1, p.skillCur.id);
+		Play.send("captcha|1");
+		Assert.DoesNotContain(btn, Play.frame());
+		Play.send("captcha|0");
+		Assert.Contains(btn, Play.frame());
+		p.typePK = 1;
+		Play.send("obj|0|5|Binh|10|50|50|175|300|0|2");
+		Play.tap(175, 150);
+		Assert.Equal(5, GameScreen.objFocus.id);
+		Assert.DoesNotContain(btn, Play.frame());
+	}
+
+	[Fact]
+	public void CaptchaShowsSixNumberedButtonsAndAPressSendsItsSlot()
+	{
+		start(false, "1|2|3");
+		run(output =>
+		{
+			Play.send("captcha|1");
+			string s = Play.frame();
+			Assert.Contains("text \"6\" 316 226 font small_yellow", s);
+			Assert.Contains("text \"4\" 432 267 font small_yellow", s);
+			Assert.DoesNotContain("btn_1 src 0 84 21 21 dst 424 275", s);
+			Play.tap(315, 240);
+			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: captcha|5")), output.ToString());
+		});
+	}
+
+	[Fact]
+	public void PcKeysOneToSixSendTheirCaptchaSlot()
+	{
+		start(true, "1|2|3");
+		run(output =>
+		{
+			Play.send("captcha|1");
+			Assert.Contains("text \"6\" 607 467 font small_yellow", Play.frame());
+			Play.key(KeyCode.Alpha4);
+			Play.key(KeyCode.Alpha6);
+			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: captcha|5")), output.ToString());
+			Assert.Contains("server got: captcha|3", output.ToString());
+			Assert.DoesNotContain("useSkill", output.ToString());
+		});
+	}
+}
