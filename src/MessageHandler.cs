@@ -226,6 +226,7 @@ public class MessageHandler
 					break;
 				case "captcha":
 					p.isCaptcha = f[1] == "1";
+					PaintInfoGameScreen.maxCaptchaPaint = PaintInfoGameScreen.btn_Captcha.Length;
 					break;
 				case "mount":
 					p.isMount = f[1] == "1";
@@ -329,6 +330,7 @@ public class MessageHandler
 					break;
 				case "jar":
 					p.isJarSplitting = true;
+					PaintInfoGameScreen.maxCaptchaPaint = i(f[1]);
 					PaintInfoGameScreen.luckyJar = new LuckyJar(p.x, p.y, i(f[1]));
 					break;
 				case "jaritem":

@@ -26,6 +26,8 @@ public class JarChatFishTests
 			// Captcha slots in place of the skills, numbered above (the third at 426, 235).
 			Assert.Contains("fill " + (b.x + 2) + " " + (b.y + 1) + " 18 18", s);
 			Assert.Contains("text \"3\" 432 " + (b.y - 8), s);
+			Assert.Contains("text \"5\"", s);
+			Assert.DoesNotContain("text \"6\"", s);
 			Play.tap(b.x + 10, b.y + 10);
 			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: jar|2")), output.ToString());
 			// Jar 2 (the third, x 200) waits, falls and breaks on the ground with sound 43.
