@@ -75,72 +75,6 @@ public class GameTests
 	}
 
 	[Fact]
-	public void TapFocusesANearMonsterWithItsHpBarAndWalksToAFarOne()
-	{
-		Player p = world(200, 200);
-		MainObject near = add(MainObject.MONSTER, 1, 230, 200);
-		add(MainObject.MONSTER, 2, 400, 200);
-		pointer(230, 190, false);
-		GameScreen.infoGame.updatePointer();
-		Assert.Same(near, GameScreen.objFocus);
-		Assert.Same(near, PaintInfoGameScreen.monPaintHp);
-		pointer(400, 190, false);
-		GameScreen.infoGame.updatePointer();
-		Assert.Same(near, GameScreen.objFocus);
-		Assert.Equal(200, p.x);
-		for (int i = 0; i < 100; i++)
-		{
-			p.update();
-		}
-		Assert.Equal(400, p.x);
-		Assert.Equal(190, p.y);
-	}
-
-	[Fact]
-	public void HoldingAnArrowMovesThePlayerWithinTheMapAndJumpComesBackToTheGround()
-	{
-		Player p = world(6, 300);
-		PaintInfoGameScreen info = GameScreen.infoGame;
-		pointer(PaintInfoGameScreen.xL + 5, PaintInfoGameScreen.yL + 5, true);
-		info.updatePointer();
-		Assert.Equal(2, p.x);
-		info.updatePointer();
-		Assert.Equal(0, p.x);
-		pointer(PaintInfoGameScreen.xR + 5, PaintInfoGameScreen.yR + 5, true);
-		info.updatePointer();
-		Assert.Equal(4, p.x);
-		p.update_moveUp();
-		int yMin = 300;
-		for (int i = 0; i < 40; i++)
-		{
-			p.update();
-			yMin = System.Math.Min(yMin, p.y);
-		}
-		Assert.True(yMin < 280);
-		Assert.Equal(300, p.y);
-	}
-
-	[Fact]
-	public void ChangeTabFlipsTheSkillPagesAndAMountGetsUpAndDown()
-	{
-		Player p = world(100, 300);
-		PaintInfoGameScreen info = GameScreen.infoGame;
-		Hotkey.indexHotKey = 5;
-		PaintInfoGameScreen.isChangeTabSkill = false;
-		info.updateTabSkill();
-		Assert.Equal(0, PaintInfoGameScreen.typeTabSkill);
-		Assert.True(PaintInfoGameScreen.isPaintChangeBtn);
-		PaintInfoGameScreen.isChangeTabSkill = true;
-		info.updateTabSkill();
-		Assert.Equal(1, PaintInfoGameScreen.typeTabSkill);
-		p.isMount = true;
-		info.updateTabSkill();
-		Assert.Equal(2, PaintInfoGameScreen.typeTabSkill);
-		p.update_moveUp();
-		Assert.Equal(296, p.y);
-	}
-
-	[Fact]
 	public void ASkillFiresOnReleaseOnTheFocusAndAnEmptyHotkeyDoesNothing()
 	{
 		StringWriter output = new StringWriter();
@@ -173,7 +107,7 @@ public class GameTests
 			p.setActionCaptcha(3);
 			p.isJarSplitting = true;
 			p.setActionCaptcha(1);
-			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: jar|1")), output.ToString());
+			Play.got(output, "jar|1");
 			string s = output.ToString();
 			Assert.Contains("server got: useSkill|9|-1", s);
 			Assert.Contains("server got: useSkill|5|7", s);
@@ -185,60 +119,5 @@ public class GameTests
 			Session.gI().close();
 			server.stop();
 		}
-	}
-
-	[Fact]
-	public void AJarItemPopsOutRestsThenFliesToThePlayerAndThePanelGoes()
-	{
-		Player p = world(200, 300);
-		p.isJarSplitting = true;
-		LuckyJar jar = new LuckyJar(p.x, p.y, 2);
-		PaintInfoGameScreen.luckyJar = jar;
-		Item_Drop item = new Item_Drop(2, 5);
-		jar.setItemJar(0, item, p);
-		jar.setJar_BiDap(0, true);
-		int yRest = -1;
-		int yTop = 300;
-		for (int i = 0; i < 300 && PaintInfoGameScreen.luckyJar != null; i++)
-		{
-			jar.update();
-			yTop = System.Math.Min(yTop, item.y);
-			if (yRest < 0 && item.vx == 0 && item.vy == 0 && item.obj_focus == null)
-			{
-				yRest = item.y;
-			}
-		}
-		Assert.True(yTop < 290);
-		Assert.Equal(300, yRest);
-		Assert.True(item.isRemove);
-		Assert.True(System.Math.Abs(item.x - p.x) < 4 && System.Math.Abs(item.y - (p.y - p.h / 2)) < 4);
-		Assert.Null(PaintInfoGameScreen.luckyJar);
-		Assert.False(p.isJarSplitting);
-	}
-
-	[Fact]
-	public void ShownFiguresEaseTowardHpMpAndOverpower()
-	{
-		Player p = world(100, 300);
-		p.maxHp = 120;
-		p.hp = 80;
-		p.hpPaint = 120;
-		p.maxMp = 50;
-		p.mp = 30;
-		p.overpowerPoint = 20;
-		p.update();
-		Assert.InRange(p.hpPaint, 81, 119);
-		Assert.InRange(p.mpPaint, 1, 29);
-		Assert.InRange(p.overpowerPaint, 1, 19);
-		int last = p.hpPaint;
-		for (int i = 0; i < 30; i++)
-		{
-			p.update();
-			Assert.True(p.hpPaint <= last);
-			last = p.hpPaint;
-		}
-		Assert.Equal(80, p.hpPaint);
-		Assert.Equal(30, p.mpPaint);
-		Assert.Equal(20, p.overpowerPaint);
 	}
 }

@@ -6,26 +6,6 @@ using Xunit;
 // (tests/Play.cs): touch 480x320, or the PC layout 800x480 with the chat field at (2, 445).
 public class HudCommandsTests
 {
-	static void run(System.Action<StringWriter> job)
-	{
-		StringWriter output = new StringWriter();
-		ServerStandIn server = NetTests.connect(output);
-		try
-		{
-			job(output);
-		}
-		finally
-		{
-			Session.gI().close();
-			server.stop();
-		}
-	}
-
-	static void got(StringWriter output, string line)
-	{
-		Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: " + line)), output.ToString());
-	}
-
 	static string type(string text)
 	{
 		Play.tap(50, 455);
@@ -38,7 +18,7 @@ public class HudCommandsTests
 	public void RespawnChoicesSendTheirType()
 	{
 		Play.start(false, 480, 320);
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("hp|0|1|0|120");
 			Play.send("die");
@@ -47,11 +27,11 @@ public class HudCommandsTests
 			Assert.Contains("\"Tỉnh liền\"", s);
 			Assert.Contains("\"Xỉu 1 lát\"", s);
 			Play.tap(40, 305);
-			got(output, "respawn|0");
+			Play.got(output, "respawn|0");
 			Play.key(KeyCode.Return);
-			got(output, "respawn|1");
+			Play.got(output, "respawn|1");
 			Play.tap(440, 305);
-			got(output, "respawn|2");
+			Play.got(output, "respawn|2");
 			Assert.Null(GameCanvas.currentDialog);
 			// Alive again, the choices go and the move buttons come back.
 			Assert.DoesNotContain("btn_icon/btn_1 src 0 0 21 21", Play.frame());
@@ -67,7 +47,7 @@ public class HudCommandsTests
 	{
 		Play.start(false, 480, 320);
 		Play.send("char|1|Anh|0|12|45|0|80|120|30|50|200|300|20|100|1");
-		run(output =>
+		Play.run(output =>
 		{
 			Play.tap(8, 52);
 			Play.frames(10);
@@ -79,7 +59,7 @@ public class HudCommandsTests
 			Assert.Contains("\"Tháo\"", s);
 			Play.key(KeyCode.DownArrow);
 			Play.key(KeyCode.Return);
-			got(output, "changeTypePk|2");
+			Play.got(output, "changeTypePk|2");
 			Assert.False(GameCanvas.menu.isShowMenu);
 			Assert.DoesNotContain("\"Đổi cờ\"", Play.frame());
 		});
@@ -130,7 +110,7 @@ public class HudCommandsTests
 		Play.send("obj|2|6|Bà Tiên|1|10|10|170|300|0|-1");
 		Play.send("offer|2|5|Mua bán|Nhận nhiệm vụ");
 		Play.send("offer|2|6|Chữa bệnh");
-		run(output =>
+		Play.run(output =>
 		{
 			Play.frames(2);
 			Play.tap(230, 150);
@@ -138,7 +118,7 @@ public class HudCommandsTests
 			Assert.Contains("text \"Mua bán\"", s);
 			Assert.Contains("text \"Nhận nhiệm vụ\"", s);
 			Play.tap(390, 58);
-			got(output, "giaotiep|5");
+			Play.got(output, "giaotiep|5");
 			Play.tap(469, 10);
 			Assert.Equal(6, GameScreen.objFocus.id);
 			Assert.Contains("text \"Chữa bệnh\"", Play.frame());
@@ -149,15 +129,15 @@ public class HudCommandsTests
 	public void RequestPopupShowsAnswersByKeyAndLapses()
 	{
 		Play.start(false, 480, 320);
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("request|0|1|9|Bình|mời vào nhóm|10");
 			Assert.Contains("\"mời vào nhóm\"", Play.frame());
 			Play.key(KeyCode.F2);
-			got(output, "answerRequest|1|9|0");
+			Play.got(output, "answerRequest|1|9|0");
 			Play.send("request|1|3|9|Bình|bán|10");
 			Play.key(KeyCode.Return);
-			got(output, "answerRequest|3|9|1");
+			Play.got(output, "answerRequest|3|9|1");
 			Play.send("request|0|2|9|Bình|giao dịch|1");
 			Assert.Contains("\"giao dịch\"", Play.frame());
 			Assert.DoesNotContain("\"giao dịch\"", Play.frames(25));
@@ -209,10 +189,10 @@ public class HudCommandsTests
 	public void ChatBoxSendsOnChannelChangesChannelAndShowsItsMessages()
 	{
 		Play.start(true, 800, 480);
-		run(output =>
+		Play.run(output =>
 		{
 			type("xin chao");
-			got(output, "chat|0|xin chao");
+			Play.got(output, "chat|0|xin chao");
 			Assert.Contains("text \"Tin thế giới (1 ngọc)\"", Play.key(KeyCode.Q));
 			for (int k = 1; k <= 30; k++)
 			{
@@ -231,7 +211,7 @@ public class HudCommandsTests
 			Assert.DoesNotContain("\"Bình: Tin 31\"", s);
 			Assert.Contains("image interface/money src 0 0 8 8 dst 192", s);
 			type("hi all");
-			got(output, "chat|1|hi all");
+			Play.got(output, "chat|1|hi all");
 			Play.tap(214, 455);
 			Assert.Contains("text \"Tin nhắn\"", Play.frame());
 		});

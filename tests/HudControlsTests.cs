@@ -35,21 +35,6 @@ public class HudControlsTests
 		return GameScreen.player;
 	}
 
-	static void run(System.Action<StringWriter> job)
-	{
-		StringWriter output = new StringWriter();
-		ServerStandIn server = NetTests.connect(output);
-		try
-		{
-			job(output);
-		}
-		finally
-		{
-			Session.gI().close();
-			server.stop();
-		}
-	}
-
 	[Fact]
 	public void HoldingAnArrowMovesThePlayerAndHighlightsIt()
 	{
@@ -149,13 +134,13 @@ public class HudControlsTests
 	public void ASkillFiresOnReleaseAndTheServerIsTold()
 	{
 		Player p = start(false, "1|2|3");
-		run(output =>
+		Play.run(output =>
 		{
 			Play.pointer(0, 375, 240, TouchPhase.Began);
 			Assert.Contains("fill 368 235 18 18 color cd823a", Play.frame());
 			Assert.Null(p.skillCur);
 			Play.pointer(0, 375, 240, TouchPhase.Ended);
-			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: useSkill|2|7")), output.ToString());
+			Play.got(output, "useSkill|2|7");
 		});
 	}
 
@@ -214,7 +199,7 @@ public class HudControlsTests
 	public void CaptchaShowsSixNumberedButtonsAndAPressSendsItsSlot()
 	{
 		start(false, "1|2|3");
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("captcha|1");
 			string s = Play.frame();
@@ -222,7 +207,7 @@ public class HudControlsTests
 			Assert.Contains("text \"4\" 432 267 font small_yellow", s);
 			Assert.DoesNotContain("btn_1 src 0 84 21 21 dst 424 275", s);
 			Play.tap(315, 240);
-			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: captcha|5")), output.ToString());
+			Play.got(output, "captcha|5");
 		});
 	}
 
@@ -230,13 +215,13 @@ public class HudControlsTests
 	public void PcKeysOneToSixSendTheirCaptchaSlot()
 	{
 		start(true, "1|2|3");
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("captcha|1");
 			Assert.Contains("text \"6\" 607 467 font small_yellow", Play.frame());
 			Play.key(KeyCode.Alpha4);
 			Play.key(KeyCode.Alpha6);
-			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: captcha|5")), output.ToString());
+			Play.got(output, "captcha|5");
 			Assert.Contains("server got: captcha|3", output.ToString());
 			Assert.DoesNotContain("useSkill", output.ToString());
 		});

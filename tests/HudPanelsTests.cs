@@ -19,21 +19,6 @@ public class HudPanelsTests
 		return m.Success ? int.Parse(m.Groups[1].Value) : -1;
 	}
 
-	static void run(System.Action<StringWriter> job)
-	{
-		StringWriter output = new StringWriter();
-		ServerStandIn server = NetTests.connect(output);
-		try
-		{
-			job(output);
-		}
-		finally
-		{
-			Session.gI().close();
-			server.stop();
-		}
-	}
-
 	[Fact]
 	public void AlertStripRisesScrollsTypeMinusOneFirstAndLowersWhenEmpty()
 	{
@@ -128,7 +113,7 @@ public class HudPanelsTests
 	public void FullOverpowerBlinksSendsActiveOverpowerAndCountsDown()
 	{
 		Play.start(false, 480, 320);
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("overpower|100|100|0|10");
 			string s = Play.frames(20);
@@ -139,7 +124,7 @@ public class HudPanelsTests
 			Assert.Contains("fill 1 1 27 17 color e6473e", s);
 			Assert.Contains("fill 1 1 27 17 color dad45e", s);
 			Play.tap(15, 10);
-			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: activeOverpower")));
+			Play.got(output, "activeOverpower");
 			Play.send("overpower|0|100|1|10");
 			// The red fill's top goes down as the 10 s run out.
 			int top = num(Play.frames(2), "color d27d2c\nfill 1 (\\d+)");
@@ -155,7 +140,7 @@ public class HudPanelsTests
 		Play.start(false, 480, 320);
 		PaintInfoGameScreen.timerequest = 0;
 		PaintInfoGameScreen.isPaint_hoisinh = false;
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("hp|0|1|0|120");
 			Play.frames(40);
@@ -265,7 +250,7 @@ public class HudPanelsTests
 		int w = num(Play.frame(), "pve_bar_0 src 0 16 (\\d+)");
 		Assert.True(num(Play.frames(100), "pve_bar_0 src 0 16 (\\d+)") < w);
 
-		run(output =>
+		Play.run(output =>
 		{
 			Play.send("phuban|2|Đỏ|Xanh|6|2|30|45|100|300|300|3|2|5");
 			Play.send("board|Anh|1|50|4|1|Bình|2|30|0|0");

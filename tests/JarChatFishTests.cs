@@ -29,7 +29,7 @@ public class JarChatFishTests
 			Assert.Contains("text \"5\"", s);
 			Assert.DoesNotContain("text \"6\"", s);
 			Play.tap(b.x + 10, b.y + 10);
-			Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: jar|2")), output.ToString());
+			Play.got(output, "jar|2");
 			// Jar 2 (the third, x 200) waits, falls and breaks on the ground with sound 43.
 			Play.send("jarsmash|2|0");
 			int sounds = 0;

@@ -47,27 +47,6 @@ public class NetTests
 	}
 
 	[Fact]
-	public void DeathInfoOffersRespawnUntilAlive()
-	{
-		Application.platform = RuntimePlatform.Android;
-		new Main().Start();
-		Session.gI().close();
-		GameScreen.player = null;
-		GameScreen.vecplayers = new mVector();
-		MessageHandler.gI().onMessage("char|1|Anh|0|12|45|0|0|120|30|50|200|300|20|100|-1");
-		Assert.True(GameScreen.player.isDie);
-		MessageHandler.gI().onMessage("die");
-		Assert.True(PaintInfoGameScreen.isPaint_hoisinh);
-		Assert.Same(PaintInfoGameScreen.cmd_Respawn_VeLang, GameCanvas.game.left);
-		Assert.Same(PaintInfoGameScreen.cmd_Respawn_Gem, GameCanvas.game.center);
-		Assert.Same(PaintInfoGameScreen.cmd_Respawn_Time, GameCanvas.game.right);
-		MessageHandler.gI().onMessage("hp|0|1|120|120");
-		Assert.False(PaintInfoGameScreen.isPaint_hoisinh);
-		Assert.Null(GameCanvas.game.left);
-		Assert.False(GameScreen.player.isDie);
-	}
-
-	[Fact]
 	public void NoServerDoesNotCrash()
 	{
 		ServerStandIn server = new ServerStandIn(0, TextWriter.Null);

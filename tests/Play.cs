@@ -1,4 +1,6 @@
+using System.IO;
 using UnityEngine;
+using Xunit;
 
 // Runs the client as the host does, without a server: Main with the engine stand-in, server
 // messages handed straight to the message handler, input through the engine's Input.
@@ -81,5 +83,27 @@ public static class Play
 		frame();
 		Input.releaseKey(k);
 		return frame();
+	}
+
+	/// <summary>Runs job with the client connected to the server stand-in, which prints into output.</summary>
+	public static void run(System.Action<StringWriter> job)
+	{
+		StringWriter output = new StringWriter();
+		ServerStandIn server = NetTests.connect(output);
+		try
+		{
+			job(output);
+		}
+		finally
+		{
+			Session.gI().close();
+			server.stop();
+		}
+	}
+
+	/// <summary>Waits until the server stand-in has printed that it got line.</summary>
+	public static void got(StringWriter output, string line)
+	{
+		Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: " + line)), output.ToString());
 	}
 }

@@ -5,47 +5,11 @@ using Xunit;
 // of Main on a 480x320 touch screen with no server.
 public class TabTests
 {
-	static Main main;
-
-	static void start()
-	{
-		Application.platform = RuntimePlatform.Android;
-		Screen.width = 480;
-		Screen.height = 320;
-		Input.reset();
-		PlayerPrefs.SetInt("port", 1);
-		main = new Main();
-		main.Start();
-		TabScreen.createTabScr();
-		GameScreen.player = new Player();
-		GameScreen.player.maxHp = GameScreen.player.maxMp = GameScreen.player.overpowerMax = 100;
-		GameCanvas.game.Show(GameCanvas.game);
-	}
-
-	static string frame()
-	{
-		EngineFrame.begin();
-		main.Update();
-		main.OnGUI();
-		Input.endFrame();
-		return string.Join("\n", EngineFrame.lines);
-	}
-
+	// The tap, then one more frame for what it opened.
 	static string tap(int x, int y)
 	{
-		Input.setTouch(0, x, 320 - y, TouchPhase.Began);
-		frame();
-		Input.setTouch(0, x, 320 - y, TouchPhase.Ended);
-		frame();
-		return frame();
-	}
-
-	static string key(KeyCode k)
-	{
-		Input.pressKey(k);
-		frame();
-		Input.releaseKey(k);
-		return frame();
+		Play.tap(x, y);
+		return Play.frame();
 	}
 
 	static MainItem item(string name, int color, sbyte slot, string info)
@@ -59,14 +23,14 @@ public class TabTests
 	[Fact]
 	public void InventoryShowsItemsAndInfoThenCloses()
 	{
-		start();
+		Play.start(false, 480, 320);
 		Tab_Inventory.vecInven.removeAllElements();
 		Tab_Inventory.vecInven.addElement(item("Kiem", 3, 0, "Tan cong +15"));
 		Tab_Inventory.vecInven.addElement(item("Giap", 4, 0, "Phong thu +9"));
 		GameScreen.infoGame.commandPointer(3, 0);
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
 		Assert.True(GameCanvas.isTabScreen());
-		string drawn = frame();
+		string drawn = Play.frame();
 		int x0 = Tab_Inventory.getCellX(0), x1 = Tab_Inventory.getCellX(1), y = Tab_Inventory.getCellY(0);
 		// Both items in their cells (icon squares in their colours), the first one's info shown.
 		Assert.Contains("fill " + (x0 + 4) + " " + (y + 4) + " 12 12 color e86617", drawn);
@@ -82,7 +46,7 @@ public class TabTests
 		Assert.Equal(1, GameCanvas.tabInven.vecEff.size());
 		for (int i = 0; i < 6; i++)
 		{
-			frame();
+			Play.frame();
 		}
 		Assert.Equal(0, GameCanvas.tabInven.vecEff.size());
 		drawn = tap(Tab_Inventory.getCellX(3) + 5, y + 5);
@@ -96,31 +60,31 @@ public class TabTests
 	[Fact]
 	public void QuestTabShowsTextAndRewards()
 	{
-		start();
+		Play.start(false, 480, 320);
 		Tab_Quest.vecQuest.removeAllElements();
 		MainQuest q = new MainQuest("Tim kiem", "Giet 10 con soi o rung", 0);
 		q.vecItem.addElement(item("Mu", 2, 0, "x"));
 		Tab_Quest.vecQuest.addElement(q);
 		GameCanvas.tabAllScr.idSelect = 0;
 		GameCanvas.tabAllScr.Show(GameCanvas.game);
-		frame();
+		Play.frame();
 		// Right moves the inventory's selection; a tap on the second tab opens the quests.
-		key(KeyCode.RightArrow);
+		Play.key(KeyCode.RightArrow);
 		Assert.Equal(1, GameCanvas.tabInven.mainSelect);
 		tap(MainTab.xTab - MainTab.wTabmini / 2, MainTab.yTab + 19 + 12);
 		Assert.Equal(MainTab.TAB_QUEST, GameCanvas.tabAllScr.tabCurrent.typeTab);
-		string drawn = frame();
+		string drawn = Play.frame();
 		Assert.Contains("text \"Tim kiem\"", drawn);
 		Assert.Contains("text \"Giet 10 con soi o rung\"", drawn);
 		Assert.Contains("color 9536cc", drawn);
-		key(KeyCode.LeftArrow);
+		Play.key(KeyCode.LeftArrow);
 		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
 	}
 
 	[Fact]
 	public void OtherCharInfoSelectsTogglesFashionAndCloses()
 	{
-		start();
+		Play.start(false, 480, 320);
 		Player other = new Player();
 		other.name = "Binh";
 		other.maxHp = 200;
@@ -131,28 +95,28 @@ public class TabTests
 		mVector fashion = new mVector();
 		fashion.addElement(item("Ao choang", 2, 5, "Dep"));
 		GameCanvas.currentDialog = new MsgOtherCharInfo(other, equip, fashion);
-		string drawn = frame();
+		string drawn = Play.frame();
 		Assert.Contains("text \"Binh\"", drawn);
 		Assert.Contains("text \"Giap +1\"", drawn);
-		key(KeyCode.RightArrow);
-		drawn = key(KeyCode.RightArrow);
+		Play.key(KeyCode.RightArrow);
+		drawn = Play.key(KeyCode.RightArrow);
 		Assert.Contains("text \"Chi mang +3\"", drawn);
 		// No wrap past the row's last slot.
 		for (int i = 0; i < 8; i++)
 		{
-			key(KeyCode.RightArrow);
+			Play.key(KeyCode.RightArrow);
 		}
 		MsgOtherCharInfo dia = (MsgOtherCharInfo)GameCanvas.currentDialog;
 		Assert.Equal(5, dia.idSelect);
 		// Down to the second row lands past the 10 slots and is clamped; fashion has 6.
-		key(KeyCode.DownArrow);
+		Play.key(KeyCode.DownArrow);
 		Assert.Equal(9, dia.idSelect);
-		key(KeyCode.F1);
+		Play.key(KeyCode.F1);
 		Assert.Equal(Lang.Tab_trangbi, dia.cmdFashion.caption);
 		Assert.Equal(5, dia.idSelect);
 		drawn = tap(MsgOtherCharInfo.mposEquip[5][0] + 5, MsgOtherCharInfo.mposEquip[5][1] + 5);
 		Assert.Contains("text \"Dep\"", drawn);
-		key(KeyCode.F1);
+		Play.key(KeyCode.F1);
 		Assert.Equal(Lang.cmdFashion, dia.cmdFashion.caption);
 		tap(dia.cmdClose.xCmd + 5, dia.cmdClose.yCmd + 5);
 		Assert.Null(GameCanvas.currentDialog);
@@ -161,33 +125,33 @@ public class TabTests
 	[Fact]
 	public void AlertTapOpensChatTabsAndCloseReturns()
 	{
-		start();
+		Play.start(false, 480, 320);
 		GameScreen.infoGame.startServerAlert("Loa", "Xin chao", 0, 2);
 		for (int i = 0; i < 30; i++)
 		{
-			frame();
+			Play.frame();
 		}
 		// The strip along the bottom between the right arrow and the focus button.
 		tap((PaintInfoGameScreen.btn_Right.x + 40 + PaintInfoGameScreen.btn_Focus.x - 10) / 2, 320 - 6);
 		Assert.Same(GameCanvas.tabChatScr, GameCanvas.currentScreen);
 		Assert.Equal(0, GameCanvas.tabChatScr.idSelect);
-		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", frame());
-		key(KeyCode.F2);
+		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", Play.frame());
+		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
 	}
 
 	[Fact]
 	public void ShopClosesToInventoryWhileShowHanhTrang()
 	{
-		start();
+		Play.start(false, 480, 320);
 		mVector items = new mVector();
 		items.addElement(item("Binh mau", 6, 0, "Hoi 50 HP"));
 		TabScreen.startShop("Tiem", items, true);
-		Assert.Contains("text \"Hoi 50 HP\"", frame());
-		key(KeyCode.F2);
+		Assert.Contains("text \"Hoi 50 HP\"", Play.frame());
+		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
 		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
-		key(KeyCode.F2);
+		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
 	}
 }
