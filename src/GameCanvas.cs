@@ -147,19 +147,25 @@ public class GameCanvas
 	}
 
 	/// <summary>
-	/// One logic frame: the topmost of dialog, menu, quick menu and screen runs.
+	/// One logic frame: the screen runs on, and the topmost of dialog, menu, quick menu and screen
+	/// takes the input.
 	/// </summary>
 	public static void update()
 	{
 		timeNow += (long)(Time.deltaTime * 1000f);
 		gameTick++;
 		updateInput();
-		if (currentDialog != null)
+		if (currentScreen != null)
 		{
-			currentDialog.update();
-			currentDialog.updatekey();
-			currentDialog.updatekeyPC();
-			currentDialog.updatePointer();
+			currentScreen.update();
+		}
+		MsgDialog dia = currentDialog;
+		if (dia != null)
+		{
+			dia.update();
+			dia.updatekey();
+			dia.updatekeyPC();
+			dia.updatePointer();
 		}
 		else if (menu.isShowMenu)
 		{
@@ -174,7 +180,6 @@ public class GameCanvas
 		}
 		else if (currentScreen != null)
 		{
-			currentScreen.update();
 			currentScreen.updatekey();
 			currentScreen.updatekeyPC();
 			currentScreen.updatePointer();

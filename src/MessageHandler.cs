@@ -82,7 +82,7 @@ public class MessageHandler
 						p = new Player();
 						GameScreen.player = p;
 					}
-					if (findObject(MainObject.PLAYER, p.id) != p)
+					if (GameScreen.vecplayers.indexOf(p) < 0)
 					{
 						GameScreen.vecplayers.addElement(p);
 					}
@@ -121,6 +121,10 @@ public class MessageHandler
 					map.maxWMap = i(f[3]);
 					map.maxHMap = i(f[4]);
 					map.typeMap = (sbyte)i(f[5]);
+					if (map.mapPhuBang() && PaintInfoGameScreen.phuban_Info == null)
+					{
+						PaintInfoGameScreen.phuban_Info = new InfoPhuBan();
+					}
 					GameScreen.vecplayers.removeAllElements();
 					if (p != null)
 					{
@@ -419,15 +423,19 @@ public class MessageHandler
 	/// </summary>
 	static void setHp(MainObject obj, int hp, int maxHp)
 	{
+		bool wasDie = obj.isDie;
 		obj.hp = hp;
 		obj.maxHp = maxHp;
 		obj.isDie = hp <= 0;
-		if (obj == GameScreen.player && hp > 0 && PaintInfoGameScreen.isPaint_hoisinh)
+		if (obj == GameScreen.player && wasDie && hp > 0)
 		{
-			PaintInfoGameScreen.isPaint_hoisinh = false;
-			GameCanvas.game.left = null;
-			GameCanvas.game.center = null;
-			GameCanvas.game.right = null;
+			if (PaintInfoGameScreen.isPaint_hoisinh)
+			{
+				PaintInfoGameScreen.isPaint_hoisinh = false;
+				GameCanvas.game.left = null;
+				GameCanvas.game.center = null;
+				GameCanvas.game.right = null;
+			}
 			PaintInfoGameScreen.setShowInfo(true);
 		}
 	}

@@ -73,6 +73,10 @@ public class Session
 			{
 				lock (receiveMsg)
 				{
+					if (reader != dis)
+					{
+						break;
+					}
 					receiveMsg.addElement(line);
 					nReceive++;
 				}
@@ -95,10 +99,7 @@ public class Session
 		}
 		try
 		{
-			lock (this)
-			{
-				dos.WriteLine(line);
-			}
+			dos.WriteLine(line);
 		}
 		catch (Exception e)
 		{
@@ -132,10 +133,10 @@ public class Session
 			sc.Close();
 		}
 		sc = null;
-		dis = null;
 		dos = null;
 		lock (receiveMsg)
 		{
+			dis = null;
 			receiveMsg.removeAllElements();
 		}
 	}

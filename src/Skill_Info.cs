@@ -9,8 +9,6 @@ public class Skill_Info
 	// The skills the player has learnt.
 	public static mVector vec_Active_Skill = new mVector("vec_Active_Skill");
 
-	static Skill_Info skillNull = new Skill_Info();
-
 	public int id;
 
 	public string name = string.Empty;
@@ -38,7 +36,8 @@ public class Skill_Info
 				return skill;
 			}
 		}
-		skillNull.id = idTemplate;
-		return skillNull;
+		Skill_Info skillNew = new Skill_Info();
+		skillNew.id = idTemplate;
+		return skillNew;
 	}
 }

@@ -47,14 +47,20 @@ public class mVector
 	/// <summary>Removes the first occurrence; later elements move down one place.</summary>
 	public void removeElement(object o)
 	{
+		removeElementAt(indexOf(o));
+	}
+
+	/// <summary>The index of the first occurrence, or -1.</summary>
+	public int indexOf(object o)
+	{
 		for (int i = 0; i < count; i++)
 		{
 			if (data[i] == o)
 			{
-				removeElementAt(i);
-				return;
+				return i;
 			}
 		}
+		return -1;
 	}
 
 	public void removeElementAt(int index)

@@ -11,10 +11,6 @@ public class HudControlsTests
 {
 	static Player start(bool pc, string hotkeys)
 	{
-		PaintInfoGameScreen.isPaint_PointerMove = true;
-		PaintInfoGameScreen.isPaint_PointerSkill = true;
-		PaintInfoGameScreen.isChangeTabSkill = false;
-		Skill_Info.vec_Active_Skill = new mVector();
 		if (pc)
 		{
 			Play.start(true, 800, 480);

@@ -146,15 +146,16 @@ public class HudPanelsTests
 			Play.frames(40);
 			Assert.True(NetTests.waitFor(() => count(output.ToString(), "server got: request_infoDie") == 4), output.ToString());
 		});
-		// A death takes the touch controls away and nothing gives them back (gaps.md 6.24).
-		PaintInfoGameScreen.isPaint_PointerMove = true;
+		// Alive again, the move buttons come back.
+		Assert.DoesNotContain("btn_icon/btn_1 src 0 0 21 21", Play.frame());
+		Play.send("hp|0|1|120|120");
+		Assert.Contains("btn_icon/btn_1 src 0 0 21 21", Play.frame());
 	}
 
 	[Fact]
 	public void MonsterHpBarSlidesInDrainsBlinksAndGoes()
 	{
 		Play.start(false, 480, 320);
-		PaintInfoGameScreen.isPaint_PointerMove = true;
 		Play.send("skill|1|80|0");
 		Play.send("template|0|1");
 		Play.send("resist|2|0|3");

@@ -10,7 +10,6 @@ public class JarChatFishTests
 	public void JarGamePlaysOutFromItsMessages()
 	{
 		Play.start(false, 480, 320);
-		PaintInfoGameScreen.isPaint_PointerMove = true;
 		StringWriter output = new StringWriter();
 		ServerStandIn server = NetTests.connect(output);
 		try
@@ -123,7 +122,6 @@ public class JarChatFishTests
 		try
 		{
 			Play.start(false, 480, 320);
-			PaintInfoGameScreen.isPaint_PointerMove = true;
 			Play.frames(2);
 			Play.tap(8, 53);
 			Assert.Contains("\"Rương\"", Play.frames(5));

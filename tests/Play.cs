@@ -25,6 +25,9 @@ public static class Play
 		PaintInfoGameScreen.monPaintHp = null;
 		PaintInfoGameScreen.luckyJar = null;
 		PaintInfoGameScreen.phuban_Info = null;
+		PaintInfoGameScreen.setShowInfo(true);
+		PaintInfoGameScreen.isChangeTabSkill = false;
+		Skill_Info.vec_Active_Skill = new mVector();
 		main = new Main();
 		main.Start();
 		send("map|0|3|1200|600|0");

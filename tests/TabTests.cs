@@ -118,7 +118,7 @@ public class TabTests
 		Assert.Contains("text \"Dep\"", drawn);
 		Play.key(KeyCode.F1);
 		Assert.Equal(Lang.cmdFashion, dia.cmdFashion.caption);
-		tap(dia.cmdClose.xCmd + 5, dia.cmdClose.yCmd + 5);
+		Play.key(KeyCode.F2);
 		Assert.Null(GameCanvas.currentDialog);
 	}
 

@@ -134,9 +134,15 @@ public static class Program
 	static void frame()
 	{
 		EngineFrame.begin();
-		main.Update();
-		main.OnGUI();
-		Input.endFrame();
+		try
+		{
+			main.Update();
+			main.OnGUI();
+		}
+		finally
+		{
+			Input.endFrame();
+		}
 	}
 
 	/// <summary>Host lines give screen coordinates (origin top-left); the engine's origin is bottom-left.</summary>
