@@ -5,18 +5,12 @@
 /// </summary>
 public class ChatDetail
 {
-	public string name;
-
-	public string text;
-
 	public int color;
 
 	public string[] lines;
 
 	public ChatDetail(string name, string text, int color)
 	{
-		this.name = name;
-		this.text = text;
 		this.color = color;
 		string s = name + ": " + text;
 		int w = (GameScreen.infoGame == null) ? 0 : (GameScreen.infoGame.wKhungChat - 10);

@@ -6,11 +6,8 @@ public class Effect_End : MainEffect
 {
 	public const int EFF_TAP = 146;
 
-	public int type;
-
 	public Effect_End(int type, int subType, int x, int y, int levelPaint, int dir)
 	{
-		this.type = type;
 		this.x = x;
 		this.y = y;
 		this.levelPaint = levelPaint;

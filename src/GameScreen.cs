@@ -97,7 +97,7 @@ public class GameScreen : MainScreen
 	public override void updatekey()
 	{
 		infoGame.updatekey();
-		if ((!GameCanvas.isTouch || GameCanvas.isPc()) && player != null && (player.isCaptcha || player.isJarSplitting))
+		if (GameCanvas.isTouchNoOrPC() && player != null && (player.isCaptcha || player.isJarSplitting))
 		{
 			infoGame.updatekeyPoiterCaptcha();
 			// The keys it reads stay held while down: one press picks one slot.

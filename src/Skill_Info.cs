@@ -1,5 +1,5 @@
 /// <summary>
-/// A skill: its template id, name, whether it is a buff (no target) and its range in pixels.
+/// A skill: its template id, whether it is a buff (no target) and its range in pixels.
 /// </summary>
 public class Skill_Info
 {
@@ -10,8 +10,6 @@ public class Skill_Info
 	public static mVector vec_Active_Skill = new mVector("vec_Active_Skill");
 
 	public int id;
-
-	public string name = string.Empty;
 
 	public bool isBuff;
 

@@ -158,7 +158,7 @@ public class iCommand
 	/// <summary>Tap on its own rectangle (pointer 0): performs once per tap; focused while pressed.</summary>
 	public void updatePointer()
 	{
-		isFocus = GameCanvas.isPointerDown[0] && GameCanvas.isPointer(xCmd, yCmd, wBtn, hBtn, 0);
+		updateFocusCmd(xCmd, yCmd, wBtn, hBtn);
 		if (GameCanvas.isPointSelect(xCmd, yCmd, wBtn, hBtn, 0))
 		{
 			GameCanvas.clearPointer(0);

@@ -32,17 +32,11 @@ public class mFont
 
 	public static mFont pixel_yellow = new mFont("pixel_yellow", 0xFFEE00, 8);
 
-	public static mFont small_black = new mFont("small_black", 0x000000, 8);
-
 	public static mFont small_blue = new mFont("small_blue", 0x5BA2FF, 8);
-
-	public static mFont small_brown = new mFont("small_brown", 0x8B4513, 8);
 
 	public static mFont small_green = new mFont("small_green", 0x5EC800, 8);
 
 	public static mFont small_orange = new mFont("small_orange", 0xFF9900, 8);
-
-	public static mFont small_purple = new mFont("small_purple", 0xC774FF, 8);
 
 	public static mFont small_red = new mFont("small_red", 0xFF3333, 8);
 
@@ -92,7 +86,7 @@ public class mFont
 	{
 		style.name = name;
 		style.fontSize = size;
-		style.normal.textColor = new Color((float)(rgb >> 16 & 0xFF) / 255f, (float)(rgb >> 8 & 0xFF) / 255f, (float)(rgb & 0xFF) / 255f);
+		style.normal.textColor = mGraphics.getColor(rgb);
 	}
 
 	public int getWidth(string str)

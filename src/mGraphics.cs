@@ -65,7 +65,13 @@ public class mGraphics
 
 	public void setColor(int rgb)
 	{
-		color = new Color((float)(rgb >> 16 & 0xFF) / 255f, (float)(rgb >> 8 & 0xFF) / 255f, (float)(rgb & 0xFF) / 255f);
+		color = getColor(rgb);
+	}
+
+	/// <summary>The engine's colour of a 0xRRGGBB value.</summary>
+	public static Color getColor(int rgb)
+	{
+		return new Color((float)(rgb >> 16 & 0xFF) / 255f, (float)(rgb >> 8 & 0xFF) / 255f, (float)(rgb & 0xFF) / 255f);
 	}
 
 	public void fillRect(int x, int y, int w, int h)

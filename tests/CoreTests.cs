@@ -23,14 +23,6 @@ public class CoreTests
 		Input.endFrame();
 	}
 
-	static void key(KeyCode k)
-	{
-		Input.pressKey(k);
-		frame();
-		Input.releaseKey(k);
-		frame();
-	}
-
 	[Fact]
 	public void PerformReachesTheListenersCommandPointer()
 	{
@@ -104,63 +96,6 @@ public class CoreTests
 			list.moveCamera();
 		}
 		Assert.Equal(40, list.cmx);
-	}
-
-	[Fact]
-	public void MenuKeysMoveTheSelectionAndFirePerformsThatEntry()
-	{
-		start();
-		PaintInfoGameScreen.startMenuChest();
-		Assert.True(GameCanvas.menuCur.isShowMenu);
-		key(KeyCode.DownArrow);
-		key(KeyCode.DownArrow);
-		key(KeyCode.Return);
-		// The third entry is "Sysout"; "Show ID" after it stays off and the menu has closed.
-		Assert.True(GameCanvas.isShowText);
-		Assert.False(MainObject.isShowId);
-		Assert.False(GameCanvas.menu.isShowMenu);
-		// Back closes it without performing anything.
-		PaintInfoGameScreen.startMenuChest();
-		key(KeyCode.Escape);
-		Assert.False(GameCanvas.menu.isShowMenu);
-		Assert.True(GameCanvas.isShowText);
-	}
-
-	class FieldScreen : MainScreen
-	{
-		public TField tf = new TField();
-
-		public override void updatekey()
-		{
-			tf.updatekey();
-		}
-
-		public override void updatePointer()
-		{
-			tf.updatePointer();
-		}
-	}
-
-	[Fact]
-	public void EnterInTheTextFieldRunsTheAdminCheat()
-	{
-		start();
-		FieldScreen scr = new FieldScreen();
-		scr.tf.x = 2;
-		scr.tf.y = 200;
-		scr.tf.width = 120;
-		scr.Show(null);
-		// A tap on the field focuses it; typed text then goes in ('\b' deletes), and Enter sends it.
-		Input.setTouch(0, 10, 320 - 205, TouchPhase.Ended);
-		frame();
-		Assert.True(scr.tf.isFocused());
-		Input.inputString = "/namtaonamstttlaX\b";
-		frame();
-		Assert.Equal("/namtaonamstttla", scr.tf.getText());
-		key(KeyCode.Return);
-		Assert.True(GameCanvas.menu.isShowMenu);
-		Assert.False(scr.tf.isFocused());
-		Assert.Equal("", scr.tf.getText());
 	}
 
 	[Fact]

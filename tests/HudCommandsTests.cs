@@ -55,7 +55,7 @@ public class HudCommandsTests
 			Assert.True(GameCanvas.menu.isShowMenu);
 			Assert.Contains("\"Đổi cờ\"", s);
 			// Flag 1 is the player's own; the other three and "Tháo" show.
-			Assert.Equal(4, s.Split("image interface/pk src").Length);
+			Assert.Equal(3, Play.count(s, "image interface/pk src"));
 			Assert.Contains("\"Tháo\"", s);
 			Play.key(KeyCode.DownArrow);
 			Play.key(KeyCode.Return);

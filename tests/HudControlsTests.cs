@@ -137,6 +137,12 @@ public class HudControlsTests
 			Assert.Null(p.skillCur);
 			Play.pointer(0, 375, 240, TouchPhase.Ended);
 			Play.got(output, "useSkill|2|7");
+			// The same slot emptied does nothing.
+			Play.send("hotkeys|1|-1|3");
+			p.skillCur = null;
+			Play.pointer(0, 375, 240, TouchPhase.Began);
+			Play.pointer(0, 375, 240, TouchPhase.Ended);
+			Assert.Null(p.skillCur);
 		});
 	}
 

@@ -7,11 +7,6 @@ using Xunit;
 // (tests/Play.cs) on the touch layout: 480x320, 50 ms a frame, the player at (200, 300).
 public class HudPanelsTests
 {
-	static int count(string s, string part)
-	{
-		return s.Split(part).Length - 1;
-	}
-
 	// The number in group 1 of pattern in what a frame drew (-1 when it is not there).
 	static int num(string s, string pattern)
 	{
@@ -41,7 +36,7 @@ public class HudPanelsTests
 		int loa = 0;
 		for (int i = 0; i < 300; i++)
 		{
-			loa += count(Play.frame(), "image image/2/90");
+			loa += Play.count(Play.frame(), "image image/2/90");
 		}
 		Assert.True(loa > 0);
 		Assert.DoesNotContain("480 14 color", Play.frames(60));
@@ -144,7 +139,7 @@ public class HudPanelsTests
 		{
 			Play.send("hp|0|1|0|120");
 			Play.frames(40);
-			Assert.True(NetTests.waitFor(() => count(output.ToString(), "server got: request_infoDie") == 4), output.ToString());
+			Assert.True(NetTests.waitFor(() => Play.count(output.ToString(), "server got: request_infoDie") == 4), output.ToString());
 		});
 		// Alive again, the move buttons come back.
 		Assert.DoesNotContain("btn_icon/btn_1 src 0 0 21 21", Play.frame());
@@ -175,7 +170,7 @@ public class HudPanelsTests
 		int shown = 0;
 		for (int i = 0; i < 17; i++)
 		{
-			shown += count(Play.frame(), "hp_mon src 48 0 12 6");
+			shown += Play.count(Play.frame(), "hp_mon src 48 0 12 6");
 		}
 		Assert.Equal(10, shown);
 		// It goes 4 s after the last hit, or soon after the monster dies.
@@ -261,9 +256,9 @@ public class HudPanelsTests
 			Play.tap(8, 53);
 			s = Play.frames(10);
 			Assert.Contains("text \"Bình\"", s);
-			Assert.True(NetTests.waitFor(() => count(output.ToString(), "phubangInfo|2|4") == 1));
+			Assert.True(NetTests.waitFor(() => Play.count(output.ToString(), "phubangInfo|2|4") == 1));
 			Play.frames(100);
-			Assert.True(NetTests.waitFor(() => count(output.ToString(), "phubangInfo|2|4") == 2), output.ToString());
+			Assert.True(NetTests.waitFor(() => Play.count(output.ToString(), "phubangInfo|2|4") == 2), output.ToString());
 		});
 	}
 }

@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,9 +9,7 @@ public class JarChatFishTests
 	public void JarGamePlaysOutFromItsMessages()
 	{
 		Play.start(false, 480, 320);
-		StringWriter output = new StringWriter();
-		ServerStandIn server = NetTests.connect(output);
-		try
+		Play.run(output =>
 		{
 			Play.send("jar|5");
 			for (int k = 0; k < 5; k++)
@@ -35,7 +32,7 @@ public class JarChatFishTests
 			for (int i = 0; i < 40 && sounds == 0; i++)
 			{
 				s = Play.frame();
-				sounds += s.Split("sound 43").Length - 1;
+				sounds += Play.count(s, "sound 43");
 			}
 			Assert.Equal(1, sounds);
 			Assert.Contains("image interface/dapnieu_2 src 0 11 21 11 dst 190 149", s);
@@ -53,7 +50,7 @@ public class JarChatFishTests
 			Play.send("jarsmash|0|1");
 			for (int i = 0; i < 400 && PaintInfoGameScreen.luckyJar != null; i++)
 			{
-				sounds += Play.frame().Split("sound 43").Length - 1;
+				sounds += Play.count(Play.frame(), "sound 43");
 			}
 			Assert.Equal(5, sounds);
 			Assert.Null(PaintInfoGameScreen.luckyJar);
@@ -62,12 +59,7 @@ public class JarChatFishTests
 			s = Play.frame();
 			Assert.DoesNotContain("dapnieu", s);
 			Assert.DoesNotContain("text \"3\"", s);
-		}
-		finally
-		{
-			Session.gI().close();
-			server.stop();
-		}
+		});
 	}
 
 	[Fact]

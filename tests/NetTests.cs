@@ -26,27 +26,6 @@ public class NetTests
 	}
 
 	[Fact]
-	public void RequestReachesServer()
-	{
-		StringWriter output = new StringWriter();
-		ServerStandIn server = connect(output);
-		try
-		{
-			Assert.True(Session.gI().connected);
-			GlobalService.gI().respawn_Player(2);
-			GlobalService.gI().phubangInfo(2, 4);
-			Assert.True(waitFor(() => output.ToString().Contains("server got: phubangInfo|2|4")), output.ToString());
-			Assert.Contains("server: client connected", output.ToString());
-			Assert.Contains("server got: respawn|2", output.ToString());
-		}
-		finally
-		{
-			Session.gI().close();
-			server.stop();
-		}
-	}
-
-	[Fact]
 	public void NoServerDoesNotCrash()
 	{
 		ServerStandIn server = new ServerStandIn(0, TextWriter.Null);

@@ -109,4 +109,10 @@ public static class Play
 	{
 		Assert.True(NetTests.waitFor(() => output.ToString().Contains("server got: " + line)), output.ToString());
 	}
+
+	/// <summary>How many times part stands in s.</summary>
+	public static int count(string s, string part)
+	{
+		return s.Split(part).Length - 1;
+	}
 }

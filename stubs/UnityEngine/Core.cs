@@ -53,11 +53,6 @@ namespace UnityEngine
 	{
 		// Set by the host: Android for a touch phone, WindowsPlayer for a PC.
 		public static RuntimePlatform platform = RuntimePlatform.Android;
-
-		public static bool isMobilePlatform
-		{
-			get { return platform == RuntimePlatform.Android; }
-		}
 	}
 
 	public static class Time
@@ -91,11 +86,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value)
 		{
 			values[key] = value.ToString();
-		}
-
-		public static void DeleteAll()
-		{
-			values.Clear();
 		}
 	}
 

@@ -23,7 +23,6 @@ namespace UnityEngine
 	public enum KeyCode
 	{
 		None = 0,
-		Backspace = 8,
 		Return = 13,
 		Escape = 27,
 		Space = 32,
@@ -53,7 +52,6 @@ namespace UnityEngine
 		static List<Touch> touches = new List<Touch>();
 		static HashSet<KeyCode> held = new HashSet<KeyCode>();
 		static HashSet<KeyCode> down = new HashSet<KeyCode>();
-		static HashSet<KeyCode> up = new HashSet<KeyCode>();
 		static bool mouseHeld, mouseDown, mouseUp;
 
 		public static Vector3 mousePosition;
@@ -92,11 +90,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key)
 		{
 			return down.Contains(key);
-		}
-
-		public static bool GetKeyUp(KeyCode key)
-		{
-			return up.Contains(key);
 		}
 
 		// ---- Stand-in only: the host's side ----
@@ -143,17 +136,13 @@ namespace UnityEngine
 
 		public static void releaseKey(KeyCode key)
 		{
-			if (held.Remove(key))
-			{
-				up.Add(key);
-			}
+			held.Remove(key);
 		}
 
 		/// <summary>After a frame: edges end, ended touches go, the others stand still.</summary>
 		public static void endFrame()
 		{
 			down.Clear();
-			up.Clear();
 			mouseDown = false;
 			mouseUp = false;
 			inputString = "";
@@ -177,7 +166,6 @@ namespace UnityEngine
 			touches.Clear();
 			held.Clear();
 			down.Clear();
-			up.Clear();
 			mouseHeld = mouseDown = mouseUp = false;
 			inputString = "";
 		}
