@@ -248,9 +248,10 @@ public class Player : MainObject
 		return Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[(int)idClass][0], 3, Skill_Info.vec_Active_Skill);
 	}
 
-	bool isInRange(MainObject obj, int range)
+	/// <summary>Whether obj can take the focus: a tap target in reach.</summary>
+	bool canFocus(MainObject obj, int range)
 	{
-		return CRes.abs(obj.x - x) < range && CRes.abs(obj.y - y) < range;
+		return setTypeFocus(obj) > 0 && !obj.returnAction() && CRes.abs(obj.x - x) < range && CRes.abs(obj.y - y) < range;
 	}
 
 	/// <summary>
@@ -265,7 +266,7 @@ public class Player : MainObject
 		for (int i = 0; i < GameScreen.vecplayers.size(); i++)
 		{
 			MainObject obj = (MainObject)GameScreen.vecplayers.elementAt(i);
-			if (setTypeFocus(obj) <= 0 || obj.returnAction() || !isInRange(obj, range))
+			if (!canFocus(obj, range))
 			{
 				continue;
 			}
@@ -304,7 +305,7 @@ public class Player : MainObject
 		for (int i = 1; i <= n; i++)
 		{
 			MainObject obj = (MainObject)GameScreen.vecplayers.elementAt((start + i + n) % n);
-			if (obj != GameScreen.objFocus && setTypeFocus(obj) > 0 && !obj.returnAction() && isInRange(obj, range))
+			if (obj != GameScreen.objFocus && canFocus(obj, range))
 			{
 				GameScreen.setObjFocus(obj);
 				return;
@@ -338,10 +339,6 @@ public class Player : MainObject
 			if (inCantFightZone)
 			{
 				return;
-			}
-			if (GameScreen.objFocus == null)
-			{
-				setFocus(false);
 			}
 			target = GameScreen.objFocus;
 			if (target == null)
