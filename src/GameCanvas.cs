@@ -344,17 +344,17 @@ public class GameCanvas
 		py[i] = y;
 	}
 
-	/// <summary>A touch that began and ended within one frame is a tap as well.</summary>
+	/// <summary>
+	/// A touch that began and ended within one frame is a tap as well. A consumed pointer still
+	/// reports its release, but not as a tap.
+	/// </summary>
 	private static void pointerReleased(int i, int x, int y)
 	{
 		pointerDragged(i, x, y);
 		isHold[i] = false;
 		isPointerDown[i] = false;
-		if (!isClear[i])
-		{
-			isPointerRelease[i] = true;
-			isPointerSelect[i] = !isDrag[i];
-		}
+		isPointerRelease[i] = true;
+		isPointerSelect[i] = !isDrag[i] && !isClear[i];
 	}
 
 	public static void clearKeyHold(int key)
@@ -379,7 +379,7 @@ public class GameCanvas
 		isKeyQ = false;
 	}
 
-	/// <summary>Consumes pointer index: nothing more is reported for it until the next press.</summary>
+	/// <summary>Consumes pointer index: until the next press, only its release is reported.</summary>
 	public static void clearPointer(int index)
 	{
 		isClear[index] = true;

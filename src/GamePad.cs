@@ -10,6 +10,9 @@ public class GamePad
 
 	public int R;
 
+	// The frame it last ran in.
+	int tickUpdate = -1;
+
 	public GamePad()
 	{
 		R = 30;
@@ -17,8 +20,14 @@ public class GamePad
 		yC = MotherCanvas.h - R - 10;
 	}
 
+	/// <summary>Runs once a frame, however many times the HUD calls it.</summary>
 	public void update(int index)
 	{
+		if (tickUpdate == GameCanvas.gameTick)
+		{
+			return;
+		}
+		tickUpdate = GameCanvas.gameTick;
 		if (!GameCanvas.isPointerDown[index] || !GameCanvas.isPointer(xC - R, yC - R, 2 * R, 2 * R, index))
 		{
 			return;

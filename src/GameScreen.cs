@@ -97,7 +97,7 @@ public class GameScreen : MainScreen
 	public override void updatekey()
 	{
 		infoGame.updatekey();
-		if (GameCanvas.isTouchNoOrPC() && player != null && (player.isCaptcha || player.isJarSplitting))
+		if (player != null && (player.isCaptcha || player.isJarSplitting))
 		{
 			infoGame.updatekeyPoiterCaptcha();
 			// The keys it reads stay held while down: one press picks one slot.
@@ -105,6 +105,22 @@ public class GameScreen : MainScreen
 			for (int k = 21; k < 30; k++)
 			{
 				GameCanvas.clearKeyHold(k);
+			}
+		}
+		else if (GameCanvas.isPc() && player != null && PaintInfoGameScreen.isPaint_PointerSkill)
+		{
+			// Digit n uses the slot the PC skill row labels n, as a click on it does.
+			for (int j = 0; j < infoGame.nPaintSkill; j++)
+			{
+				if (GameCanvas.UseKey(21 + j))
+				{
+					Hotkey hk = Player.hotkeyPlayer[j];
+					if (objFocus == null && hk.skill != null && !hk.skill.isBuff)
+					{
+						player.setFocus(false);
+					}
+					player.setActionHotKey(j);
+				}
 			}
 		}
 		if (player != null && !player.isCC())

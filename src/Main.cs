@@ -21,6 +21,7 @@ public class Main : MonoBehaviour
 		MainScreen.cameraMain = new Camera();
 		GameCanvas.game = new GameScreen();
 		GameScreen.infoGame = new PaintInfoGameScreen();
+		PaintInfoGameScreen.isGamePad = PlayerPrefs.GetInt("gamepad", 0) == 1;
 		GameScreen.infoGame.setPosPointer();
 		Session.gI().connect();
 	}

@@ -52,7 +52,7 @@ public class PaintInfoGameScreen : AvMain {
 
 	int xCmdGiaoTiep, yCmdGiaoTiep, wCmd, w2cmd;
 	int iMove, iSkill, wThem;
-	int nPaintSkill = 3;
+	public int nPaintSkill = 3;
 
 	mVector vec_svAlert = new mVector("vec_svAlert");
 	mVector vec_svAlert_chatworld = new mVector("vec_svAlert_chatworld");
@@ -2918,6 +2918,8 @@ public class PaintInfoGameScreen : AvMain {
 
 	public static void setIsGamePad(bool iss) {
 		if (iss) {
+			// The stick is placed on the screen the HUD is laid out for.
+			gamePad = new GamePad();
 			// The gamepad layout moves the tab-change button two widths left of focus. Otherwise
 			// it sits between the left and right arrows, on the second skill row.
 			xC = xF - 2 * wArrowMove;

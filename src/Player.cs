@@ -329,7 +329,8 @@ public class Player : MainObject
 		{
 			skill = hotkeyPlayer[index].skill;
 		}
-		if (skill == null)
+		// Only a learnt skill is used: getSkillFirst makes one up, for its range, when there is none.
+		if (skill == null || Skill_Info.vec_Active_Skill.indexOf(skill) < 0)
 		{
 			return;
 		}

@@ -32,7 +32,7 @@ public class HudControlsTests
 	}
 
 	[Fact]
-	public void HoldingAnArrowMovesThePlayerAndHighlightsIt()
+	public void HoldingAnArrowOrTheStickMovesThePlayerAndHighlightsIt()
 	{
 		Player p = start(false, "1|2|3");
 		Play.pointer(0, 35, 280, TouchPhase.Began);
@@ -49,6 +49,16 @@ public class HudControlsTests
 		Input.releaseKey(KeyCode.RightArrow);
 		Play.frames(2);
 		Assert.Equal(200 + 3 * p.speed, p.x);
+		// The gamepad setting shows the stick (60 px square, middle 40,280) in place of the arrows.
+		PlayerPrefs.SetInt("gamepad", 1);
+		p = start(false, "1|2|3");
+		PlayerPrefs.SetInt("gamepad", 0);
+		s = Play.frame();
+		Assert.Contains("fill 10 250 60 1 color f2f2f4", s);
+		Assert.DoesNotContain("dst 29 275", s);
+		Play.pointer(0, 20, 280, TouchPhase.Began);
+		Play.frames(3);
+		Assert.Equal(200 - 4 * p.speed, p.x);
 	}
 
 	[Fact]
@@ -84,7 +94,8 @@ public class HudControlsTests
 		string jump = "btn_1 src 0 84 21 21 dst 424 275";
 		Assert.Contains("btn_1 src 0 42 21 21 dst 58 234", Play.frame());
 		Play.tap(65, 240);
-		string s = Play.frame();
+		string s = Play.frames(10);
+		Assert.Contains("btn_1 src 0 42 21 21 dst 58 234", s);
 		Assert.DoesNotContain(jump, s);
 		Assert.Contains("fill 426 276 18 18", s);
 		Play.tap(65, 240);
@@ -210,11 +221,13 @@ public class HudControlsTests
 			Assert.DoesNotContain("btn_1 src 0 84 21 21 dst 424 275", s);
 			Play.tap(315, 240);
 			Play.got(output, "captcha|5");
+			Play.key(KeyCode.Space);
+			Play.got(output, "captcha|0");
 		});
 	}
 
 	[Fact]
-	public void PcKeysOneToSixSendTheirCaptchaSlot()
+	public void PcDigitKeysSendTheirCaptchaSlotOrUseTheSkillOnTheirSlot()
 	{
 		start(true, "1|2|3");
 		Play.run(output =>
@@ -226,6 +239,28 @@ public class HudControlsTests
 			Play.got(output, "captcha|5");
 			Assert.Contains("server got: captcha|3", output.ToString());
 			Assert.DoesNotContain("useSkill", output.ToString());
+			Play.send("captcha|0");
+			Play.key(KeyCode.Alpha2);
+			Play.key(KeyCode.Alpha1);
+			Play.got(output, "useSkill|1|7");
+			Assert.Contains("server got: useSkill|2|7", output.ToString());
+		});
+	}
+
+	[Fact]
+	public void ASecondTapOnTheFocusUsesTheFirstSkillOnlyOnceItIsLearnt()
+	{
+		Play.start(false, 480, 320);
+		Play.send("template|0|5");
+		Play.send("obj|1|7|Soi|10|50|50|240|300|2|-1");
+		Play.run(output =>
+		{
+			Play.tap(240, 150);
+			Play.tap(240, 150);
+			Play.send("skill|5|80|0");
+			Play.tap(240, 150);
+			Play.got(output, "useSkill|5|7");
+			Assert.Equal(1, Play.count(output.ToString(), "useSkill"));
 		});
 	}
 }

@@ -233,7 +233,8 @@ public class HudPanelsTests
 		Play.send("obj|1|7|Sói|10|50|50|710|200|2|-1");
 		Play.frame();
 		GameScreen.objFocus = (MainObject)GameScreen.vecplayers.elementAt(1);
-		Player.hotkeyPlayer[0].skill = new Skill_Info();
+		Play.send("skill|1|80|0");
+		Play.send("hotkeys|1");
 		p.setActionHotKey(0);
 		Assert.True(p.inCantFightZone);
 		Assert.Null(p.skillCur);

@@ -24,6 +24,8 @@ public class JarChatFishTests
 			Assert.Contains("text \"3\" 432 " + (b.y - 8), s);
 			Assert.Contains("text \"5\"", s);
 			Assert.DoesNotContain("text \"6\"", s);
+			Play.key(KeyCode.Space);
+			Play.got(output, "jar|0");
 			Play.tap(b.x + 10, b.y + 10);
 			Play.got(output, "jar|2");
 			// Jar 2 (the third, x 200) waits, falls and breaks on the ground with sound 43.

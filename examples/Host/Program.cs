@@ -25,13 +25,17 @@ public static class Program
 			{
 				PlayerPrefs.SetString("lang", args[++i]);
 			}
+			else if (args[i] == "--gamepad")
+			{
+				PlayerPrefs.SetInt("gamepad", 1);
+			}
 			else if (args[i] == "--port" && i + 1 < args.Length)
 			{
 				PlayerPrefs.SetInt("port", int.Parse(args[++i]));
 			}
 			else
 			{
-				Console.Error.WriteLine("usage: Host [--touch W H | --pc W H] [--lang vi|en] [--port N]");
+				Console.Error.WriteLine("usage: Host [--touch W H | --pc W H] [--lang vi|en] [--gamepad] [--port N]");
 				return 2;
 			}
 		}
