@@ -13,7 +13,8 @@ using UnityEngine;
 /// |           | overpower point, overpower max, typePK (the player; shows the game screen)        |
 /// | money     | coin, gem, battle points, clan coin, clan gem                                     |
 /// | map       | Lang.mapNames id, zone, width, height, type (0 normal, 1 boss, 2 challenge,       |
-/// |           | 3 instance); the map's other objects and fish go                                  |
+/// |           | 3 instance); the map's other objects and fish go, and off an instance map the     |
+/// |           | instance info                                                                     |
 /// | obj       | type, id, name, level, hp, maxHp, x, y, monster category, typePK[, invisible]     |
 /// |           | (add or update)                                                                   |
 /// | move      | type, id, x, y (others walk there)                                                |
@@ -37,7 +38,8 @@ using UnityEngine;
 /// | phuban    | type, team 1, team 2, color 1, color 2, points 1, points 2, max points,           |
 /// |           | seconds left, seconds of the time bar, lives 1, lives 2, max lives                |
 /// | board     | name, rank, points, color, me (5 fields a row, any number of rows)                |
-/// | die       | (the answer to request_infoDie: the respawn choices show)                         |
+/// | die       | text (the answer to request_infoDie: the text shows in a dialog whose soft keys   |
+/// |           | are the respawn choices)                                                          |
 /// | chat      | type (1 world, 2 clan), color, name, text                                         |
 /// | say       | type, id, seconds, text (a bubble over the object; seconds 0 auto, -1 stays)      |
 /// | sayitem   | type, id, seconds, text, item...                                                  |
@@ -121,7 +123,11 @@ public class MessageHandler
 					map.maxWMap = i(f[3]);
 					map.maxHMap = i(f[4]);
 					map.typeMap = (sbyte)i(f[5]);
-					if (map.mapPhuBang() && PaintInfoGameScreen.phuban_Info == null)
+					if (!map.mapPhuBang())
+					{
+						PaintInfoGameScreen.phuban_Info = null;
+					}
+					else if (PaintInfoGameScreen.phuban_Info == null)
 					{
 						PaintInfoGameScreen.phuban_Info = new InfoPhuBan();
 					}
@@ -312,9 +318,14 @@ public class MessageHandler
 					info.setList(4, vec);
 					break;
 				case "die":
-					GameCanvas.game.left = PaintInfoGameScreen.cmd_Respawn_VeLang;
-					GameCanvas.game.center = PaintInfoGameScreen.cmd_Respawn_Gem;
-					GameCanvas.game.right = PaintInfoGameScreen.cmd_Respawn_Time;
+					PaintInfoGameScreen.strDie = text(f[1]);
+					MsgDialog dia = new MsgDialog();
+					dia.type = 1;
+					dia.nameShow = PaintInfoGameScreen.strDie;
+					dia.left = PaintInfoGameScreen.cmd_Respawn_VeLang;
+					dia.center = PaintInfoGameScreen.cmd_Respawn_Gem;
+					dia.right = PaintInfoGameScreen.cmd_Respawn_Time;
+					GameCanvas.currentDialog = dia;
 					PaintInfoGameScreen.isPaint_hoisinh = true;
 					break;
 				case "chat":
@@ -419,7 +430,7 @@ public class MessageHandler
 	}
 
 	/// <summary>
-	/// hp 0 is dead. The player alive again takes down the respawn choices and gets the controls back.
+	/// hp 0 is dead. The player alive again takes down the death dialog and gets the controls back.
 	/// </summary>
 	static void setHp(MainObject obj, int hp, int maxHp)
 	{
@@ -432,9 +443,10 @@ public class MessageHandler
 			if (PaintInfoGameScreen.isPaint_hoisinh)
 			{
 				PaintInfoGameScreen.isPaint_hoisinh = false;
-				GameCanvas.game.left = null;
-				GameCanvas.game.center = null;
-				GameCanvas.game.right = null;
+				if (GameCanvas.currentDialog != null && GameCanvas.currentDialog.type == 1)
+				{
+					GameCanvas.end_Dialog("MessageHandler alive");
+				}
 			}
 			PaintInfoGameScreen.setShowInfo(true);
 		}

@@ -1,7 +1,8 @@
 /// <summary>
 /// Dialog base. Type 0 is the "please wait" box of GameCanvas.Start_Waiting_DiaLog (nameShow is its
-/// text); subclasses paint themselves and call base.paint last. cmdClose (also the right soft key
-/// and back) closes the dialog.
+/// text); type 1 is that box with its soft keys drawn (the death prompt: PaintInfoGameScreen.strDie
+/// and the respawn choices). Subclasses paint themselves and call base.paint last. cmdClose (the
+/// right soft key unless set otherwise, and back) closes the dialog.
 /// </summary>
 public class MsgDialog : AvMain
 {
@@ -58,7 +59,7 @@ public class MsgDialog : AvMain
 
 	public override void paint(mGraphics g)
 	{
-		if (type == 0)
+		if (type == 0 || type == 1)
 		{
 			if (isShowBg)
 			{
@@ -67,6 +68,10 @@ public class MsgDialog : AvMain
 			}
 			paint_MainTab(g, xDia, yDia, wDia, hDia, -1, 0, 0, true);
 			Font3dWhite(g, nameShow, xDia + wDia / 2, yDia + hDia / 2, 2);
+		}
+		if (type == 1)
+		{
+			paintCmd(g);
 		}
 		base.paint(g);
 	}

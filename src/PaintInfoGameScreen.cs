@@ -2295,10 +2295,10 @@ public class PaintInfoGameScreen : AvMain {
 	}
 
 	/// <summary>
-	/// Scrolls the current chat list to its end unless the user is reading older messages.
+	/// Scrolls the shown world or clan chat list to its end unless the user is reading older messages.
 	/// </summary>
 	public void doToEnd() {
-		if (!isChatMessMore) {
+		if (!isChatMessMore && (typeChat == 1 || typeChat == 2)) {
 			mVector _vec = getVecKhungChat();
 			(typeChat == 1 ? listKhungChat_world : listKhungChat).setToX(ChatDetail.getH(_vec.size(), _vec));
 		}

@@ -9,10 +9,14 @@ public class PopupGiaoTiep
 
 	public static int w = 120;
 
+	// Set by paintVec: the buttons take taps only when the last frame drew the popup.
+	public static bool isShow;
+
 	public static void paintVec(mGraphics g)
 	{
 		iCommand ok = PaintInfoGameScreen.cmd_GiaoTiep_ok;
 		iCommand change = PaintInfoGameScreen.cmd_GiaoTiep_change;
+		isShow = true;
 		int x = change.xCmd - w - 2;
 		int y = change.yCmd;
 		int h = (vecGiaoTiep.size() + 1) * GameCanvas.hText + ok.hBtn + 8;
@@ -31,6 +35,8 @@ public class PopupGiaoTiep
 
 	public static void updateVec()
 	{
+		bool shown = isShow;
+		isShow = false;
 		vecGiaoTiep.removeAllElements();
 		if (GameScreen.objFocus == null)
 		{
@@ -49,7 +55,10 @@ public class PopupGiaoTiep
 		int x = change.xCmd - w - 2;
 		int y = change.yCmd + (vecGiaoTiep.size() + 1) * GameCanvas.hText + 4;
 		ok.setPosBtn(x + (w - 50) / 2, y, 50, 18, ok.caption);
-		ok.updatePointer();
-		change.updatePointer();
+		if (shown)
+		{
+			ok.updatePointer();
+			change.updatePointer();
+		}
 	}
 }

@@ -43,6 +43,7 @@ public class TabScreen : MainScreen
 
 	public override void update()
 	{
+		PaintInfoGameScreen.update_MyMonney();
 		tabCurrent.update();
 	}
 

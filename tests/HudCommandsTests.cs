@@ -21,22 +21,29 @@ public class HudCommandsTests
 		Play.run(output =>
 		{
 			Play.send("hp|0|1|0|120");
-			Play.send("die");
-			string s = Play.frames(2);
-			Assert.True(PaintInfoGameScreen.isPaint_hoisinh);
+			Play.send("die|Bạn đã bị Sói hạ gục");
+			string s = Play.frames(100);
+			Assert.Contains("text \"Bạn đã bị Sói hạ gục\"", s);
 			Assert.Contains("\"Tỉnh liền\"", s);
 			Assert.Contains("\"Xỉu 1 lát\"", s);
 			Play.tap(40, 305);
 			Play.got(output, "respawn|0");
+			// While the death dialog shows, no death info is asked for.
+			string got = output.ToString();
+			Assert.DoesNotContain("request_infoDie", got.Substring(0, got.IndexOf("respawn|0")));
+			Assert.Null(GameCanvas.currentDialog);
+			Play.send("die|Bạn đã bị Sói hạ gục");
 			Play.key(KeyCode.Return);
 			Play.got(output, "respawn|1");
+			Play.send("die|Bạn đã bị Sói hạ gục");
 			Play.tap(440, 305);
 			Play.got(output, "respawn|2");
-			Assert.Null(GameCanvas.currentDialog);
-			// Alive again, the choices go and the move buttons come back.
+			// Alive again, the dialog goes and the move buttons come back.
+			Play.send("die|Bạn đã bị Sói hạ gục");
 			Assert.DoesNotContain("btn_icon/btn_1 src 0 0 21 21", Play.frame());
 			Play.send("hp|0|1|120|120");
 			s = Play.frame();
+			Assert.DoesNotContain("\"Bạn đã bị Sói hạ gục\"", s);
 			Assert.DoesNotContain("\"Tỉnh liền\"", s);
 			Assert.Contains("btn_icon/btn_1 src 0 0 21 21", s);
 		});
@@ -119,6 +126,15 @@ public class HudCommandsTests
 			Assert.Contains("text \"Nhận nhiệm vụ\"", s);
 			Play.tap(390, 58);
 			Play.got(output, "giaotiep|5");
+			// Under a queued request the popup is not drawn, and its buttons take no taps.
+			Play.send("request|0|1|9|Bình|mời vào nhóm|10");
+			Play.frame();
+			Play.tap(390, 58);
+			Play.tap(469, 10);
+			Assert.Equal(5, GameScreen.objFocus.id);
+			Play.key(KeyCode.F2);
+			Play.got(output, "answerRequest|1|9|0");
+			Assert.Equal(1, Play.count(output.ToString(), "giaotiep|5"));
 			Play.tap(469, 10);
 			Assert.Equal(6, GameScreen.objFocus.id);
 			Assert.Contains("text \"Chữa bệnh\"", Play.frame());
@@ -172,7 +188,7 @@ public class HudCommandsTests
 		try
 		{
 			Play.send("hp|0|1|0|120");
-			Play.send("die");
+			Play.send("die|Bạn đã bị Sói hạ gục");
 			Play.key(KeyCode.Return);
 			Assert.Contains("end_Dialog: PaintInfoGameScreen commandPointer 5", sw.ToString());
 		}
@@ -215,5 +231,21 @@ public class HudCommandsTests
 			Play.tap(214, 455);
 			Assert.Contains("text \"Tin nhắn\"", Play.frame());
 		});
+		// In a type-2 instance the box shows the battlefield scoreboard; world chat leaves it be.
+		Play.start(true, 800, 480);
+		Play.send("map|0|3|1200|600|3");
+		Play.send("phuban|2|Đỏ|Xanh|6|2|30|45|100|300|300|3|2|5");
+		Play.send("board|Anh|1|50|4|1|Bình|2|30|0|0");
+		Play.key(KeyCode.Q);
+		Play.key(KeyCode.Q);
+		TextWriter err = System.Console.Error;
+		StringWriter sw = new StringWriter();
+		System.Console.SetError(sw);
+		Play.send("chat|1|0|Bình|hi");
+		System.Console.SetError(err);
+		Assert.Equal("", sw.ToString());
+		string b = Play.frames(10);
+		Assert.Contains("text \"Bình\"", b);
+		Assert.DoesNotContain("\"Bình: hi\"", b);
 	}
 }

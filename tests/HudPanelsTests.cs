@@ -212,6 +212,11 @@ public class HudPanelsTests
 		Assert.Contains("text \"300\"", s);
 		Assert.Contains("text \"4\"", s);
 		Assert.DoesNotContain("text \"3000\"", s);
+		// The figures ease there too.
+		Play.send("money|2000|25|9|800|9");
+		s = Play.frames(12);
+		Assert.Contains("text \"800\"", s);
+		Assert.Contains("text \"9\"", s);
 	}
 
 	[Fact]
@@ -260,5 +265,8 @@ public class HudPanelsTests
 			Play.frames(100);
 			Assert.True(NetTests.waitFor(() => Play.count(output.ToString(), "phubangInfo|2|4") == 2), output.ToString());
 		});
+		// Off an instance map the scoreboard goes.
+		Play.send("map|0|3|1200|600|0");
+		Assert.DoesNotContain("text \"Bình\"", Play.frame());
 	}
 }
