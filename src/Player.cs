@@ -78,11 +78,6 @@ public class Player : MainObject
 
 	public mVector vecEffAura = new mVector("vecEffAura");
 
-	// The last skill used and on whom (null for a buff).
-	public Skill_Info skillCur;
-
-	public MainObject objSkill;
-
 	// A jump lifts the player off yGround with vy, and gravity brings it back.
 	int vy;
 
@@ -346,8 +341,6 @@ public class Player : MainObject
 				return;
 			}
 		}
-		skillCur = skill;
-		objSkill = target;
 		GlobalService.gI().useSkill(skill.id, target == null ? -1 : target.id);
 	}
 

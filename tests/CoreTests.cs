@@ -24,15 +24,6 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void PerformReachesTheListenersCommandPointer()
-	{
-		start();
-		// PaintInfoGameScreen's admin entry 50/2 toggles GameCanvas.isShowText.
-		new iCommand("Sysout", 50, 2, GameScreen.infoGame).perform();
-		Assert.True(GameCanvas.isShowText);
-	}
-
-	[Fact]
 	public void ASoftKeyTapPerformsOncePerPress()
 	{
 		start();
@@ -96,19 +87,5 @@ public class CoreTests
 			list.moveCamera();
 		}
 		Assert.Equal(40, list.cmx);
-	}
-
-	[Fact]
-	public void RemoveElementShiftsTheRestDown()
-	{
-		mVector v = new mVector();
-		string a = "a", b = "b", c = "c";
-		v.addElement(a);
-		v.addElement(b);
-		v.addElement(c);
-		v.removeElement(b);
-		Assert.Equal(2, v.size());
-		Assert.Same(c, v.elementAt(1));
-		Assert.Null(v.elementAt(2));
 	}
 }

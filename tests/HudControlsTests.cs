@@ -129,20 +129,20 @@ public class HudControlsTests
 	[Fact]
 	public void ASkillFiresOnReleaseAndTheServerIsTold()
 	{
-		Player p = start(false, "1|2|3");
+		start(false, "1|2|3");
 		Play.run(output =>
 		{
 			Play.pointer(0, 375, 240, TouchPhase.Began);
 			Assert.Contains("fill 368 235 18 18 color cd823a", Play.frame());
-			Assert.Null(p.skillCur);
 			Play.pointer(0, 375, 240, TouchPhase.Ended);
 			Play.got(output, "useSkill|2|7");
-			// The same slot emptied does nothing.
-			Play.send("hotkeys|1|-1|3");
-			p.skillCur = null;
+			// Pressed again and emptied before the release, it sends nothing: the buff's use comes next.
 			Play.pointer(0, 375, 240, TouchPhase.Began);
+			Play.send("hotkeys|1|-1|3");
 			Play.pointer(0, 375, 240, TouchPhase.Ended);
-			Assert.Null(p.skillCur);
+			Play.tap(430, 240);
+			Play.got(output, "useSkill|3|-1");
+			Assert.Equal(2, Play.count(output.ToString(), "useSkill"));
 		});
 	}
 
@@ -150,30 +150,34 @@ public class HudControlsTests
 	public void ASecondFingerFiresASkillWhileTheFirstMoves()
 	{
 		Player p = start(false, "1|2|3");
-		Play.pointer(0, 35, 280, TouchPhase.Began);
-		Play.pointer(1, 430, 240, TouchPhase.Began);
-		Assert.Null(p.skillCur);
-		Play.pointer(1, 430, 240, TouchPhase.Ended);
-		Play.frame();
-		Assert.Equal(3, p.skillCur.id);
-		Assert.Equal(200 - 4 * p.speed, p.x);
+		Play.run(output =>
+		{
+			Play.pointer(0, 35, 280, TouchPhase.Began);
+			Play.pointer(1, 430, 240, TouchPhase.Began);
+			Play.pointer(1, 430, 240, TouchPhase.Ended);
+			Play.frame();
+			Play.got(output, "useSkill|3|-1");
+			Assert.Equal(200 - 4 * p.speed, p.x);
+		});
 	}
 
 	[Fact]
 	public void PcSkillRowShowsTheHotkeySlotsWithNumbersAndAClickSelectsAndFires()
 	{
-		Player p = start(true, "1|2|3");
+		start(true, "1|2|3");
 		string s = Play.frame();
 		Assert.Contains("text \"3\" 712 467 font small_yellow", s);
 		Assert.DoesNotContain("text \"4\" 677 467", s);
-		Assert.Contains("fill 741 446 18 18 color cd823a", Play.pointer(0, 745, 450, TouchPhase.Began));
-		Play.pointer(0, 745, 450, TouchPhase.Ended);
-		Assert.Equal(2, p.skillCur.id);
-		Assert.Equal(7, p.objSkill.id);
-		// The focus button sits left of the three slots and fires hotkey 10, the first skill.
-		Assert.Contains("btn_2 src 0 84 21 21 dst 669 445", Play.frame());
-		Play.tap(675, 450);
-		Assert.Equal(1, p.skillCur.id);
+		Play.run(output =>
+		{
+			Assert.Contains("fill 741 446 18 18 color cd823a", Play.pointer(0, 745, 450, TouchPhase.Began));
+			Play.pointer(0, 745, 450, TouchPhase.Ended);
+			Play.got(output, "useSkill|2|7");
+			// The focus button sits left of the three slots and fires hotkey 10, the first skill.
+			Assert.Contains("btn_2 src 0 84 21 21 dst 669 445", Play.frame());
+			Play.tap(675, 450);
+			Play.got(output, "useSkill|1|7");
+		});
 	}
 
 	[Fact]
@@ -184,8 +188,11 @@ public class HudControlsTests
 		Assert.DoesNotContain(btn, Play.frame());
 		Play.tap(240, 150);
 		Assert.Contains(btn, Play.frame());
-		Play.tap(315, 280);
-		Assert.Equal(1, p.skillCur.id);
+		Play.run(output =>
+		{
+			Play.tap(315, 280);
+			Play.got(output, "useSkill|1|7");
+		});
 		Play.send("captcha|1");
 		Assert.DoesNotContain(btn, Play.frame());
 		Play.send("captcha|0");

@@ -227,20 +227,23 @@ public class HudPanelsTests
 		Assert.Contains("text \"45\"", s);
 		Assert.DoesNotContain("i_charlife", s);
 		Assert.Contains("text \"4:59\"", Play.frames(20));
-		// Type 1: the rectangle x 600..980, y 110..330 is a no-fight zone.
-		Player p = GameScreen.player;
+		// Type 1: the rectangle x 600..980, y 110..330 is a no-fight zone; the focus button
+		// fires only outside it.
+		Play.send("skill|1|80|0");
+		Play.send("template|0|1");
 		Play.send("move|0|1|700|200");
 		Play.send("obj|1|7|Sói|10|50|50|710|200|2|-1");
-		Play.frame();
-		GameScreen.objFocus = (MainObject)GameScreen.vecplayers.elementAt(1);
-		Player.hotkeyPlayer[0].skill = new Skill_Info();
-		p.setActionHotKey(0);
-		Assert.True(p.inCantFightZone);
-		Assert.Null(p.skillCur);
-		Play.send("move|0|1|590|200");
-		Play.frame();
-		p.setActionHotKey(0);
-		Assert.NotNull(p.skillCur);
+		Play.frames(20);
+		Play.run(output =>
+		{
+			Play.tap(250, 145);
+			Play.tap(315, 280);
+			Play.send("move|0|1|590|200");
+			Play.frame();
+			Play.tap(315, 280);
+			Play.got(output, "useSkill|1|7");
+			Assert.Equal(1, Play.count(output.ToString(), "useSkill"));
+		});
 
 		Play.send("phuban|3|A|B|0|0|0|0|1|300|300|0|0|0");
 		int w = num(Play.frame(), "pve_bar_0 src 0 16 (\\d+)");

@@ -18,13 +18,12 @@ public class JarChatFishTests
 			}
 			// The buttons show 1.5 s after the start.
 			string s = Play.frames(31);
-			Button b = PaintInfoGameScreen.btn_Captcha[2];
-			// Captcha slots in place of the skills, numbered above (the third at 426, 235).
-			Assert.Contains("fill " + (b.x + 2) + " " + (b.y + 1) + " 18 18", s);
-			Assert.Contains("text \"3\" 432 " + (b.y - 8), s);
+			// Captcha slots in place of the skills, numbered above (the third at 424, 234).
+			Assert.Contains("fill 426 235 18 18", s);
+			Assert.Contains("text \"3\" 432 226", s);
 			Assert.Contains("text \"5\"", s);
 			Assert.DoesNotContain("text \"6\"", s);
-			Play.tap(b.x + 10, b.y + 10);
+			Play.tap(434, 244);
 			Play.got(output, "jar|2");
 			// Jar 2 (the third, x 200) waits, falls and breaks on the ground with sound 43.
 			Play.send("jarsmash|2|0");
@@ -37,7 +36,7 @@ public class JarChatFishTests
 			Assert.Equal(1, sounds);
 			Assert.Contains("image interface/dapnieu_2 src 0 11 21 11 dst 190 149", s);
 			// Its item pops out, rests, flies to the player and goes; then its button cools down.
-			string cooldown = "image interface/delay src 0 0 7 7 dst " + b.x + " " + b.y;
+			string cooldown = "image interface/delay src 0 0 7 7 dst 424 234";
 			bool itemShown = false;
 			for (int i = 0; i < 80 && !s.Contains(cooldown); i++)
 			{

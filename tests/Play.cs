@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Runs the client as the host does, without a server: Main with the engine stand-in, server
+// Runs the client as the host does, mostly without a server: Main with the engine stand-in, server
 // messages handed straight to the message handler, input through the engine's Input.
 public static class Play
 {
@@ -13,11 +13,20 @@ public static class Play
 	/// <summary>Starts the client on a touch phone (or a PC) and shows the game with a character.</summary>
 	public static void start(bool pc, int width, int height)
 	{
+		start(pc, width, height, null);
+	}
+
+	/// <summary>
+	/// With a server (the stand-in), the client connects to it and the start messages come over the
+	/// connection; the first frame reads them.
+	/// </summary>
+	public static void start(bool pc, int width, int height, ServerStandIn server)
+	{
 		Application.platform = pc ? RuntimePlatform.WindowsPlayer : RuntimePlatform.Android;
 		Screen.width = w = width;
 		Screen.height = h = height;
 		Input.reset();
-		PlayerPrefs.SetInt("port", 1);
+		PlayerPrefs.SetInt("port", server == null ? 1 : server.port);
 		GameScreen.player = null;
 		GameScreen.objFocus = null;
 		GameScreen.vecplayers = new mVector();
@@ -28,11 +37,22 @@ public static class Play
 		PaintInfoGameScreen.setShowInfo(true);
 		PaintInfoGameScreen.isChangeTabSkill = false;
 		Skill_Info.vec_Active_Skill = new mVector();
+		string[] hello = { "map|0|3|1200|600|0", "money|1500|20|7|0|0", "char|1|Anh|0|12|45|0|80|120|30|50|200|300|20|100|-1" };
+		int n = Session.gI().nReceive;
 		main = new Main();
 		main.Start();
-		send("map|0|3|1200|600|0");
-		send("money|1500|20|7|0|0");
-		send("char|1|Anh|0|12|45|0|80|120|30|50|200|300|20|100|-1");
+		for (int k = 0; k < hello.Length; k++)
+		{
+			if (server == null)
+			{
+				send(hello[k]);
+			}
+			else
+			{
+				server.send(hello[k]);
+			}
+		}
+		Assert.True(server == null || NetTests.waitFor(() => Session.gI().nReceive >= n + hello.Length));
 	}
 
 	public static void send(string message)

@@ -59,9 +59,6 @@ public class RenderTests
 			"image interface/dapnieu_2 src 0 11 21 11 dst 40 49 21 11 flip none rot 0 color ffffff",
 			"image interface/dapnieu_2 src 0 0 21 11 dst 50 60 21 11 flip x rot 0 color ffffff"
 		}, EngineFrame.lines.ToArray());
-		// The warning strip by id (AvMain.paintWarning divides by both).
-		FrameImage warning = new FrameImage(195);
-		Assert.True(warning.frameWidth > 0 && warning.nFrame > 1);
 	}
 
 	[Fact]

@@ -1,8 +1,9 @@
 using UnityEngine;
 using Xunit;
 
-// The tab screens (inventory, quests) and the other character's info dialog, run through frames
-// of Main on a 480x320 touch screen with no server.
+// The tab screens (bag, quests, shop, chat) and the other character's info dialog, from the start
+// (tests/Play.cs) on a 480x320 touch screen, opened by the server's messages or the quick menu's
+// bag entry. The bag's cells lie 22 px apart from (110, 88); the close button is at (227, 58).
 public class TabTests
 {
 	// The tap, then one more frame for what it opened.
@@ -12,34 +13,31 @@ public class TabTests
 		return Play.frame();
 	}
 
-	static MainItem item(string name, int color, sbyte slot, string info)
+	// The quick menu's bag entry.
+	static void openBag()
 	{
-		MainItem it = new MainItem(1, name, color, 2, slot);
-		it.addInfo(info, 1, 0, -1);
-		it.addInfo("500", 0, 0, 0);
-		return it;
+		Play.tap(8, 52);
+		Play.frames(10);
+		Play.tap(40, 40);
 	}
 
 	[Fact]
 	public void InventoryShowsItemsAndInfoThenCloses()
 	{
 		Play.start(false, 480, 320);
-		Tab_Inventory.vecInven.removeAllElements();
-		Tab_Inventory.vecInven.addElement(item("Kiem", 3, 0, "Tan cong +15"));
-		Tab_Inventory.vecInven.addElement(item("Giap", 4, 0, "Phong thu +9"));
-		GameScreen.infoGame.commandPointer(3, 0);
+		Play.send("inven|1,Kiem,3,2,0,Tan cong +15,500|1,Giap,4,2,0,Phong thu +9");
+		openBag();
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
 		Assert.True(GameCanvas.isTabScreen());
 		string drawn = Play.frame();
-		int x0 = Tab_Inventory.getCellX(0), x1 = Tab_Inventory.getCellX(1), y = Tab_Inventory.getCellY(0);
 		// Both items in their cells (icon squares in their colours), the first one's info shown.
-		Assert.Contains("fill " + (x0 + 4) + " " + (y + 4) + " 12 12 color e86617", drawn);
-		Assert.Contains("fill " + (x1 + 4) + " " + (y + 4) + " 12 12 color 3a57e0", drawn);
+		Assert.Contains("fill 114 92 12 12 color e86617", drawn);
+		Assert.Contains("fill 136 92 12 12 color 3a57e0", drawn);
 		Assert.Contains("text \"Kiem\"", drawn);
 		Assert.Contains("text \"Tan cong +15\"", drawn);
 		Assert.Contains("text \"500\"", drawn);
 		Assert.DoesNotContain("text \"Phong thu +9\"", drawn);
-		drawn = tap(x1 + 5, y + 5);
+		drawn = tap(137, 93);
 		Assert.Contains("text \"Phong thu +9\"", drawn);
 		Assert.DoesNotContain("text \"Tan cong +15\"", drawn);
 		// The tap marker runs a few frames, then the tab drops it.
@@ -49,10 +47,10 @@ public class TabTests
 			Play.frame();
 		}
 		Assert.Equal(0, GameCanvas.tabInven.vecEff.size());
-		drawn = tap(Tab_Inventory.getCellX(3) + 5, y + 5);
-		Assert.Contains("text \"" + mFont.tahoma_7b_white.splitFontArray(Lang.mInfoTab[0], MainTab.wInfo - 4)[0] + "\"", drawn);
+		drawn = tap(181, 93);
+		Assert.Contains("text \"Chọn vật phẩm để hiện\"", drawn);
 		// The close button (touch) goes back to the game.
-		tap(MainTab.cmdClose.xCmd + 5, MainTab.cmdClose.yCmd + 5);
+		tap(232, 63);
 		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
 		Assert.False(GameCanvas.isTabScreen());
 	}
@@ -62,16 +60,13 @@ public class TabTests
 	{
 		Play.start(false, 480, 320);
 		Tab_Quest.vecQuest.removeAllElements();
-		MainQuest q = new MainQuest("Tim kiem", "Giet 10 con soi o rung", 0);
-		q.vecItem.addElement(item("Mu", 2, 0, "x"));
-		Tab_Quest.vecQuest.addElement(q);
-		GameCanvas.tabAllScr.idSelect = 0;
-		GameCanvas.tabAllScr.Show(GameCanvas.game);
+		Play.send("questinfo|Tim kiem|0|Giet 10 con soi o rung|1,Mu,2,2,0,x");
+		openBag();
 		Play.frame();
-		// Right moves the inventory's selection; a tap on the second tab opens the quests.
+		// Right moves the bag's selection; a tap on the second tab opens the quests.
 		Play.key(KeyCode.RightArrow);
 		Assert.Equal(1, GameCanvas.tabInven.mainSelect);
-		tap(MainTab.xTab - MainTab.wTabmini / 2, MainTab.yTab + 19 + 12);
+		tap(86, 111);
 		Assert.Equal(MainTab.TAB_QUEST, GameCanvas.tabAllScr.tabCurrent.typeTab);
 		string drawn = Play.frame();
 		Assert.Contains("text \"Tim kiem\"", drawn);
@@ -85,18 +80,11 @@ public class TabTests
 	public void OtherCharInfoSelectsTogglesFashionAndCloses()
 	{
 		Play.start(false, 480, 320);
-		Player other = new Player();
-		other.name = "Binh";
-		other.maxHp = 200;
-		other.hp = 150;
-		mVector equip = new mVector();
-		equip.addElement(item("Non", 0, 0, "Giap +1"));
-		equip.addElement(item("Nhan", 5, 2, "Chi mang +3"));
-		mVector fashion = new mVector();
-		fashion.addElement(item("Ao choang", 2, 5, "Dep"));
-		GameCanvas.currentDialog = new MsgOtherCharInfo(other, equip, fashion);
+		Play.send("obj|0|5|Binh|10|150|200|300|300|0|-1");
+		Play.send("clan|0|5|ABC|1");
+		Play.send("charinfo|5|Binh|10|150|200|2|1,Non,0,2,0,Giap +1|1,Nhan,5,2,2,Chi mang +3|1,Ao choang,2,2,5,Dep");
 		string drawn = Play.frame();
-		Assert.Contains("text \"Binh\"", drawn);
+		Assert.Contains("text \"[ABC] Binh\"", drawn);
 		Assert.Contains("text \"Giap +1\"", drawn);
 		Play.key(KeyCode.RightArrow);
 		drawn = Play.key(KeyCode.RightArrow);
@@ -114,7 +102,8 @@ public class TabTests
 		Play.key(KeyCode.F1);
 		Assert.Equal(Lang.Tab_trangbi, dia.cmdFashion.caption);
 		Assert.Equal(5, dia.idSelect);
-		drawn = tap(MsgOtherCharInfo.mposEquip[5][0] + 5, MsgOtherCharInfo.mposEquip[5][1] + 5);
+		// The sixth slot, at (220, 175).
+		drawn = tap(225, 180);
 		Assert.Contains("text \"Dep\"", drawn);
 		Play.key(KeyCode.F1);
 		Assert.Equal(Lang.cmdFashion, dia.cmdFashion.caption);
@@ -126,13 +115,13 @@ public class TabTests
 	public void AlertTapOpensChatTabsAndCloseReturns()
 	{
 		Play.start(false, 480, 320);
-		GameScreen.infoGame.startServerAlert("Loa", "Xin chao", 0, 2);
+		Play.send("alert|2|0|Loa|Xin chao");
 		for (int i = 0; i < 30; i++)
 		{
 			Play.frame();
 		}
 		// The strip along the bottom between the right arrow and the focus button.
-		tap((PaintInfoGameScreen.btn_Right.x + 40 + PaintInfoGameScreen.btn_Focus.x - 10) / 2, 320 - 6);
+		tap(212, 314);
 		Assert.Same(GameCanvas.tabChatScr, GameCanvas.currentScreen);
 		Assert.Equal(0, GameCanvas.tabChatScr.idSelect);
 		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", Play.frame());
@@ -144,9 +133,7 @@ public class TabTests
 	public void ShopClosesToInventoryWhileShowHanhTrang()
 	{
 		Play.start(false, 480, 320);
-		mVector items = new mVector();
-		items.addElement(item("Binh mau", 6, 0, "Hoi 50 HP"));
-		TabScreen.startShop("Tiem", items, true);
+		Play.send("shop|Tiem|1|1,Binh mau,6,2,0,Hoi 50 HP");
 		Assert.Contains("text \"Hoi 50 HP\"", Play.frame());
 		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
