@@ -38,7 +38,7 @@ using UnityEngine;
 /// |           | seconds left, seconds of the time bar, lives 1, lives 2, max lives                |
 /// | board     | name, rank, points, color, me (5 fields a row, any number of rows)                |
 /// | die       | (the answer to request_infoDie: the respawn choices show)                         |
-/// | chat      | type (1 world, 2 clan), color, name, text                                         |
+/// | chat      | type (1 world, 2 clan, 3 private), color, name, text                              |
 /// | say       | type, id, seconds, text (a bubble over the object; seconds 0 auto, -1 stays)      |
 /// | sayitem   | type, id, seconds, text, item...                                                  |
 /// | jar       | number of jars (the jar game at the player's place)                               |
@@ -318,9 +318,11 @@ public class MessageHandler
 					PaintInfoGameScreen.isPaint_hoisinh = true;
 					break;
 				case "chat":
-					vec = i(f[1]) == 2 ? p.clan.vecChat : info.vecChatWorld;
+					vec = i(f[1]) == 2 ? p.clan.vecChat : i(f[1]) == 3 ? Tab_Chat.vecInbox : info.vecChatWorld;
 					vec.addElement(new ChatDetail(f[3], text(f[4]), i(f[2])));
 					info.setList(i(f[1]), vec);
+					((TabScreen)GameCanvas.tabChatScr).newChat(i(f[1]));
+					((TabScreen)GameCanvas.tabClanScr).newChat(i(f[1]));
 					break;
 				case "say":
 					obj = findObject(i(f[1]), i(f[2]));

@@ -101,15 +101,38 @@ public class TabScreen : MainScreen
 		scr.vecTab.addElement(newTab(Lang.Tab_thanhvienClan, 3));
 		GameCanvas.tabClan_History = newTab(Lang.Tab_HistoryClan, 5);
 		scr.vecTab.addElement(GameCanvas.tabClan_History);
-		GameCanvas.tabClan_Chat = newTab(Lang.Tab_chatClan, 1);
+		GameCanvas.tabClan_Chat = new Tab_Chat(Lang.Tab_chatClan, 2);
 		scr.vecTab.addElement(GameCanvas.tabClan_Chat);
 		GameCanvas.tabClanScr = scr;
 		scr = new TabScreen();
-		scr.vecTab.addElement(newTab(Lang.Tab_chatWorld, 1));
-		scr.vecTab.addElement(newTab(Lang.Tab_chatClan, 1));
-		GameCanvas.tab_Mem_ChatInbox = newTab(Lang.chat, 1);
+		scr.vecTab.addElement(new Tab_Chat(Lang.Tab_chatWorld, 1));
+		scr.vecTab.addElement(new Tab_Chat(Lang.Tab_chatClan, 2));
+		GameCanvas.tab_Mem_ChatInbox = new Tab_Chat(Lang.chat, 3);
 		scr.vecTab.addElement(GameCanvas.tab_Mem_ChatInbox);
 		GameCanvas.tabChatScr = scr;
+	}
+
+	/// <summary>
+	/// A chat message came for channel typeChat: its list tabs here scroll to it while they show
+	/// and get the unread mark while they don't.
+	/// </summary>
+	public void newChat(int typeChat)
+	{
+		for (int i = 0; i < vecTab.size(); i++)
+		{
+			MainTab tab = (MainTab)vecTab.elementAt(i);
+			if (tab is Tab_Chat && ((Tab_Chat)tab).typeChat == typeChat)
+			{
+				if (GameCanvas.currentScreen == this && tabCurrent == tab)
+				{
+					((Tab_Chat)tab).setToEnd();
+				}
+				else
+				{
+					tab.ispaint_Noti = true;
+				}
+			}
+		}
 	}
 
 	private static MainTab newTab(string name, sbyte indexIconTab)

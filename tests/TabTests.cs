@@ -123,21 +123,60 @@ public class TabTests
 	}
 
 	[Fact]
-	public void AlertTapOpensChatTabsAndCloseReturns()
+	public void AlertTapOpensChatTabsWithTheMessagesAndTheirMarksClear()
 	{
 		Play.start(false, 480, 320);
-		GameScreen.infoGame.startServerAlert("Loa", "Xin chao", 0, 2);
-		for (int i = 0; i < 30; i++)
-		{
-			Play.frame();
-		}
-		// The strip along the bottom between the right arrow and the focus button.
-		tap((PaintInfoGameScreen.btn_Right.x + 40 + PaintInfoGameScreen.btn_Focus.x - 10) / 2, 320 - 6);
+		Tab_Chat.vecInbox.removeAllElements();
+		Play.send("clan|0|1|ABC|2");
+		Play.send("chat|1|0|Bình|Xin chào");
+		Play.send("chat|1|3|An|Chào");
+		Play.send("chat|2|1|Cường|Họp bộ tộc");
+		Play.send("chat|3|5|Dung|Bạn ơi");
+		Play.send("alert|2|4|Loa|Hệ thống");
+		// The unread clan and private messages mark the quick-menu button.
+		string quickMark = "dst 10 53 8 8";
+		Assert.Contains(quickMark, Play.frames(30));
+		// The strip along the bottom between the right arrow (87) and the focus button (308).
+		tap(200, 314);
 		Assert.Same(GameCanvas.tabChatScr, GameCanvas.currentScreen);
 		Assert.Equal(0, GameCanvas.tabChatScr.idSelect);
-		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", Play.frame());
+		string s = Play.frames(5);
+		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", s);
+		Assert.Contains("text \"Bình: Xin chào\" 112 89", s);
+		Assert.Contains("text \"An: Chào\" 112 101", s);
+		Assert.DoesNotContain("Cường", s);
+		// Tabs 19 px apart from y 86: the clan chat and the inbox carry marks, the world tab none.
+		Assert.DoesNotContain("dst 93 89 8 8", s);
+		Assert.Contains("dst 93 108 8 8", s);
+		Assert.Contains("dst 93 127 8 8", s);
+		// More than the tab holds while it shows: it scrolls to the newest, with no mark.
+		for (int k = 1; k <= 20; k++)
+		{
+			Play.send("chat|1|0|B|Tin " + k);
+		}
+		s = Play.frames(10);
+		Assert.Contains("text \"B: Tin 20\"", s);
+		Assert.DoesNotContain("text \"Bình: Xin chào\"", s);
+		Assert.DoesNotContain("dst 93 89 8 8", s);
+		s = tap(85, 130);
+		Assert.Contains("text \"Dung: Bạn ơi\"", s);
+		Assert.DoesNotContain("dst 93 127 8 8", s);
 		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
+		Assert.Contains(quickMark, Play.frame());
+		// A clan alert opens the clan screen on its chat tab; then no mark is left.
+		Play.send("alert|3|4|Bộ tộc|ABC");
+		for (int i = 0; i < 400 && !s.Contains("text \"Bộ tộc\""); i++)
+		{
+			s = Play.frame();
+		}
+		tap(200, 314);
+		Assert.Same(GameCanvas.tabClanScr, GameCanvas.currentScreen);
+		s = Play.frames(5);
+		Assert.Contains("text \"Cường: Họp bộ tộc\" 112 89", s);
+		Assert.DoesNotContain("dst 93 127 8 8", s);
+		Play.key(KeyCode.F2);
+		Assert.DoesNotContain(quickMark, Play.frame());
 	}
 
 	[Fact]
