@@ -5,7 +5,9 @@ using UnityEngine;
 /// Reads the messages the server sends: one line each, fields separated by '|', the first field is
 /// the message name. Flags are 0 or 1; "\n" in a text is a line break. An object is named by its
 /// type (0 player, 1 monster, 2 NPC, 3 boss) and id. An item is one field: id,name,color,rare
-/// marks,equip slot[,info line...] (color is an AvMain.setTextColor id).
+/// marks,equip slot[,info line...] (color is an AvMain.setTextColor id). An info line is
+/// text[;color[;align[;icon]]]: align 0 left, 1 right, 2 centre; icon -1 none, else the
+/// AvMain.fra_Money frame (0 coin, 1 gem, 2 battle point) before the text. Left out: 0, 0, -1.
 ///
 /// | message   | fields                                                                            |
 /// |-----------|-----------------------------------------------------------------------------------|
@@ -48,7 +50,8 @@ using UnityEngine;
 /// |           | fashion)                                                                          |
 /// | inven     | item... (the player's bag)                                                        |
 /// | shop      | name, open the bag on close, item...                                              |
-/// | questinfo | name, type (1 main, 0 sub, 2 daily, 3 achievement), text, reward item...          |
+/// | questinfo | name, type (1 main, 0 sub, 2 daily, 3 achievement), text[, number of reward       |
+/// |           | items], item... (the rewards; past the number, the items that may be received)    |
 /// | request   | queue (0 requests, 1 sales), type, asker's id, name, text, seconds                |
 /// | fish      | x, y, style, transform                                                            |
 /// </summary>
@@ -369,7 +372,12 @@ public class MessageHandler
 					break;
 				case "questinfo":
 					MainQuest q = new MainQuest(f[1], text(f[3]), i(f[2]));
-					q.vecItem = items(f, 4, f.Length);
+					// A count after the text (a field without a comma) says how many items are fixed rewards;
+					// the items after them may be received. Without it, all are fixed rewards.
+					int from = f.Length > 4 && f[4].IndexOf(',') < 0 ? 5 : 4;
+					int nFixed = from == 5 ? 5 + i(f[4]) : f.Length;
+					q.vecItem = items(f, from, nFixed);
+					q.vecMaybeItem = items(f, nFixed, f.Length);
 					Tab_Quest.vecQuest.addElement(q);
 					break;
 				case "request":
@@ -481,7 +489,8 @@ public class MessageHandler
 		MainItem item = new MainItem(i(a[0]), a[1], i(a[2]), i(a[3]), (sbyte)i(a[4]));
 		for (int k = 5; k < a.Length; k++)
 		{
-			item.addInfo(a[k], 0, 0, -1);
+			string[] b = a[k].Split(';');
+			item.addInfo(b[0], b.Length > 1 ? i(b[1]) : 0, b.Length > 2 ? i(b[2]) : 0, b.Length > 3 ? i(b[3]) : -1);
 		}
 		return item;
 	}

@@ -1,4 +1,4 @@
-/// <summary>A list's scroll bar: a 2 px track of height h at x, y and a thumb where cmy sits in 0..cmyLim.</summary>
+/// <summary>A list's scroll bar: a 2 px track of height h from y whose right edge is x, and a thumb where cmy sits in 0..cmyLim.</summary>
 public class ScrollNew
 {
 	public int x;
@@ -30,7 +30,7 @@ public class ScrollNew
 	public void paint(mGraphics g)
 	{
 		g.setColor(AvMain.color_black);
-		g.fillRect(x, y, 2, h);
+		g.fillRect(x - 2, y, 2, h);
 		// The thumb is as much of the track as the view is of the content, at least 10 px.
 		int hThumb = h * h / (h + cmyLim);
 		if (hThumb < 10)
@@ -43,6 +43,6 @@ public class ScrollNew
 			yThumb = y + (h - hThumb) * cmy / cmyLim;
 		}
 		g.setColor(color);
-		g.fillRect(x, yThumb, 2, hThumb);
+		g.fillRect(x - 2, yThumb, 2, hThumb);
 	}
 }

@@ -26,6 +26,8 @@ public class HudCommandsTests
 			Assert.True(PaintInfoGameScreen.isPaint_hoisinh);
 			Assert.Contains("\"Tỉnh liền\"", s);
 			Assert.Contains("\"Xỉu 1 lát\"", s);
+			// Centred by its longest line on the button at x 36.
+			Assert.Contains("text \"Về làng\nđi ngủ\" 15 300", s);
 			Play.tap(40, 305);
 			Play.got(output, "respawn|0");
 			Play.key(KeyCode.Return);
@@ -202,6 +204,9 @@ public class HudCommandsTests
 			Assert.Contains("\"Bình: Tin 30\"", s);
 			Assert.DoesNotContain("\"Bình: Tin 5\"", s);
 			Assert.DoesNotContain("image interface/money src 0 0 8 8 dst 192", s);
+			// The scroll bar lies inside the box (x 4 to 200): the track, and the thumb at the bottom.
+			Assert.Contains("fill 198 285 2 160 color 140c1c", s);
+			Assert.Contains("fill 198 374 2 71 color 777677", s);
 			// Dragged up, the box stays there when a message comes and shows the "more" mark.
 			Play.pointer(0, 50, 300, TouchPhase.Began);
 			Play.pointer(0, 50, 400, TouchPhase.Moved);

@@ -12,21 +12,11 @@ public class TabTests
 		return Play.frame();
 	}
 
-	static MainItem item(string name, int color, sbyte slot, string info)
-	{
-		MainItem it = new MainItem(1, name, color, 2, slot);
-		it.addInfo(info, 1, 0, -1);
-		it.addInfo("500", 0, 0, 0);
-		return it;
-	}
-
 	[Fact]
 	public void InventoryShowsItemsAndInfoThenCloses()
 	{
 		Play.start(false, 480, 320);
-		Tab_Inventory.vecInven.removeAllElements();
-		Tab_Inventory.vecInven.addElement(item("Kiem", 3, 0, "Tan cong +15"));
-		Tab_Inventory.vecInven.addElement(item("Giap", 4, 0, "Phong thu +9"));
+		Play.send("inven|1,Kiem,3,2,0,Tan cong +15;1,500;5;1;0,Hiem;3;2|1,Giap,4,2,0,Phong thu +9");
 		GameScreen.infoGame.commandPointer(3, 0);
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
 		Assert.True(GameCanvas.isTabScreen());
@@ -36,11 +26,15 @@ public class TabTests
 		Assert.Contains("fill " + (x0 + 4) + " " + (y + 4) + " 12 12 color e86617", drawn);
 		Assert.Contains("fill " + (x1 + 4) + " " + (y + 4) + " 12 12 color 3a57e0", drawn);
 		Assert.Contains("text \"Kiem\"", drawn);
-		Assert.Contains("text \"Tan cong +15\"", drawn);
-		Assert.Contains("text \"500\"", drawn);
+		// Info lines in the pane (x 260 to 394): green on the left, a coin and yellow text on the
+		// right, orange in the centre.
+		Assert.Contains("text \"Tan cong +15\" 262 106 font pixel_green", drawn);
+		Assert.Contains("image interface/money src 0 0 8 8 dst 367 121", drawn);
+		Assert.Contains("text \"500\" 377 121 font pixel_yellow", drawn);
+		Assert.Contains("text \"Hiem\" 317 136 font pixel_orange", drawn);
 		Assert.DoesNotContain("text \"Phong thu +9\"", drawn);
 		drawn = tap(x1 + 5, y + 5);
-		Assert.Contains("text \"Phong thu +9\"", drawn);
+		Assert.Contains("text \"Phong thu +9\" 262 106 font pixel_white", drawn);
 		Assert.DoesNotContain("text \"Tan cong +15\"", drawn);
 		// The tap marker runs a few frames, then the tab drops it.
 		Assert.Equal(1, GameCanvas.tabInven.vecEff.size());
@@ -62,9 +56,9 @@ public class TabTests
 	{
 		Play.start(false, 480, 320);
 		Tab_Quest.vecQuest.removeAllElements();
-		MainQuest q = new MainQuest("Tim kiem", "Giet 10 con soi o rung", 0);
-		q.vecItem.addElement(item("Mu", 2, 0, "x"));
-		Tab_Quest.vecQuest.addElement(q);
+		// One fixed reward, then two that may be received; the second quest has no count.
+		Play.send("questinfo|Tim kiem|0|Giet 10 con soi o rung|1|1,Mu,2,2,0,x|2,Ngoc,5,0,0|3,Kiem,3,0,0");
+		Play.send("questinfo|Cu|0|Khong dem|1,Mu,2,2,0|2,Ngoc,5,0,0");
 		GameCanvas.tabAllScr.idSelect = 0;
 		GameCanvas.tabAllScr.Show(GameCanvas.game);
 		Play.frame();
@@ -76,7 +70,14 @@ public class TabTests
 		string drawn = Play.frame();
 		Assert.Contains("text \"Tim kiem\"", drawn);
 		Assert.Contains("text \"Giet 10 con soi o rung\"", drawn);
-		Assert.Contains("color 9536cc", drawn);
+		Assert.Contains("fill 266 112 12 12 color 9536cc", drawn);
+		Assert.Contains("text \"có thể nhận\" 262 135", drawn);
+		Assert.Contains("fill 266 159 12 12 color dad45e", drawn);
+		Assert.Contains("fill 288 159 12 12 color e86617", drawn);
+		drawn = Play.key(KeyCode.DownArrow);
+		Assert.Contains("fill 266 112 12 12 color 9536cc", drawn);
+		Assert.Contains("fill 288 112 12 12 color dad45e", drawn);
+		Assert.DoesNotContain("có thể nhận", drawn);
 		Play.key(KeyCode.LeftArrow);
 		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
 	}
@@ -85,22 +86,16 @@ public class TabTests
 	public void OtherCharInfoSelectsTogglesFashionAndCloses()
 	{
 		Play.start(false, 480, 320);
-		Player other = new Player();
-		other.name = "Binh";
-		other.maxHp = 200;
-		other.hp = 150;
-		mVector equip = new mVector();
-		equip.addElement(item("Non", 0, 0, "Giap +1"));
-		equip.addElement(item("Nhan", 5, 2, "Chi mang +3"));
-		mVector fashion = new mVector();
-		fashion.addElement(item("Ao choang", 2, 5, "Dep"));
-		GameCanvas.currentDialog = new MsgOtherCharInfo(other, equip, fashion);
+		Play.send("charinfo|9|Binh|15|150|200|2|1,Non,0,2,0,Giap +1|1,Nhan,5,2,2,Chi mang +3;6;2,300;5;1;1|1,Ao choang,2,2,5,Dep");
 		string drawn = Play.frame();
 		Assert.Contains("text \"Binh\"", drawn);
 		Assert.Contains("text \"Giap +1\"", drawn);
 		Play.key(KeyCode.RightArrow);
 		drawn = Play.key(KeyCode.RightArrow);
-		Assert.Contains("text \"Chi mang +3\"", drawn);
+		// In the pane (x 254 to 388): red in the centre, a gem and yellow text on the right.
+		Assert.Contains("text \"Chi mang +3\" 294 147 font pixel_red", drawn);
+		Assert.Contains("image interface/money src 0 8 8 8 dst 362 162", drawn);
+		Assert.Contains("text \"300\" 372 162 font pixel_yellow", drawn);
 		// No wrap past the row's last slot.
 		for (int i = 0; i < 8; i++)
 		{
@@ -144,9 +139,7 @@ public class TabTests
 	public void ShopClosesToInventoryWhileShowHanhTrang()
 	{
 		Play.start(false, 480, 320);
-		mVector items = new mVector();
-		items.addElement(item("Binh mau", 6, 0, "Hoi 50 HP"));
-		TabScreen.startShop("Tiem", items, true);
+		Play.send("shop|Tiem|1|1,Binh mau,6,2,0,Hoi 50 HP");
 		Assert.Contains("text \"Hoi 50 HP\"", Play.frame());
 		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);

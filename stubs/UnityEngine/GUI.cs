@@ -129,10 +129,17 @@ namespace UnityEngine
 		public int fontSize = 10;
 		public GUIStyleState normal = new GUIStyleState();
 
-		/// <summary>Stand-in metric: each character is fontSize / 2 + 1 px wide, a line is fontSize + 2 px tall.</summary>
+		/// <summary>Stand-in metric: each character is fontSize / 2 + 1 px wide, a line is fontSize + 2 px tall;
+		/// the widest line gives the width.</summary>
 		public Vector2 CalcSize(GUIContent content)
 		{
-			return new Vector2(content.text.Length * (fontSize / 2 + 1), fontSize + 2);
+			string[] lines = content.text.Split('\n');
+			int n = 0;
+			for (int i = 0; i < lines.Length; i++)
+			{
+				n = Math.Max(n, lines[i].Length);
+			}
+			return new Vector2(n * (fontSize / 2 + 1), lines.Length * (fontSize + 2));
 		}
 	}
 
