@@ -25,7 +25,7 @@ public class TabTests
 	public void InventoryShowsItemsAndInfoThenCloses()
 	{
 		Play.start(false, 480, 320);
-		Play.send("inven|1,Kiem,3,2,0,Tan cong +15,500|1,Giap,4,2,0,Phong thu +9");
+		Play.send("inven|1,Kiem,3,2,0,Tan cong +15;1,500;5;1;0,Hiem;3;2|1,Giap,4,2,0,Phong thu +9");
 		openBag();
 		Assert.Same(GameCanvas.tabAllScr, GameCanvas.currentScreen);
 		Assert.True(GameCanvas.isTabScreen());
@@ -34,11 +34,15 @@ public class TabTests
 		Assert.Contains("fill 114 92 12 12 color e86617", drawn);
 		Assert.Contains("fill 136 92 12 12 color 3a57e0", drawn);
 		Assert.Contains("text \"Kiem\"", drawn);
-		Assert.Contains("text \"Tan cong +15\"", drawn);
-		Assert.Contains("text \"500\"", drawn);
+		// Info lines in the pane (x 260 to 394): green on the left, a coin and yellow text on the
+		// right, orange in the centre.
+		Assert.Contains("text \"Tan cong +15\" 262 106 font pixel_green", drawn);
+		Assert.Contains("image interface/money src 0 0 8 8 dst 367 121", drawn);
+		Assert.Contains("text \"500\" 377 121 font pixel_yellow", drawn);
+		Assert.Contains("text \"Hiem\" 317 136 font pixel_orange", drawn);
 		Assert.DoesNotContain("text \"Phong thu +9\"", drawn);
 		drawn = tap(137, 93);
-		Assert.Contains("text \"Phong thu +9\"", drawn);
+		Assert.Contains("text \"Phong thu +9\" 262 106 font pixel_white", drawn);
 		Assert.DoesNotContain("text \"Tan cong +15\"", drawn);
 		// The tap marker runs a few frames, then the tab drops it.
 		Assert.Equal(1, GameCanvas.tabInven.vecEff.size());
@@ -60,7 +64,9 @@ public class TabTests
 	{
 		Play.start(false, 480, 320);
 		Tab_Quest.vecQuest.removeAllElements();
-		Play.send("questinfo|Tim kiem|0|Giet 10 con soi o rung|1,Mu,2,2,0,x");
+		// One fixed reward, then two that may be received; the second quest has no count.
+		Play.send("questinfo|Tim kiem|0|Giet 10 con soi o rung|1|1,Mu,2,2,0,x|2,Ngoc,5,0,0|3,Kiem,3,0,0");
+		Play.send("questinfo|Cu|0|Khong dem|1,Mu,2,2,0|2,Ngoc,5,0,0");
 		openBag();
 		Play.frame();
 		// Right moves the bag's selection; a tap on the second tab opens the quests.
@@ -71,7 +77,14 @@ public class TabTests
 		string drawn = Play.frame();
 		Assert.Contains("text \"Tim kiem\"", drawn);
 		Assert.Contains("text \"Giet 10 con soi o rung\"", drawn);
-		Assert.Contains("color 9536cc", drawn);
+		Assert.Contains("fill 266 112 12 12 color 9536cc", drawn);
+		Assert.Contains("text \"có thể nhận\" 262 135", drawn);
+		Assert.Contains("fill 266 159 12 12 color dad45e", drawn);
+		Assert.Contains("fill 288 159 12 12 color e86617", drawn);
+		drawn = Play.key(KeyCode.DownArrow);
+		Assert.Contains("fill 266 112 12 12 color 9536cc", drawn);
+		Assert.Contains("fill 288 112 12 12 color dad45e", drawn);
+		Assert.DoesNotContain("có thể nhận", drawn);
 		Play.key(KeyCode.LeftArrow);
 		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
 	}
@@ -82,13 +95,16 @@ public class TabTests
 		Play.start(false, 480, 320);
 		Play.send("obj|0|5|Binh|10|150|200|300|300|0|-1");
 		Play.send("clan|0|5|ABC|1");
-		Play.send("charinfo|5|Binh|10|150|200|2|1,Non,0,2,0,Giap +1|1,Nhan,5,2,2,Chi mang +3|1,Ao choang,2,2,5,Dep");
+		Play.send("charinfo|5|Binh|10|150|200|2|1,Non,0,2,0,Giap +1|1,Nhan,5,2,2,Chi mang +3;6;2,300;5;1;1|1,Ao choang,2,2,5,Dep");
 		string drawn = Play.frame();
 		Assert.Contains("text \"[ABC] Binh\"", drawn);
 		Assert.Contains("text \"Giap +1\"", drawn);
 		Play.key(KeyCode.RightArrow);
 		drawn = Play.key(KeyCode.RightArrow);
-		Assert.Contains("text \"Chi mang +3\"", drawn);
+		// In the pane (x 254 to 388): red in the centre, a gem and yellow text on the right.
+		Assert.Contains("text \"Chi mang +3\" 294 147 font pixel_red", drawn);
+		Assert.Contains("image interface/money src 0 8 8 8 dst 362 162", drawn);
+		Assert.Contains("text \"300\" 372 162 font pixel_yellow", drawn);
 		// No wrap past the row's last slot.
 		for (int i = 0; i < 8; i++)
 		{
