@@ -20,7 +20,7 @@ using UnityEngine;
 /// | obj       | type, id, name, level, hp, maxHp, x, y, monster category, typePK[, invisible]     |
 /// |           | (add or update)                                                                   |
 /// | move      | type, id, x, y (others walk there)                                                |
-/// | hp        | type, id, hp, maxHp (hp 0 = dead)                                                 |
+/// | hp        | type, id, hp, maxHp (hp 0 = dead; a dead or unseen focus is dropped)              |
 /// | clan      | type, id, short name, rank in clan (an empty name: no clan)                       |
 /// | offer     | type, id, line... (what the object offers when focused; none: nothing)            |
 /// | skill     | template id, range, buff (a skill the player has learnt)                          |
@@ -45,7 +45,7 @@ using UnityEngine;
 /// | chat      | type (1 world, 2 clan, 3 private), color, name, text                              |
 /// | say       | type, id, seconds, text (a bubble over the object; seconds 0 auto, -1 stays)      |
 /// | sayitem   | type, id, seconds, text, item...                                                  |
-/// | jar       | number of jars (the jar game at the player's place)                               |
+/// | jar       | number of jars, 1 to 6 (the jar game at the player's place)                       |
 /// | jaritem   | jar, icon type, icon id                                                           |
 /// | jarsmash  | jar, all                                                                          |
 /// | charinfo  | id, name, level, hp, maxHp, number of equipment items, item... (equipment, then   |
@@ -129,6 +129,12 @@ public class MessageHandler
 					if (!map.mapPhuBang())
 					{
 						PaintInfoGameScreen.phuban_Info = null;
+						if (info.typeChat == 4)
+						{
+							// The scoreboard channel goes with it, back to the plain chat.
+							info.typeChat = 0;
+							info.tfChat.setStringNull(Lang.chat);
+						}
 					}
 					else if (PaintInfoGameScreen.phuban_Info == null)
 					{
@@ -138,9 +144,11 @@ public class MessageHandler
 					if (p != null)
 					{
 						GameScreen.vecplayers.addElement(p);
+						p.isMove = false;
 					}
 					GameScreen.vecFish.removeAllElements();
 					GameScreen.objFocus = null;
+					PaintInfoGameScreen.monPaintHp = null;
 					break;
 				case "obj":
 					obj = findObject(i(f[1]), i(f[2]));
@@ -239,7 +247,10 @@ public class MessageHandler
 					break;
 				case "captcha":
 					p.isCaptcha = f[1] == "1";
-					PaintInfoGameScreen.maxCaptchaPaint = PaintInfoGameScreen.btn_Captcha.Length;
+					if (p.isCaptcha)
+					{
+						PaintInfoGameScreen.maxCaptchaPaint = PaintInfoGameScreen.btn_Captcha.Length;
+					}
 					break;
 				case "mount":
 					p.isMount = f[1] == "1";
@@ -408,6 +419,11 @@ public class MessageHandler
 				default:
 					mSystem.printlnErr("MessageHandler: unknown message " + line);
 					break;
+			}
+			// The dead and those the player cannot see are no target (returnAction).
+			if (GameScreen.objFocus != null && GameScreen.objFocus.returnAction())
+			{
+				GameScreen.objFocus = null;
 			}
 		}
 		catch (Exception e)

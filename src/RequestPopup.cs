@@ -1,8 +1,9 @@
 /// <summary>
 /// Queues of the server's pending requests, each a Point: type = request type, x = id of whoever
 /// asks, name = who asks, info = what, f = frames left before it lapses. The first request of a
-/// queue shows at the top right; fire (or its OK button) accepts it, the right soft key (or its
-/// X button) refuses it, and either way the server is told.
+/// queue shows at the top right, and its OK or X button, while drawn, accepts or refuses it. By key
+/// (AvMain.updatekey), fire accepts the first sale and the right soft key refuses the first
+/// request. Either way the server is told.
 /// </summary>
 public class RequestPopup
 {
@@ -18,6 +19,9 @@ public class RequestPopup
 
 	public int hBtn = 16;
 
+	// Set by paintVec: the buttons take taps only when the last frame drew the popup.
+	public bool isShow;
+
 	public void paintVec(mGraphics g, mVector vec)
 	{
 		Point p = (Point)vec.elementAt(0);
@@ -25,6 +29,7 @@ public class RequestPopup
 		{
 			return;
 		}
+		isShow = true;
 		int x = MotherCanvas.w - w - 2;
 		int y = 2;
 		AvMain.paint_MainTab(g, x, y, w, h, -1, 0, 0, true);
@@ -39,6 +44,8 @@ public class RequestPopup
 	/// <summary>Drops the lapsed requests and takes a tap on the first one's buttons.</summary>
 	public void updateVec(mVector vec)
 	{
+		bool shown = isShow;
+		isShow = false;
 		for (int i = vec.size() - 1; i >= 0; i--)
 		{
 			Point p = (Point)vec.elementAt(i);
@@ -48,7 +55,7 @@ public class RequestPopup
 				vec.removeElementAt(i);
 			}
 		}
-		if (vec.size() == 0)
+		if (vec.size() == 0 || !shown)
 		{
 			return;
 		}

@@ -159,6 +159,17 @@ public class HudCommandsTests
 			Play.send("request|0|2|9|Bình|giao dịch|1");
 			Assert.Contains("\"giao dịch\"", Play.frame());
 			Assert.DoesNotContain("\"giao dịch\"", Play.frames(25));
+			// Under the quest text the popup is not drawn, and its OK button takes no tap.
+			Play.send("request|0|1|8|Bình|mời vào nhóm|10");
+			Play.send("request|0|1|7|An|mời vào nhóm|10");
+			Play.send("quest|Đánh 5 con sói");
+			Play.frame();
+			Play.tap(350, 45);
+			Play.frames(60);
+			Play.tap(350, 45);
+			Play.got(output, "answerRequest|1|8|1");
+			Play.key(KeyCode.F2);
+			Play.got(output, "answerRequest|1|7|0");
 		});
 	}
 
@@ -252,5 +263,8 @@ public class HudCommandsTests
 		string b = Play.frames(10);
 		Assert.Contains("text \"Bình\"", b);
 		Assert.DoesNotContain("\"Bình: hi\"", b);
+		// Off the instance, the box goes back to the plain chat.
+		Play.send("map|0|3|1200|600|0");
+		Assert.Contains("text \"" + Lang.chat + "\"", Play.frames(2));
 	}
 }

@@ -116,6 +116,13 @@ public class HudControlsTests
 			Play.frames(60);
 			Assert.Equal(400, p.x);
 			Assert.Equal(7, GameScreen.objFocus.id);
+			// A map change ends the walk and the old map's monster bar.
+			Play.tap(100, y);
+			Assert.Contains("image interface/hp_mon", Play.frame());
+			int x = p.x;
+			Play.send("map|0|3|1200|600|0");
+			Assert.DoesNotContain("image interface/hp_mon", Play.frames(5));
+			Assert.Equal(x, p.x);
 		}
 	}
 
@@ -208,6 +215,9 @@ public class HudControlsTests
 		Assert.DoesNotContain(btn, Play.frame());
 		Play.send("captcha|0");
 		Assert.Contains(btn, Play.frame());
+		// Dead, the monster is no longer the focus.
+		Play.send("hp|1|7|0|50");
+		Assert.DoesNotContain(btn, Play.frame());
 		p.typePK = 1;
 		Play.send("obj|0|5|Binh|10|50|50|175|300|0|2");
 		Play.tap(175, 150);

@@ -12,6 +12,8 @@ public class JarChatFishTests
 		Play.run(output =>
 		{
 			Play.send("jar|5");
+			// A captcha end leaves the jar game its five buttons.
+			Play.send("captcha|0");
 			for (int k = 0; k < 5; k++)
 			{
 				Play.send("jaritem|" + k + "|2|" + (10 + k));
