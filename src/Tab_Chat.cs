@@ -36,7 +36,7 @@ public class Tab_Chat : MainTab
 	public void setToEnd()
 	{
 		mVector vec = getVec();
-		int h = (vec == null) ? 0 : ChatDetail.getH(vec.size(), vec);
+		int h = (vec == null) ? 0 : ChatDetail.getH(vec.size(), vec, wPaintInTab - 8);
 		list.setMaxCamera(h + 4 - hPaintInTab);
 		list.setToX(h);
 	}

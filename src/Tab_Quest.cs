@@ -1,12 +1,15 @@
 /// <summary>
-/// The quests the server sent (vecQuest), one row each in the panel; up and down select, a tap
-/// selects a row, and the selected quest's text and rewards show through ShowInfo_Quest.
+/// The quests the server sent (vecQuest), one row each in the panel from rowStart (moved to keep
+/// the selected row in view); up and down select, a tap selects a row, and the selected quest's
+/// text and rewards show through ShowInfo_Quest.
 /// </summary>
 public class Tab_Quest : MainTab
 {
 	public static mVector vecQuest = new mVector("vecQuest");
 
 	public MainQuest questCur;
+
+	public int rowStart;
 
 	public Tab_Quest(string name, sbyte indexIconTab)
 	{
@@ -20,15 +23,30 @@ public class Tab_Quest : MainTab
 		return GameCanvas.hText + 4;
 	}
 
+	/// <summary>Rows that fit in the panel.</summary>
+	public static int getNumRow()
+	{
+		return (hPaintInTab - 2) / getRowH();
+	}
+
 	public override void beginFocus()
 	{
 		base.beginFocus();
+		rowStart = 0;
 		setSelect(0);
 	}
 
 	public void setSelect(int id)
 	{
 		mainSelect = id;
+		if (id < rowStart)
+		{
+			rowStart = id;
+		}
+		else if (id >= rowStart + getNumRow())
+		{
+			rowStart = id - getNumRow() + 1;
+		}
 		questCur = (MainQuest)vecQuest.elementAt(id);
 		resetShowInfo();
 		if (questCur != null)
@@ -53,15 +71,11 @@ public class Tab_Quest : MainTab
 
 	public override void paint(mGraphics g)
 	{
-		for (int i = 0; i < vecQuest.size(); i++)
+		for (int i = 0; i < getNumRow() && rowStart + i < vecQuest.size(); i++)
 		{
 			int y = yPaintInTab + 2 + i * getRowH();
-			if (y + getRowH() > yPaintInTab + hPaintInTab)
-			{
-				break;
-			}
-			MainQuest q = (MainQuest)vecQuest.elementAt(i);
-			AvMain.paintRect_Item(g, xPaintInTab + 2, y, wPaintInTab - 4, getRowH() - 1, 0, i == mainSelect, 0);
+			MainQuest q = (MainQuest)vecQuest.elementAt(rowStart + i);
+			AvMain.paintRect_Item(g, xPaintInTab + 2, y, wPaintInTab - 4, getRowH() - 1, 0, rowStart + i == mainSelect, 0);
 			AvMain.setTextColor((q.typeMainSub == 1) ? COLOR_YELLOW : COLOR_WHITE, 0).drawString(g, q.name, xPaintInTab + 6, y + 2, 0);
 		}
 		ShowInfo_Quest(g, questCur, xInfo, yInfo);
@@ -102,17 +116,17 @@ public class Tab_Quest : MainTab
 	public override void updatePointer()
 	{
 		base.updatePointer();
-		for (int i = 0; i < vecQuest.size(); i++)
+		for (int i = 0; i < getNumRow() && rowStart + i < vecQuest.size(); i++)
 		{
 			if (GameCanvas.isPointSelect(xPaintInTab, yPaintInTab + 2 + i * getRowH(), wPaintInTab, getRowH(), 0))
 			{
-				setSelect(i);
+				setSelect(rowStart + i);
 			}
 		}
 	}
 
 	public override void setPosInfo()
 	{
-		setPosInfo(xPaintInTab + wPaintInTab / 2, yPaintInTab + 2 + mainSelect * getRowH());
+		setPosInfo(xPaintInTab + wPaintInTab / 2, yPaintInTab + 2 + (mainSelect - rowStart) * getRowH());
 	}
 }

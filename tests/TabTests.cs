@@ -85,6 +85,26 @@ public class TabTests
 		Assert.Contains("fill 266 112 12 12 color 9536cc", drawn);
 		Assert.Contains("fill 288 112 12 12 color dad45e", drawn);
 		Assert.DoesNotContain("có thể nhận", drawn);
+		for (int k = 3; k <= 12; k++)
+		{
+			Play.send("questinfo|Q" + k + "|0|Text " + k + "|1,Mu,2,2,0");
+		}
+		for (int k = 0; k < 10; k++)
+		{
+			drawn = Play.key(KeyCode.DownArrow);
+		}
+		// Nine rows from y 88, 19 px apart: the list follows the selection to the last quest.
+		Assert.Contains("fill 112 241 127 15 color cd823a", drawn);
+		Assert.Contains("text \"Q12\" 114 242", drawn);
+		Assert.Contains("text \"Q4\" 114 90", drawn);
+		Assert.DoesNotContain("text \"Q3\"", drawn);
+		// A tap on the top row picks the quest drawn there; up from it scrolls back one row.
+		drawn = tap(150, 95);
+		Assert.Contains("fill 112 89 127 15 color cd823a", drawn);
+		Assert.Contains("text \"Text 4\"", drawn);
+		drawn = Play.key(KeyCode.UpArrow);
+		Assert.Contains("text \"Q3\" 114 90", drawn);
+		Assert.Contains("text \"Text 3\"", drawn);
 		Play.key(KeyCode.LeftArrow);
 		Assert.Same(GameCanvas.tabInven, GameCanvas.tabAllScr.tabCurrent);
 	}
@@ -135,6 +155,7 @@ public class TabTests
 		Play.send("clan|0|1|ABC|2");
 		Play.send("chat|1|0|Bình|Xin chào");
 		Play.send("chat|1|3|An|Chào");
+		Play.send("chat|1|0|Bình|Một tin nhắn khá dài để xem phần cuối của dòng có bị cắt mất hay không");
 		Play.send("chat|2|1|Cường|Họp bộ tộc");
 		Play.send("chat|3|5|Dung|Bạn ơi");
 		Play.send("alert|2|4|Loa|Hệ thống");
@@ -149,6 +170,9 @@ public class TabTests
 		Assert.Contains("text \"" + Lang.Tab_chatWorld + "\"", s);
 		Assert.Contains("text \"Bình: Xin chào\" 112 89", s);
 		Assert.Contains("text \"An: Chào\" 112 101", s);
+		// A long line wraps to the panel (x 108 to 242), not to the wider HUD chat box.
+		Assert.Contains("text \"dài để xem phần cuối của\" 112 125", s);
+		Assert.Contains("text \"không\" 112 149", s);
 		Assert.DoesNotContain("Cường", s);
 		// Tabs 19 px apart from y 86: the clan chat and the inbox carry marks, the world tab none.
 		Assert.DoesNotContain("dst 93 89 8 8", s);
@@ -160,7 +184,7 @@ public class TabTests
 			Play.send("chat|1|0|B|Tin " + k);
 		}
 		s = Play.frames(10);
-		Assert.Contains("text \"B: Tin 20\"", s);
+		Assert.Contains("text \"B: Tin 20\" 112 251", s);
 		Assert.DoesNotContain("text \"Bình: Xin chào\"", s);
 		Assert.DoesNotContain("dst 93 89 8 8", s);
 		s = tap(85, 130);
