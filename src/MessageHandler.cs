@@ -21,7 +21,8 @@ using UnityEngine;
 /// |           | (add or update)                                                                   |
 /// | move      | type, id, x, y (others walk there)                                                |
 /// | hp        | type, id, hp, maxHp (hp 0 = dead; a dead or unseen focus is dropped)              |
-/// | clan      | type, id, short name, rank in clan (an empty name: no clan)                       |
+/// | clan      | type, id, short name, rank in clan (an empty name: no clan, and the player's      |
+/// |           | clan chat channel and mark go)                                                    |
 /// | offer     | type, id, line... (what the object offers when focused; none: nothing)            |
 /// | skill     | template id, range, buff (a skill the player has learnt)                          |
 /// | template  | class, template id... (the class's skill templates, the first one is its reach)   |
@@ -129,12 +130,7 @@ public class MessageHandler
 					if (!map.mapPhuBang())
 					{
 						PaintInfoGameScreen.phuban_Info = null;
-						if (info.typeChat == 4)
-						{
-							// The scoreboard channel goes with it, back to the plain chat.
-							info.typeChat = 0;
-							info.tfChat.setStringNull(Lang.chat);
-						}
+						endChannel(info, 4);
 					}
 					else if (PaintInfoGameScreen.phuban_Info == null)
 					{
@@ -199,6 +195,11 @@ public class MessageHandler
 					if (f[3].Length == 0)
 					{
 						obj.clan = null;
+						if (obj == p)
+						{
+							endChannel(info, 2);
+							GameCanvas.tabClan_Chat.ispaint_Noti = false;
+						}
 					}
 					else
 					{
@@ -475,6 +476,16 @@ public class MessageHandler
 				}
 			}
 			PaintInfoGameScreen.setShowInfo(true);
+		}
+	}
+
+	/// <summary>The chat box's channel typeChat has gone (no clan, no instance): back to the plain chat.</summary>
+	static void endChannel(PaintInfoGameScreen info, int typeChat)
+	{
+		if (info.typeChat == typeChat)
+		{
+			info.typeChat = 0;
+			info.tfChat.setStringNull(Lang.chat);
 		}
 	}
 

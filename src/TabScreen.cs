@@ -107,7 +107,7 @@ public class TabScreen : MainScreen
 		GameCanvas.tabClanScr = scr;
 		scr = new TabScreen();
 		scr.vecTab.addElement(new Tab_Chat(Lang.Tab_chatWorld, 1));
-		scr.vecTab.addElement(new Tab_Chat(Lang.Tab_chatClan, 2));
+		scr.vecTab.addElement(GameCanvas.tabClan_Chat);
 		GameCanvas.tab_Mem_ChatInbox = new Tab_Chat(Lang.chat, 3);
 		scr.vecTab.addElement(GameCanvas.tab_Mem_ChatInbox);
 		GameCanvas.tabChatScr = scr;
@@ -115,7 +115,8 @@ public class TabScreen : MainScreen
 
 	/// <summary>
 	/// A chat message came for channel typeChat: its list tabs here scroll to it while they show
-	/// and get the unread mark while they don't.
+	/// and get the unread mark while they don't. The clan chat tab stands in both clan and chat
+	/// screens.
 	/// </summary>
 	public void newChat(int typeChat)
 	{
@@ -124,7 +125,7 @@ public class TabScreen : MainScreen
 			MainTab tab = (MainTab)vecTab.elementAt(i);
 			if (tab is Tab_Chat && ((Tab_Chat)tab).typeChat == typeChat)
 			{
-				if (GameCanvas.currentScreen == this && tabCurrent == tab)
+				if (GameCanvas.currentScreen is TabScreen && ((TabScreen)GameCanvas.currentScreen).tabCurrent == tab)
 				{
 					((Tab_Chat)tab).setToEnd();
 				}

@@ -266,5 +266,11 @@ public class HudCommandsTests
 		// Off the instance, the box goes back to the plain chat.
 		Play.send("map|0|3|1200|600|0");
 		Assert.Contains("text \"" + Lang.chat + "\"", Play.frames(2));
+		// Out of the clan, the box leaves the clan channel too.
+		Play.send("clan|0|1|ABC|2");
+		Play.key(KeyCode.Q);
+		Assert.Contains("text \"" + Lang.chatclan + "\"", Play.key(KeyCode.Q));
+		Play.send("clan|0|1||0");
+		Assert.Contains("text \"" + Lang.chat + "\"", Play.frame());
 	}
 }

@@ -190,9 +190,11 @@ public class TabTests
 		s = tap(85, 130);
 		Assert.Contains("text \"Dung: Bạn ơi\"", s);
 		Assert.DoesNotContain("dst 93 127 8 8", s);
+		// The clan tab here is the clan screen's chat tab: read here, no mark is left.
+		Assert.Contains("text \"Cường: Họp bộ tộc\"", tap(85, 111));
 		Play.key(KeyCode.F2);
 		Assert.Same(GameCanvas.game, GameCanvas.currentScreen);
-		Assert.Contains(quickMark, Play.frame());
+		Assert.DoesNotContain(quickMark, Play.frame());
 		// A clan alert opens the clan screen on its chat tab; then no mark is left.
 		Play.send("alert|3|4|Bộ tộc|ABC");
 		for (int i = 0; i < 400 && !s.Contains("text \"Bộ tộc\""); i++)
@@ -203,8 +205,11 @@ public class TabTests
 		Assert.Same(GameCanvas.tabClanScr, GameCanvas.currentScreen);
 		s = Play.frames(5);
 		Assert.Contains("text \"Cường: Họp bộ tộc\" 112 89", s);
-		Assert.DoesNotContain("dst 93 127 8 8", s);
 		Play.key(KeyCode.F2);
+		// Out of the clan, its unread message leaves no mark.
+		Play.send("chat|2|1|Cường|Tạm biệt");
+		Assert.Contains(quickMark, Play.frame());
+		Play.send("clan|0|1||0");
 		Assert.DoesNotContain(quickMark, Play.frame());
 	}
 
