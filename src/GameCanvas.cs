@@ -204,14 +204,14 @@ public class GameCanvas
 			quickmenu.paint(g);
 			resetTrans(g);
 		}
-		if (currentDialog != null)
-		{
-			currentDialog.paint(g);
-			resetTrans(g);
-		}
 		if (menu.isShowMenu)
 		{
 			menu.paint(g);
+			resetTrans(g);
+		}
+		if (currentDialog != null)
+		{
+			currentDialog.paint(g);
 			resetTrans(g);
 		}
 	}

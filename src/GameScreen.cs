@@ -107,7 +107,8 @@ public class GameScreen : MainScreen
 				GameCanvas.clearKeyHold(k);
 			}
 		}
-		else if (GameCanvas.isPc() && player != null && PaintInfoGameScreen.isPaint_PointerSkill)
+		else if (GameCanvas.isPc() && player != null && PaintInfoGameScreen.isPaint_PointerSkill
+			&& PaintInfoGameScreen.isPaint() && PaintInfoGameScreen.isPaint_PointerMove)
 		{
 			// Digit n uses the slot the PC skill row labels n, as a click on it does.
 			for (int j = 0; j < infoGame.nPaintSkill; j++)

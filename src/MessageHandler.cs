@@ -42,7 +42,7 @@ using UnityEngine;
 /// |           | seconds left, seconds of the time bar, lives 1, lives 2, max lives                |
 /// | board     | name, rank, points, color, me (5 fields a row, any number of rows)                |
 /// | die       | text (the answer to request_infoDie: the text shows in a dialog whose soft keys   |
-/// |           | are the respawn choices)                                                          |
+/// |           | are the respawn choices; a player alive by then ignores it)                       |
 /// | chat      | type (1 world, 2 clan, 3 private), color, name, text                              |
 /// | say       | type, id, seconds, text (a bubble over the object; seconds 0 auto, -1 stays)      |
 /// | sayitem   | type, id, seconds, text, item...                                                  |
@@ -103,6 +103,7 @@ public class MessageHandler
 					p.maxMp = i(f[10]);
 					p.x = i(f[11]);
 					p.y = i(f[12]);
+					p.isJump = false;
 					p.overpowerPoint = p.overpowerPaint = i(f[13]);
 					p.overpowerMax = i(f[14]);
 					p.typePK = (sbyte)i(f[15]);
@@ -174,6 +175,7 @@ public class MessageHandler
 					{
 						p.x = i(f[3]);
 						p.y = i(f[4]);
+						p.isJump = false;
 					}
 					else
 					{
@@ -333,6 +335,10 @@ public class MessageHandler
 					info.setList(4, vec);
 					break;
 				case "die":
+					if (!p.isDie)
+					{
+						break;
+					}
 					PaintInfoGameScreen.strDie = text(f[1]);
 					MsgDialog dia = new MsgDialog();
 					dia.type = 1;

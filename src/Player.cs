@@ -83,7 +83,7 @@ public class Player : MainObject
 
 	int yGround;
 
-	bool isJump;
+	public bool isJump;
 
 	public Player()
 	{
@@ -346,10 +346,15 @@ public class Player : MainObject
 	}
 
 	/// <summary>
-	/// Sends captcha slot index, or while the jar game runs, the jar to smash.
+	/// Sends captcha slot index, or while the jar game runs, the jar to smash: one of the
+	/// maxCaptchaPaint buttons.
 	/// </summary>
 	public void setActionCaptcha(int index)
 	{
+		if (index >= PaintInfoGameScreen.maxCaptchaPaint)
+		{
+			return;
+		}
 		if (isJarSplitting)
 		{
 			GlobalService.gI().jar(index);

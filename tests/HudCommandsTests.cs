@@ -48,6 +48,18 @@ public class HudCommandsTests
 			Assert.DoesNotContain("\"Bạn đã bị Sói hạ gục\"", s);
 			Assert.DoesNotContain("\"Tỉnh liền\"", s);
 			Assert.Contains("btn_icon/btn_1 src 0 0 21 21", s);
+			// A late answer finds the player alive: no dialog.
+			Play.send("die|Bạn đã bị Sói hạ gục");
+			Assert.DoesNotContain("\"Bạn đã bị Sói hạ gục\"", Play.frame());
+			// Over an open menu the dialog, which takes the input, is drawn on top.
+			Play.tap(8, 52);
+			Play.frames(10);
+			Play.tap(40, 60);
+			Play.send("hp|0|1|0|120");
+			Play.send("die|Bạn đã bị Sói hạ gục");
+			s = Play.frame();
+			Assert.Contains("\"Đổi cờ\"", s);
+			Assert.True(s.IndexOf("\"Bạn đã bị Sói hạ gục\"") > s.IndexOf("\"Đổi cờ\""));
 		});
 	}
 

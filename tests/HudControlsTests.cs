@@ -74,6 +74,12 @@ public class HudControlsTests
 		}
 		Assert.True(yMin < 280);
 		Assert.Equal(300, p.y);
+		// A position from the server ends a jump.
+		Play.tap(430, 285);
+		Play.send("move|0|1|600|100");
+		Play.frames(30);
+		Assert.Equal(100, p.y);
+		Play.send("move|0|1|200|300");
 		Play.send("mount|1");
 		string s = Play.frame();
 		Assert.Contains("btn_icon/btn_1 src 0 63 21 21 dst 424 275", s);
@@ -261,6 +267,20 @@ public class HudControlsTests
 			Play.key(KeyCode.Alpha1);
 			Play.got(output, "useSkill|1|7");
 			Assert.Contains("server got: useSkill|2|7", output.ToString());
+			// Dead, the row is hidden and takes no digit.
+			Play.send("hp|0|1|0|120");
+			Play.key(KeyCode.Alpha1);
+			Play.send("hp|0|1|120|120");
+			Play.key(KeyCode.Alpha2);
+			Assert.True(NetTests.waitFor(() => Play.count(output.ToString(), "useSkill|2|7") == 2));
+			Assert.Equal(1, Play.count(output.ToString(), "useSkill|1|7"));
+			// The jar game has a slot a jar (keys from 1.5 s on, as the buttons).
+			Play.send("jar|3");
+			Play.frames(31);
+			Play.key(KeyCode.Alpha4);
+			Play.key(KeyCode.Alpha3);
+			Play.got(output, "jar|2");
+			Assert.DoesNotContain("jar|3", output.ToString());
 		});
 	}
 
