@@ -238,7 +238,7 @@ public class AvMain
 		new int[6] { 16744192, 15037184, 13395456, 11753728, 10046464, 8404992 },
 		new int[6] { 37119, 33509, 28108, 24499, 21145, 17536 },
 		new int[6] { 16776192, 15063040, 12635136, 11776256, 10063872, 8290304 },
-		new int[6] { 25, 15007767, 13369364, 11730962, 10027023, 8388621 }
+		new int[6] { 16711705, 15007767, 13369364, 11730962, 10027023, 8388621 }
 	};
 
 	public static mImage[] imghitScr = new mImage[3];
@@ -513,8 +513,8 @@ public class AvMain
 		{
 			if (j < countY - 1)
 			{
-				g.drawRegion(edge, 0, height, width, height, 0, x, y + height + j * width, 0);
-				g.drawRegion(edge, 0, 2 * height, width, height, 0, x + w - width, y + height + j * width, 0);
+				g.drawRegion(edge, 0, height, width, height, 0, x, y + height + j * height, 0);
+				g.drawRegion(edge, 0, 2 * height, width, height, 0, x + w - width, y + height + j * height, 0);
 			}
 			else
 			{
@@ -783,9 +783,9 @@ public class AvMain
 		{
 			wBut = corner.frameWidth * 2;
 		}
-		if (hBut < corner.frameWidth * 2)
+		if (hBut < corner.frameHeight * 2)
 		{
-			hBut = corner.frameWidth * 2;
+			hBut = corner.frameHeight * 2;
 		}
 		int wInner = wBut - corner.frameWidth * 2;
 		int hInner = hBut - corner.frameHeight * 2;
@@ -835,7 +835,7 @@ public class AvMain
 				else
 				{
 					edge.drawFrame(1, xBut, yBut + hBut - corner.frameHeight - edge.frameHeight, 0, g);
-					edge.drawFrame(2, xBut + wBut - corner.frameWidth, yBut + hBut - corner.frameHeight - edge.frameHeight, 0, g);
+					edge.drawFrame(2, xBut + wBut - edge.frameWidth, yBut + hBut - corner.frameHeight - edge.frameHeight, 0, g);
 				}
 			}
 		}

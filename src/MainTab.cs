@@ -599,9 +599,7 @@ public class MainTab : AvMain {
             if (GameCanvas.currentScreen == GameCanvas.tabAllScr) {
                 GameCanvas.tabAllScr.lastScreen.Show(GameCanvas.tabAllScr.lastScreen);
 
-            }
-
-            if (GameCanvas.currentScreen == GameCanvas.tabShopScr) {
+            } else if (GameCanvas.currentScreen == GameCanvas.tabShopScr) {
                 if (GameCanvas.tabShopScr.tabCurrent.isShowHanhTrang) {
                     GameCanvas.tabInven.setTypeInven(0);
                     GameCanvas.tabAllScr.idSelect = 0;
@@ -609,11 +607,9 @@ public class MainTab : AvMain {
                 } else {
                     GameCanvas.tabShopScr.lastScreen.Show(GameCanvas.tabShopScr.lastScreen);
                 }
-            }
-            if (GameCanvas.currentScreen == GameCanvas.tabClanScr) {
+            } else if (GameCanvas.currentScreen == GameCanvas.tabClanScr) {
                 GameCanvas.tabClanScr.lastScreen.Show(GameCanvas.tabClanScr.lastScreen);
-            }
-            if (GameCanvas.currentScreen == GameCanvas.tabChatScr) {
+            } else if (GameCanvas.currentScreen == GameCanvas.tabChatScr) {
                 GameCanvas.tabChatScr.lastScreen.Show(GameCanvas.tabChatScr.lastScreen);
             }
             GameCanvas.requestPopup.removeVec_type(2);

@@ -192,7 +192,14 @@ public class PopupChat : AvMain
 			if (this.strSplit != null && this.iStr < this.strSplit.Length - 1)
 			{
 				this.iStr++;
-				this.setInit();
+				if (this.isItem)
+				{
+					this.setInitItem();
+				}
+				else
+				{
+					this.setInit();
+				}
 				this.dy = 20;
 				return false;
 			}
