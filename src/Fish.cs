@@ -111,7 +111,6 @@ public class Fish
                                     {
                                         int num6 = imgSmall_Fish.getWidth();
                                         int num7 = imgSmall_Fish.getHeight();
-                                        imgSmall_Fish.image.getHeight();
                                         // This is the case 0 layout mirrored horizontally. The x
                                         // offsets step left of posX, and the y offsets step down.
                                         g.drawRegion(imgSmall_Fish, 0, 0, num6, num7, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
@@ -388,8 +387,8 @@ public class Fish
     /// This holds the signed height of the last drawn school. It is written only by paint.
     /// </summary>
     private int hFish;
-    private global::mImage imgBig_Fish;
-    private global::mImage imgSmall_Fish;
-    private global::mImage imgBubbles;
+    private mImage imgBig_Fish;
+    private mImage imgSmall_Fish;
+    private mImage imgBubbles;
     public bool destroy;
 }
