@@ -55,13 +55,13 @@ public class Fish
             // school 20 pixels right and 100 pixels up. A non-positive delta turns off the shift
             // on that axis.
             int xCam = MainScreen.cameraMain.xCam;
-            int num = MainScreen.cameraMain.yCam;
+            int yCam = MainScreen.cameraMain.yCam;
             // The vertical camera value is capped at the canvas height, so the vertical parallax
             // shift can never be more than MotherCanvas.h >> deltaY, however far down the map the
             // camera goes.
-            if (num > MotherCanvas.h)
+            if (yCam > MotherCanvas.h)
             {
-                num = MotherCanvas.h;
+                yCam = MotherCanvas.h;
             }
             // Style picks the school layout: SmallFish draws five small fish, BigFish draws four
             // big fish, and CrowdFish mixes both images into a large diagonal school. Any other
@@ -80,59 +80,59 @@ public class Fish
                                         // For a 10x6 small fish image, the five fish sit at
                                         // offsets (0,0), (5,8), (20,11), (10,15) and (25,18) from
                                         // the school origin, and hFish becomes 18.
-                                        int num2 = imgSmall_Fish.getWidth();
-                                        int num3 = imgSmall_Fish.getHeight();
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num2, num3, 0, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num2, num3, 0, this.posX + num2 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num3 + 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num2, num3, 0, this.posX + num2 / 2 + num2 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num3 + 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num2, num3, 0, this.posX + num2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num3 * 2 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num2, num3, 0, this.posX + num2 * 2 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num3 * 2 + 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall / 2 + wSmall + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 2 + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 2 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 2 + 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
                                         // hFish records the signed vertical extent of the school:
                                         // positive when the fish stack downward, negative when
                                         // they stack upward.
-                                        this.hFish = num3 * 2 + 6;
+                                        this.hFish = hSmall * 2 + 6;
                                         break;
                                     }
                                 case 1:
                                     {
-                                        int num4 = imgSmall_Fish.getWidth();
-                                        int num5 = imgSmall_Fish.getHeight();
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
                                         // This is the same layout as case 0 mirrored vertically.
                                         // Every y offset is negated, so hFish is negative.
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num4, num5, 1, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num4, num5, 1, this.posX + num4 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num5 - 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num4, num5, 1, this.posX + num4 / 2 + num4 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num5 - 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num4, num5, 1, this.posX + num4 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num5 * 2 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num4, num5, 1, this.posX + num4 * 2 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num5 * 2 - 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = -num5 * 2 - 6;
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall / 2 + wSmall + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 2 - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 2 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 2 - 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = -hSmall * 2 - 6;
                                         break;
                                     }
                                 case 2:
                                     {
-                                        int num6 = imgSmall_Fish.getWidth();
-                                        int num7 = imgSmall_Fish.getHeight();
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
                                         // This is the case 0 layout mirrored horizontally. The x
                                         // offsets step left of posX, and the y offsets step down.
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num6, num7, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num6, num7, 2, this.posX - num6 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num7 + 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num6, num7, 2, this.posX - num6 / 2 - num6 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num7 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num6, num7, 2, this.posX - num6 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num7 * 2 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num6, num7, 2, this.posX - num6 * 2 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num7 * 2 + 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = num7 * 2 + 6;
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall / 2 - wSmall - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 2 + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 2 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 2 + 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = hSmall * 2 + 6;
                                         break;
                                     }
                                 case 3:
                                     {
-                                        int num8 = imgSmall_Fish.getWidth();
-                                        int num9 = imgSmall_Fish.getHeight();
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
                                         // This layout is mirrored on both axes, stepping left and
                                         // up, so hFish is negative.
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num8, num9, 3, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num8, num9, 3, this.posX - num8 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num9 - 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num8, num9, 3, this.posX - num8 / 2 - num8 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num9 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num8, num9, 3, this.posX - num8 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num9 * 2 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num8, num9, 3, this.posX - num8 * 2 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num9 * 2 - 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = -num9 * 2 - 6;
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall / 2 - wSmall - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 2 - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 2 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 2 - 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = -hSmall * 2 - 6;
                                         break;
                                     }
                             }
@@ -146,53 +146,53 @@ public class Fish
                                     {
                                         // For a 20x10 big fish image, the four fish sit at offsets
                                         // (0,0), (30,0), (52,3) and (40,13), and hFish is 13.
-                                        int num10 = imgBig_Fish.getWidth();
-                                        int num11 = imgBig_Fish.getHeight();
-                                        g.drawRegion(imgBig_Fish, 0, 0, num10, num11, 0, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num10, num11, 0, this.posX + num10 + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num10, num11, 0, this.posX + num10 + 10 + num10 + 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num10, num11, 0, this.posX + num10 + 10 + num10 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num11 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = num11 + 3;
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wBig + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wBig + 10 + wBig + 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wBig + 10 + wBig / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hBig + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = hBig + 3;
                                         break;
                                     }
                                 case 1:
                                     {
-                                        int num12 = imgBig_Fish.getWidth();
-                                        int num13 = imgBig_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
                                         // This is the case 0 layout with the y offsets negated, so
                                         // hFish is -(height + 3).
-                                        g.drawRegion(imgBig_Fish, 0, 0, num12, num13, 1, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num12, num13, 1, this.posX + num12 + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num12, num13, 1, this.posX + num12 + 10 + num12 + 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num12, num13, 1, this.posX + num12 + 10 + num12 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num13 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = -num13 - 3;
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wBig + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wBig + 10 + wBig + 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wBig + 10 + wBig / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hBig - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = -hBig - 3;
                                         break;
                                     }
                                 case 2:
                                     {
-                                        int num14 = imgBig_Fish.getWidth();
-                                        int num15 = imgBig_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
                                         // The x offsets step left of posX, and the y offsets go
                                         // down as in case 0.
-                                        g.drawRegion(imgBig_Fish, 0, 0, num14, num15, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num14, num15, 2, this.posX - num14 - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num14, num15, 2, this.posX - num14 - 10 - num14 - 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num14, num15, 2, this.posX - num14 - 10 - num14 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num15 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = num15 + 3;
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wBig - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wBig - 10 - wBig - 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wBig - 10 - wBig / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hBig + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = hBig + 3;
                                         break;
                                     }
                                 case 3:
                                     {
-                                        int num16 = imgBig_Fish.getWidth();
-                                        int num17 = imgBig_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
                                         // This draws the same offsets as case 2 with sprite
                                         // transform 3. Because the y offsets still go down, hFish
                                         // stays positive here, unlike small fish case 3.
-                                        g.drawRegion(imgBig_Fish, 0, 0, num16, num17, 3, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num16, num17, 3, this.posX - num16 - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num16, num17, 3, this.posX - num16 - 10 - num16 - 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num16, num17, 3, this.posX - num16 - 10 - num16 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num17 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = num17 + 3;
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wBig - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wBig - 10 - wBig - 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wBig - 10 - wBig / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hBig + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = hBig + 3;
                                         break;
                                     }
                             }
@@ -208,104 +208,104 @@ public class Fish
                                         // sprite moves the whole school. The lowest fish sits 5
                                         // small heights, 3 big heights and 19 pixels below the
                                         // origin, and that total becomes hFish.
-                                        int num18 = imgSmall_Fish.getWidth();
-                                        int num19 = imgSmall_Fish.getHeight();
-                                        int num20 = imgBig_Fish.getWidth();
-                                        int num21 = imgBig_Fish.getHeight();
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num20, num21, 0, this.posX + num18 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 + 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 + num20 + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 + 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num20, num21, 0, this.posX + num18 * 2 + num20 + 10 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 + 5 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 + num20 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num20, num21, 0, this.posX + num18 * 2 + num20 + 15 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 * 2 + num20 + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 2 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 * 2 + num20 + 15 - num18 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 3 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 * 3 + num20 + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 4 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 * 2 + num20 * 2 + 20 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 4 + num21 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num20, num21, 0, this.posX + num18 * 2 + num20 + 20 + num18 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 5 + num21 + 10 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 * 2 + num20 * 2 + num18 / 2 + 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 5 + num21 + 10 + 3 + num21 / 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num20, num21, 0, this.posX + num18 * 3 + num20 * 2 + num18 / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 5 + num21 * 2 + 10 + 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num18, num19, 0, this.posX + num18 * 3 + num20 * 3 + num18 / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num19 * 5 + num21 * 3 + 10 + 9 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = num19 * 5 + num21 * 3 + 10 + 9;
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wSmall + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall + wBig + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wSmall * 2 + wBig + 10 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall + wBig + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wSmall * 2 + wBig + 15 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 2 + wBig + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 2 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 2 + wBig + 15 - wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 3 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 3 + wBig + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 4 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 2 + wBig * 2 + 20 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 4 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wSmall * 2 + wBig + 20 + wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig + 10 + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 2 + wBig * 2 + wSmall / 2 + 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig + 10 + 3 + hBig / 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 0, this.posX + wSmall * 3 + wBig * 2 + wSmall / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig * 2 + 10 + 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 0, this.posX + wSmall * 3 + wBig * 3 + wSmall / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig * 3 + 10 + 9 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = hSmall * 5 + hBig * 3 + 10 + 9;
                                         break;
                                     }
                                 case 1:
                                     {
-                                        int num22 = imgSmall_Fish.getWidth();
-                                        int num23 = imgSmall_Fish.getHeight();
-                                        int num24 = imgBig_Fish.getWidth();
-                                        int num25 = imgBig_Fish.getHeight();
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
                                         // This is the crowd layout with the y offsets negated, so
                                         // the school rises from posY and hFish is negative.
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num24, num25, 1, this.posX + num22 + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 - 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 + num24 + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 - 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num24, num25, 1, this.posX + num22 * 2 + num24 + 10 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 - 5 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 + num24 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num24, num25, 1, this.posX + num22 * 2 + num24 + 15 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 * 2 + num24 + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 2 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 * 2 + num24 + 15 - num22 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 3 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 * 3 + num24 + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 4 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 * 2 + num24 * 2 + 20 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 4 - num25 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num24, num25, 1, this.posX + num22 * 2 + num24 + 20 + num22 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 5 - num25 - 10 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 * 2 + num24 * 2 + num22 / 2 + 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 5 - num25 - 10 - 3 - num25 / 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num24, num25, 1, this.posX + num22 * 3 + num24 * 2 + num22 / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 5 - num25 * 2 - 10 - 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num22, num23, 1, this.posX + num22 * 3 + num24 * 3 + num22 / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num23 * 5 - num25 * 3 - 10 - 9 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = -num23 * 5 - num25 * 3 - 10 - 9;
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wSmall + 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall + wBig + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wSmall * 2 + wBig + 10 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall + 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall + wBig + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wSmall * 2 + wBig + 15 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 2 + wBig + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 2 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 2 + wBig + 15 - wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 3 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 3 + wBig + 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 4 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 2 + wBig * 2 + 20 + 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 4 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wSmall * 2 + wBig + 20 + wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig - 10 - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 2 + wBig * 2 + wSmall / 2 + 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig - 10 - 3 - hBig / 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 1, this.posX + wSmall * 3 + wBig * 2 + wSmall / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig * 2 - 10 - 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 1, this.posX + wSmall * 3 + wBig * 3 + wSmall / 2 + 25 + 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig * 3 - 10 - 9 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = -hSmall * 5 - hBig * 3 - 10 - 9;
                                         break;
                                     }
                                 case 2:
                                     {
-                                        int num26 = imgSmall_Fish.getWidth();
-                                        int num27 = imgSmall_Fish.getHeight();
-                                        int num28 = imgBig_Fish.getWidth();
-                                        int num29 = imgBig_Fish.getHeight();
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
                                         // This is the crowd layout mirrored horizontally. The x
                                         // offsets step left of posX.
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num28, num29, 2, this.posX - num26 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 + 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 - num28 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 + 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num28, num29, 2, this.posX - num26 * 2 - num28 - 10 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 + 5 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 - num28 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num28, num29, 2, this.posX - num26 * 2 - num28 - 15 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 * 2 - num28 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 2 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 * 2 - num28 - 15 + num26 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 3 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 * 3 - num28 - 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 4 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 * 2 - num28 * 2 - 20 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 4 + num29 + 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num28, num29, 2, this.posX - num26 * 2 - num28 - 20 - num26 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 5 + num29 + 10 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 * 2 - num28 * 2 - num26 / 2 - 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 5 + num29 + 10 + 3 + num29 / 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num28, num29, 2, this.posX - num26 * 3 - num28 * 2 - num26 / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 5 + num29 * 2 + 10 + 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num26, num27, 2, this.posX - num26 * 3 - num28 * 3 - num26 / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY + num27 * 5 + num29 * 3 + 10 + 9 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = num27 * 5 + num29 * 3 + 10 + 9;
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wSmall - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall - wBig - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wSmall * 2 - wBig - 10 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + 5 - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall - wBig - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wSmall * 2 - wBig - 15 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 2 - wBig - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 2 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 2 - wBig - 15 + wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 3 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 3 - wBig - 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 4 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 2 - wBig * 2 - 20 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 4 + hBig + 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wSmall * 2 - wBig - 20 - wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig + 10 + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 2 - wBig * 2 - wSmall / 2 - 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig + 10 + 3 + hBig / 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 2, this.posX - wSmall * 3 - wBig * 2 - wSmall / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig * 2 + 10 + 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 2, this.posX - wSmall * 3 - wBig * 3 - wSmall / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY + hSmall * 5 + hBig * 3 + 10 + 9 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = hSmall * 5 + hBig * 3 + 10 + 9;
                                         break;
                                     }
                                 case 3:
                                     {
-                                        int num30 = imgSmall_Fish.getWidth();
-                                        int num31 = imgSmall_Fish.getHeight();
-                                        int num32 = imgBig_Fish.getWidth();
-                                        int num33 = imgBig_Fish.getHeight();
+                                        int wSmall = imgSmall_Fish.getWidth();
+                                        int hSmall = imgSmall_Fish.getHeight();
+                                        int wBig = imgBig_Fish.getWidth();
+                                        int hBig = imgBig_Fish.getHeight();
                                         // This is the crowd layout mirrored on both axes, and
                                         // hFish is negative.
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num32, num33, 3, this.posX - num30 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 - 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 - num32 - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 - 5 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num32, num33, 3, this.posX - num30 * 2 - num32 - 10 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 - 5 + 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 - num32 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num32, num33, 3, this.posX - num30 * 2 - num32 - 15 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 * 2 - num32 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 2 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 * 2 - num32 - 15 + num30 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 3 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 * 3 - num32 - 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 4 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 * 2 - num32 * 2 - 20 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 4 - num33 - 10 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num32, num33, 3, this.posX - num30 * 2 - num32 - 20 - num30 / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 5 - num33 - 10 - 3 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 * 2 - num32 * 2 - num30 / 2 - 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 5 - num33 - 10 - 3 - num33 / 2 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgBig_Fish, 0, 0, num32, num33, 3, this.posX - num30 * 3 - num32 * 2 - num30 / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 5 - num33 * 2 - 10 - 6 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        g.drawRegion(imgSmall_Fish, 0, 0, num30, num31, 3, this.posX - num30 * 3 - num32 * 3 - num30 / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), (float)(this.posY - num31 * 5 - num33 * 3 - 10 - 9 - ((deltaY > 0) ? (num >> deltaY) : 0)), 0);
-                                        this.hFish = -num31 * 5 - num33 * 3 - 10 - 9;
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wSmall - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall - wBig - 5 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wSmall * 2 - wBig - 10 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - 5 + 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall - 10 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall - wBig - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wSmall * 2 - wBig - 15 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 2 - wBig - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 2 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 2 - wBig - 15 + wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 3 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 3 - wBig - 20 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 4 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 2 - wBig * 2 - 20 - 15 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 4 - hBig - 10 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wSmall * 2 - wBig - 20 - wSmall / 2 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig - 10 - 3 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 2 - wBig * 2 - wSmall / 2 - 25 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig - 10 - 3 - hBig / 2 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgBig_Fish, 0, 0, wBig, hBig, 3, this.posX - wSmall * 3 - wBig * 2 - wSmall / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig * 2 - 10 - 6 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        g.drawRegion(imgSmall_Fish, 0, 0, wSmall, hSmall, 3, this.posX - wSmall * 3 - wBig * 3 - wSmall / 2 - 25 - 3 + ((deltaX > 0) ? (xCam >> deltaX) : 0), this.posY - hSmall * 5 - hBig * 3 - 10 - 9 - ((deltaY > 0) ? (yCam >> deltaY) : 0), 0);
+                                        this.hFish = -hSmall * 5 - hBig * 3 - 10 - 9;
                                         break;
                                     }
                             }
