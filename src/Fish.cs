@@ -21,7 +21,7 @@ public class Fish
         // keeps it positive. The magnitude comes from the same CRes.random(1, 4) call that sets
         // the horizontal speed.
         this.speedY = CRes.random(1, 4) * ((CRes.random(10) % 2 == 0) ? -1 : 1);
-        if (transform == 0)
+        if (transform == Fish.Right)
         {
             if (this.speedY <= 0)
             {
