@@ -39,7 +39,7 @@ public class HudControlsTests
 		string s = Play.frames(3);
 		Assert.Equal(200 - 4 * p.speed, p.x);
 		Assert.Contains("btn_focus_1 src 0 0 21 21 dst 29 275", s);
-		s = Play.pointer(0, 35, 280, TouchPhase.Ended);
+		Play.pointer(0, 35, 280, TouchPhase.Ended);
 		Play.frames(2);
 		Assert.Equal(200 - 4 * p.speed, p.x);
 		Assert.Contains("btn_1 src 0 0 21 21 dst 29 275", Play.frame());

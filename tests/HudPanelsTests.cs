@@ -166,7 +166,7 @@ public class HudPanelsTests
 		Assert.Contains("hp_mon src 0 0 60 6", s);
 		// A hit to 10 of 50 drains the bar, which then blinks below 30%.
 		Play.send("hp|1|7|10|50");
-		s = Play.frames(20);
+		Play.frames(20);
 		int shown = 0;
 		for (int i = 0; i < 17; i++)
 		{
