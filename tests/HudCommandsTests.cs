@@ -272,9 +272,9 @@ public class HudCommandsTests
 		Play.send("chat|1|0|Bình|hi");
 		System.Console.SetError(err);
 		Assert.Equal("", sw.ToString());
-		string b = Play.frames(10);
-		Assert.Contains("text \"Bình\"", b);
-		Assert.DoesNotContain("\"Bình: hi\"", b);
+		string drawn = Play.frames(10);
+		Assert.Contains("text \"Bình\"", drawn);
+		Assert.DoesNotContain("\"Bình: hi\"", drawn);
 		// Off the instance, the box goes back to the plain chat.
 		Play.send("map|0|3|1200|600|0");
 		Assert.Contains("text \"" + Lang.chat + "\"", Play.frames(2));
