@@ -71,7 +71,7 @@ public class mGraphics
 	/// <summary>The engine's colour of a 0xRRGGBB value.</summary>
 	public static Color getColor(int rgb)
 	{
-		return new Color((float)(rgb >> 16 & 0xFF) / 255f, (float)(rgb >> 8 & 0xFF) / 255f, (float)(rgb & 0xFF) / 255f);
+		return new Color((rgb >> 16 & 0xFF) / 255f, (rgb >> 8 & 0xFF) / 255f, (rgb & 0xFF) / 255f);
 	}
 
 	public void fillRect(int x, int y, int w, int h)
@@ -109,7 +109,7 @@ public class mGraphics
 	{
 		if (img != null && img.image != null)
 		{
-			drawRegion(img, 0, 0, img.getWidth(), img.getHeight(), 0, (float)x, (float)y, anchor);
+			drawRegion(img, 0, 0, img.getWidth(), img.getHeight(), 0, x, y, anchor);
 		}
 	}
 

@@ -9,6 +9,6 @@ public class mSound
 	/// </summary>
 	public static void playSound(int x, int y, int id, float volume)
 	{
-		AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("sound/" + id), new Vector3((float)x, (float)y, 0f), volume);
+		AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("sound/" + id), new Vector3(x, y, 0f), volume);
 	}
 }
