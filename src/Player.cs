@@ -240,7 +240,7 @@ public class Player : MainObject
 	/// </summary>
 	public Skill_Info getSkillFirst()
 	{
-		return Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[(int)idClass][0], 3, Skill_Info.vec_Active_Skill);
+		return Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[idClass][0], 3, Skill_Info.vec_Active_Skill);
 	}
 
 	/// <summary>Whether obj can take the focus: a tap target in reach.</summary>
