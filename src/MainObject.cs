@@ -198,11 +198,11 @@ public class MainObject
 		{
 			if (Lv - GameScreen.player.Lv >= 5)
 			{
-				return 6;
+				return AvMain.COLOR_RED;
 			}
 			if (GameScreen.player.Lv - Lv >= 5)
 			{
-				return 1;
+				return AvMain.COLOR_GREEN;
 			}
 		}
 		return colorName;
