@@ -64,7 +64,7 @@ public class Menu
 				cmd.fraCaption.drawFrame(cmd.getFrameCaption(), x + 6, yItem + (hItem - cmd.fraCaption.frameHeight) / 2, 0, g);
 				xText += cmd.fraCaption.frameWidth / 2;
 			}
-			AvMain.Font3dWhite(g, cmd.caption, xText, yItem + hItem / 2, 2);
+			AvMain.Font3dWhite(g, cmd.caption, xText, yItem + hItem / 2, mFont.CENTER);
 		}
 	}
 

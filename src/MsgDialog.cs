@@ -67,7 +67,7 @@ public class MsgDialog : AvMain
 				g.fillRect(0, 0, MotherCanvas.w, MotherCanvas.h);
 			}
 			paint_MainTab(g, xDia, yDia, wDia, hDia, -1, 0, 0, true);
-			Font3dWhite(g, nameShow, xDia + wDia / 2, yDia + hDia / 2, 2);
+			Font3dWhite(g, nameShow, xDia + wDia / 2, yDia + hDia / 2, mFont.CENTER);
 		}
 		if (type == 1)
 		{

@@ -47,7 +47,7 @@ public class QuickMenu : Menu
 			iCommand cmd = (iCommand)menuItems.elementAt(i);
 			int yCmd = y + 2 + i * hItem;
 			AvMain.paintRect_Item(g, xEff + 4, yCmd, wUni - 8, hItem - 2, 0, i == menuSelectedItem, 0);
-			AvMain.Font3dWhite(g, cmd.caption, xEff + wUni / 2, yCmd + hItem / 2 - 1, 2);
+			AvMain.Font3dWhite(g, cmd.caption, xEff + wUni / 2, yCmd + hItem / 2 - 1, mFont.CENTER);
 		}
 	}
 }

@@ -81,7 +81,7 @@ public class iCommand
 	public void paint(mGraphics g, int x, int y)
 	{
 		AvMain.paintbutton(g, x, y, wBtn, hBtn, isFocus ? 1 : 0);
-		AvMain.Font3dWhite(g, caption, x + wBtn / 2, y + hBtn / 2, 2);
+		AvMain.Font3dWhite(g, caption, x + wBtn / 2, y + hBtn / 2, mFont.CENTER);
 	}
 
 	/// <summary>
