@@ -47,8 +47,8 @@ public class MainQuest
 		{
 			return 0;
 		}
-		int num = getNumRow(w);
-		return (vec.size() + num - 1) / num * (getwItem() + 2) + 5;
+		int nCol = getNumRow(w);
+		return (vec.size() + nCol - 1) / nCol * (getwItem() + 2) + 5;
 	}
 
 	public int[][] setPosVecItem(int x, int y, int w)
@@ -67,11 +67,11 @@ public class MainQuest
 	private int[][] setPos(mVector vec, int x, int y, int w)
 	{
 		int[][] pos = mSystem.new_M_Int(vec.size(), 2);
-		int num = getNumRow(w);
+		int nCol = getNumRow(w);
 		for (int i = 0; i < vec.size(); i++)
 		{
-			pos[i][0] = x + i % num * (getwItem() + 2);
-			pos[i][1] = y + i / num * (getwItem() + 2);
+			pos[i][0] = x + i % nCol * (getwItem() + 2);
+			pos[i][1] = y + i / nCol * (getwItem() + 2);
 		}
 		return pos;
 	}
@@ -83,11 +83,11 @@ public class MainQuest
 
 	private static int getNumRow(int w)
 	{
-		int num = (w - 2) / (getwItem() + 2);
-		if (num < 1)
+		int nCol = (w - 2) / (getwItem() + 2);
+		if (nCol < 1)
 		{
-			num = 1;
+			nCol = 1;
 		}
-		return num;
+		return nCol;
 	}
 }
