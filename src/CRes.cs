@@ -11,9 +11,9 @@ public class CRes
 
 	/// <summary>
 	/// What is left of a timer of `seconds` started at timeStart (ms, as GameCanvas.timeNow), as
-	/// "m:ss"; flag false adds the hours ("h:mm:ss") once an hour or more is left.
+	/// "m:ss"; isMinuteOnly false adds the hours ("h:mm:ss") once an hour or more is left.
 	/// </summary>
-	public static string getTimeCountDown(long timeStart, int seconds, bool flag)
+	public static string getTimeCountDown(long timeStart, int seconds, bool isMinuteOnly)
 	{
 		long left = seconds - (GameCanvas.timeNow - timeStart) / 1000;
 		if (left < 0)
@@ -23,7 +23,7 @@ public class CRes
 		long s = left % 60;
 		long m = left / 60;
 		string ss = ((s < 10) ? "0" : "") + s;
-		if (flag || m < 60)
+		if (isMinuteOnly || m < 60)
 		{
 			return m + ":" + ss;
 		}

@@ -478,12 +478,12 @@ public class GameCanvas
 		return 0;
 	}
 
-	/// <summary>Shows a "please wait" dialog; flag dims the screen behind it.</summary>
-	public static void Start_Waiting_DiaLog(string text, bool flag)
+	/// <summary>Shows a "please wait" dialog; isShowBg dims the screen behind it.</summary>
+	public static void Start_Waiting_DiaLog(string text, bool isShowBg)
 	{
 		MsgDialog dia = new MsgDialog();
 		dia.nameShow = text;
-		dia.isShowBg = flag;
+		dia.isShowBg = isShowBg;
 		currentDialog = dia;
 	}
 
