@@ -531,60 +531,60 @@ public class AvMain
 
 	public static void paintTab_menu(mGraphics g, int xTab, int yTab, int wTab, int hTab, bool isPaint_Dot)
 	{
-		int imageHeight = mImage.getImageHeight(imgTab[2].image);
-		int imageWidth = mImage.getImageWidth(imgTab[2].image);
-		int imageHeight2 = mImage.getImageHeight(imgTab[7].image);
-		int imageWidth2 = mImage.getImageWidth(imgTab[7].image);
-		int imageWidth3 = mImage.getImageWidth(imgTab[1].image);
-		int imageHeight3 = mImage.getImageHeight(imgTab[1].image);
-		int imageWidth4 = mImage.getImageWidth(imgTab[12].image);
-		int imageHeight4 = mImage.getImageHeight(imgTab[12].image);
+		int hTop = mImage.getImageHeight(imgTab[2].image);
+		int wTop = mImage.getImageWidth(imgTab[2].image);
+		int hSide = mImage.getImageHeight(imgTab[7].image);
+		int wSide = mImage.getImageWidth(imgTab[7].image);
+		int wCorner = mImage.getImageWidth(imgTab[1].image);
+		int hCorner = mImage.getImageHeight(imgTab[1].image);
+		int wDot = mImage.getImageWidth(imgTab[12].image);
+		int hDot = mImage.getImageHeight(imgTab[12].image);
 		// The tile counts drop any remainder instead of rounding up, so a leftover strip is
 		// covered only by the fixed end pieces drawn before the loops.
-		int countX = (wTab - 2 * imageWidth3) / imageWidth;
-		int countY = (hTab - 2 * imageHeight3) / imageWidth;
-		g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 0, xTab + wTab - imageWidth - imageWidth3, yTab, 0);
-		g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 1, xTab + wTab - imageWidth - imageWidth3, yTab + hTab - imageHeight, 0);
-		g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 0, xTab, yTab + hTab - imageWidth - imageWidth3, 0);
-		g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 2, xTab + wTab - imageHeight, yTab + hTab - imageWidth - imageWidth3, 0);
+		int countX = (wTab - 2 * wCorner) / wTop;
+		int countY = (hTab - 2 * hCorner) / wTop;
+		g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 0, xTab + wTab - wTop - wCorner, yTab, 0);
+		g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 1, xTab + wTab - wTop - wCorner, yTab + hTab - hTop, 0);
+		g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 0, xTab, yTab + hTab - wTop - wCorner, 0);
+		g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 2, xTab + wTab - hTop, yTab + hTab - wTop - wCorner, 0);
 		for (int i = 0; i < countX; i++)
 		{
-			int xEdge = xTab + imageWidth3 + i * imageWidth;
-			g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 0, xEdge, yTab, 0);
-			g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 1, xEdge, yTab + hTab - imageHeight, 0);
+			int xEdge = xTab + wCorner + i * wTop;
+			g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 0, xEdge, yTab, 0);
+			g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 1, xEdge, yTab + hTab - hTop, 0);
 		}
 		for (int j = 0; j < countY; j++)
 		{
-			int yEdge = yTab + imageHeight3 + j * imageWidth;
-			g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 0, xTab, yEdge, 0);
-			g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 2, xTab + wTab - imageHeight, yEdge, 0);
+			int yEdge = yTab + hCorner + j * wTop;
+			g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 0, xTab, yEdge, 0);
+			g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 2, xTab + wTab - hTop, yEdge, 0);
 		}
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 0, xTab, yTab, 0);
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 2, xTab + wTab - imageWidth3, yTab, 0);
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 3, xTab + wTab - imageWidth3, yTab + hTab - imageHeight3, 0);
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 1, xTab, yTab + hTab - imageHeight3, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 0, xTab, yTab, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 2, xTab + wTab - wCorner, yTab, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 3, xTab + wTab - wCorner, yTab + hTab - hCorner, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 1, xTab, yTab + hTab - hCorner, 0);
 		int border = 3;
 		g.setColor(13794604);
 		g.fillRect(xTab + border, yTab + border, wTab - 2 * border, hTab - 2 * border);
 		if (isPaint_Dot)
 		{
 			int dotPad = 2;
-			g.drawRegion(imgTab[12], 0, 0, imageWidth4, imageHeight4, 0, xTab + dotPad, yTab + dotPad, 0);
-			g.drawRegion(imgTab[12], 0, 0, imageWidth4, imageHeight4, 2, xTab + wTab - dotPad - imageWidth4, yTab + dotPad, 0);
-			g.drawRegion(imgTab[12], 0, 0, imageWidth4, imageHeight4, 3, xTab + wTab - dotPad - imageWidth4, yTab + hTab - dotPad - imageHeight4, 0);
-			g.drawRegion(imgTab[12], 0, 0, imageWidth4, imageHeight4, 1, xTab + dotPad, yTab + hTab - dotPad - imageHeight4, 0);
+			g.drawRegion(imgTab[12], 0, 0, wDot, hDot, 0, xTab + dotPad, yTab + dotPad, 0);
+			g.drawRegion(imgTab[12], 0, 0, wDot, hDot, 2, xTab + wTab - dotPad - wDot, yTab + dotPad, 0);
+			g.drawRegion(imgTab[12], 0, 0, wDot, hDot, 3, xTab + wTab - dotPad - wDot, yTab + hTab - dotPad - hDot, 0);
+			g.drawRegion(imgTab[12], 0, 0, wDot, hDot, 1, xTab + dotPad, yTab + hTab - dotPad - hDot, 0);
 		}
 	}
 
 	public static void paint_MainTab(mGraphics g, int xInTab, int yInTab, int wInTab, int hInTab, int typeLink, int numLink, int wItemBox, bool isPaintDarkBg)
 	{
-		int imageHeight = mImage.getImageHeight(imgTab[2].image);
-		int imageWidth = mImage.getImageWidth(imgTab[2].image);
-		int imageHeight2 = mImage.getImageHeight(imgTab[7].image);
-		int imageWidth2 = mImage.getImageWidth(imgTab[7].image);
-		int imageWidth3 = mImage.getImageWidth(imgTab[1].image);
-		int imageHeight3 = mImage.getImageHeight(imgTab[1].image);
-		int imageHeight4 = mImage.getImageHeight(imgTab[3].image);
+		int hTop = mImage.getImageHeight(imgTab[2].image);
+		int wTop = mImage.getImageWidth(imgTab[2].image);
+		int hSide = mImage.getImageHeight(imgTab[7].image);
+		int wSide = mImage.getImageWidth(imgTab[7].image);
+		int wCorner = mImage.getImageWidth(imgTab[1].image);
+		int hCorner = mImage.getImageHeight(imgTab[1].image);
+		int hLink = mImage.getImageHeight(imgTab[3].image);
 		if (isPaintDarkBg)
 		{
 			g.setColor(5130830);
@@ -598,74 +598,74 @@ public class AvMain
 		int pad = 2;
 		int wInner = wInTab - 2 * pad;
 		int hInner = hInTab - 2 * pad;
-		int countX = wInner / imageWidth;
-		int countY = hInner / imageWidth;
-		g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 0, xInTab + wInTab - imageWidth - pad, yInTab - imageHeight, 0);
-		g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 1, xInTab + wInTab - imageWidth - pad, yInTab + hInTab, 0);
-		g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 0, xInTab - imageHeight, yInTab + hInTab - imageWidth - pad, 0);
-		g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 2, xInTab + wInTab, yInTab + hInTab - imageWidth - pad, 0);
+		int countX = wInner / wTop;
+		int countY = hInner / wTop;
+		g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 0, xInTab + wInTab - wTop - pad, yInTab - hTop, 0);
+		g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 1, xInTab + wInTab - wTop - pad, yInTab + hInTab, 0);
+		g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 0, xInTab - hTop, yInTab + hInTab - wTop - pad, 0);
+		g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 2, xInTab + wInTab, yInTab + hInTab - wTop - pad, 0);
 		for (int i = 0; i < countX; i++)
 		{
-			int xEdge = xInTab + pad + i * imageWidth;
-			g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 0, xEdge, yInTab - imageHeight, 0);
-			g.drawRegion(imgTab[2], 0, 0, imageWidth, imageHeight, 1, xEdge, yInTab + hInTab, 0);
+			int xEdge = xInTab + pad + i * wTop;
+			g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 0, xEdge, yInTab - hTop, 0);
+			g.drawRegion(imgTab[2], 0, 0, wTop, hTop, 1, xEdge, yInTab + hInTab, 0);
 		}
 		for (int j = 0; j < countY; j++)
 		{
-			int yEdge = yInTab + pad + j * imageWidth;
-			g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 0, xInTab - imageHeight, yEdge, 0);
-			g.drawRegion(imgTab[7], 0, 0, imageWidth2, imageHeight2, 2, xInTab + wInTab, yEdge, 0);
+			int yEdge = yInTab + pad + j * wTop;
+			g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 0, xInTab - hTop, yEdge, 0);
+			g.drawRegion(imgTab[7], 0, 0, wSide, hSide, 2, xInTab + wInTab, yEdge, 0);
 		}
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 0, xInTab - imageWidth3 + pad, yInTab - imageHeight3 + pad, 0);
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 2, xInTab + wInTab - pad, yInTab - imageHeight3 + pad, 0);
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 3, xInTab + wInTab - pad, yInTab + hInTab - pad, 0);
-		g.drawRegion(imgTab[1], 0, 0, imageWidth3, imageHeight3, 1, xInTab - imageHeight3 + pad, yInTab + hInTab - pad, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 0, xInTab - wCorner + pad, yInTab - hCorner + pad, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 2, xInTab + wInTab - pad, yInTab - hCorner + pad, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 3, xInTab + wInTab - pad, yInTab + hInTab - pad, 0);
+		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 1, xInTab - hCorner + pad, yInTab + hInTab - pad, 0);
 		// typeLink 0 draws link pieces horizontally above the tab, and typeLink 1 draws them
 		// vertically to its left. Other values draw no links.
 		if (typeLink == 0)
 		{
-			paint_LinkTab(g, xInTab + wItemBox / 2 - 1, yInTab - imageHeight - imageHeight4, wItemBox, typeLink, numLink);
+			paint_LinkTab(g, xInTab + wItemBox / 2 - 1, yInTab - hTop - hLink, wItemBox, typeLink, numLink);
 		}
 		else if (typeLink == 1)
 		{
-			paint_LinkTab(g, xInTab - imageHeight - imageHeight4, yInTab + wItemBox / 2 - 1, wItemBox, typeLink, numLink);
+			paint_LinkTab(g, xInTab - hTop - hLink, yInTab + wItemBox / 2 - 1, wItemBox, typeLink, numLink);
 		}
 	}
 
 	public static void paintTabName(mGraphics g, int xTab, int yTab, int wTab, string name, int color)
 	{
-		int imageWidth = mImage.getImageWidth(imgTab[9].image);
-		int imageHeight = mImage.getImageHeight(imgTab[9].image);
-		int imageHeight2 = mImage.getImageHeight(imgTab[8].image);
-		int imageWidth2 = mImage.getImageWidth(imgTab[8].image);
-		int imageWidth3 = mImage.getImageWidth(imgTab[10].image);
-		int imageHeight3 = mImage.getImageHeight(imgTab[10].image);
-		int count = wTab / imageWidth;
-		int rest = wTab % imageWidth;
+		int wMid = mImage.getImageWidth(imgTab[9].image);
+		int hMid = mImage.getImageHeight(imgTab[9].image);
+		int hEnd = mImage.getImageHeight(imgTab[8].image);
+		int wEnd = mImage.getImageWidth(imgTab[8].image);
+		int wClose = mImage.getImageWidth(imgTab[10].image);
+		int hClose = mImage.getImageHeight(imgTab[10].image);
+		int count = wTab / wMid;
+		int rest = wTab % wMid;
 		// Touch layouts reserve the last two tile slots for the imgTab[10] close piece, so one
 		// fewer middle tile is counted than on key devices.
 		int nMid = ((!GameCanvas.isTouch) ? (count - 2) : (count - 3));
 		int x = xTab + 5;
-		int y = yTab - imageHeight2 + 6;
-		int h = imageHeight2 - 12;
+		int y = yTab - hEnd + 6;
+		int h = hEnd - 12;
 		int wName = wTab;
 		if (GameCanvas.isTouch)
 		{
-			wName = imageWidth2 - 5 + (count - 3) * imageWidth + (imageWidth3 - 25) + rest;
+			wName = wEnd - 5 + (count - 3) * wMid + (wClose - 25) + rest;
 		}
 		else
 		{
-			wName = 2 * (imageWidth2 - 5) + (count - 2) * imageWidth + rest;
+			wName = 2 * (wEnd - 5) + (count - 2) * wMid + rest;
 		}
 		// This extra middle tile fills the remainder-offset gap before the end pieces.
-		g.drawRegion(imgTab[9], 0, 0, imageWidth, imageHeight, 0, xTab + rest + nMid * imageWidth, yTab - imageHeight - 1, 0);
+		g.drawRegion(imgTab[9], 0, 0, wMid, hMid, 0, xTab + rest + nMid * wMid, yTab - hMid - 1, 0);
 		for (int i = 0; i < count; i++)
 		{
 			mImage tile = ((i != 0 && i != count - 1) ? imgTab[9] : imgTab[8]);
 			int transform = ((i == count - 1) ? 2 : 0);
 			if (GameCanvas.isTouch)
 			{
-				g.drawRegion(imgTab[10], 0, 0, imageWidth3, imageHeight3, 0, xTab + wTab - imageWidth3, yTab - imageHeight3 - 1, 0);
+				g.drawRegion(imgTab[10], 0, 0, wClose, hClose, 0, xTab + wTab - wClose, yTab - hClose - 1, 0);
 				// On touch, the last two slots are covered by the imgTab[10] piece drawn just
 				// above, so their normal tiles are skipped.
 				if (i == count - 1 || i == count - 2)
@@ -683,8 +683,7 @@ public class AvMain
 			}
 			g.drawRegion(tile, 0, 0, mImage.getImageWidth(tile.image), mImage.getImageHeight(tile.image), transform, x2, y2, 0);
 		}
-		mFont mFont = mFont.tahoma_7b_white;
-		mFont = setTextColor(color, 1);
+		mFont font = setTextColor(color, 1);
 		// Clips to the inner title area so scrolled text never spills over the frame. resetTrans
 		// at the end undoes the clip for later drawing.
 		g.setClip(x + 1, y, wName - 1, h);
@@ -693,7 +692,7 @@ public class AvMain
 		// This is the number of pixels the text overflows the clip. For example, text 120 px wide
 		// in a 100 px box gives 120 - 98 = 22 px of scroll. Positive overflow switches to left
 		// anchoring so the scroll starts from the text's beginning.
-		cmx_tabnamemax = mFont.getWidth(name) - (wName - 2);
+		cmx_tabnamemax = font.getWidth(name) - (wName - 2);
 		if (cmx_tabnamemax > 0)
 		{
 			anchor = 0;
@@ -701,7 +700,7 @@ public class AvMain
 		}
 		if (name != null && !name.Equals(string.Empty))
 		{
-			mFont.drawString(g, name, xText - cmx_tabname, y + h / 2 - GameCanvas.hText / 2, anchor);
+			font.drawString(g, name, xText - cmx_tabname, y + h / 2 - GameCanvas.hText / 2, anchor);
 		}
 		GameCanvas.resetTrans(g);
 	}
