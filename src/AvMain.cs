@@ -245,7 +245,7 @@ public class AvMain
 
 	public static mImage[] imgTab = new mImage[22];
 
-	public static int[] color = new int[2] { 1313820, 15921908 };
+	public static int[] color = new int[2] { color_black, color_white };
 
 	public const int SELECTED_COLOR = 6846863;
 
@@ -419,10 +419,10 @@ public class AvMain
 
 	public static void paintRect_Item(mGraphics g, int x, int y, int w, int h, int wItem, bool isSelect, int typeCheck)
 	{
-		int[] colors = new int[3] { 5848367, 8476992, 3417627 };
+		int[] colors = new int[3] { color_brown_bg_select, color_brown_light_bg_select, color_brown_dark_bg_select };
 		if (isSelect)
 		{
-			colors = new int[3] { 13468218, 15376979, 6833182 };
+			colors = new int[3] { color_coffee_bg_select, color_coffee_light_bg_select, color_coffee_dark_bg_select };
 		}
 		g.setColor(colors[0]);
 		g.fillRect(x + 2, y + 1, w - 3, h - 3);
@@ -445,11 +445,11 @@ public class AvMain
 		switch (typeCheck)
 		{
 		case 1:
-			g.setColor(10986311);
+			g.setColor(color_item_yellow);
 			g.fillRect(x + 2, y + 1, wFill - 3, h - 3);
 			break;
 		case 2:
-			g.setColor(14239302);
+			g.setColor(color_item_red);
 			g.fillRect(x + 2, y + 1, wFill - 3, h - 3);
 			break;
 		}
@@ -564,7 +564,7 @@ public class AvMain
 		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 3, xTab + wTab - wCorner, yTab + hTab - hCorner, 0);
 		g.drawRegion(imgTab[1], 0, 0, wCorner, hCorner, 1, xTab, yTab + hTab - hCorner, 0);
 		int border = 3;
-		g.setColor(13794604);
+		g.setColor(color_orange_dark_bg);
 		g.fillRect(xTab + border, yTab + border, wTab - 2 * border, hTab - 2 * border);
 		if (isPaint_Dot)
 		{
@@ -587,12 +587,12 @@ public class AvMain
 		int hLink = mImage.getImageHeight(imgTab[3].image);
 		if (isPaintDarkBg)
 		{
-			g.setColor(5130830);
+			g.setColor(color_gray_bg);
 			g.fillRect(xInTab, yInTab, wInTab, hInTab);
 		}
 		else
 		{
-			g.setColor(13794604);
+			g.setColor(color_orange_dark_bg);
 			g.fillRect(xInTab, yInTab, wInTab, hInTab);
 		}
 		int pad = 2;
@@ -750,7 +750,7 @@ public class AvMain
 
 	public static void paint_LinkTab(mGraphics g, int x, int y, int wcur, int type, int num)
 	{
-		g.setColor(1313820);
+		g.setColor(color_black);
 		for (int i = 0; i < num; i++)
 		{
 			// Type 0 lays the num link pieces out horizontally with a wcur step. Any other type
@@ -840,7 +840,7 @@ public class AvMain
 		}
 		// The fill is drawn before the corners so they cover its square ends. It is inset by 2 px
 		// so it does not cover the edge art.
-		g.setColor(13794604);
+		g.setColor(color_orange_dark_bg);
 		g.fillRect(xBut + border, yBut + border, wBut - border * 2, hBut - border * 2);
 		corner.drawFrame(0, xBut, yBut, 0, g);
 		corner.drawFrame(1, xBut + wBut - corner.frameWidth, yBut, 0, g);
@@ -1094,11 +1094,11 @@ public class AvMain
 	{
 		return id switch
 		{
-			2 => 10179731, 
-			3 => 12878399, 
-			5 => 10986311, 
-			1 => color_green_dark, 
-			_ => 5130830, 
+			COLOR_PURPLE => color_item_purple, 
+			COLOR_ORANGE => color_item_orange, 
+			COLOR_YELLOW => color_item_yellow, 
+			COLOR_GREEN => color_green_dark, 
+			_ => color_gray_bg, 
 		};
 	}
 
@@ -1128,16 +1128,16 @@ public class AvMain
 	{
 		return id switch
 		{
-			0 => 15921908, 
-			1 => 8447550, 
-			2 => 9778892, 
-			3 => 15230487, 
-			4 => 3823584, 
-			5 => 14341214, 
-			6 => 15091518, 
-			7 => 1313820, 
-			8 => 11495461, 
-			_ => 9778892, 
+			COLOR_WHITE => color_white, 
+			COLOR_GREEN => color_green_light, 
+			COLOR_PURPLE => color_purple_violet, 
+			COLOR_ORANGE => color_orange, 
+			COLOR_BLUE => color_blue, 
+			COLOR_YELLOW => color_yellow_lemon, 
+			COLOR_RED => color_red, 
+			COLOR_BLACK => color_black, 
+			COLOR_BROWN => color_brown, 
+			_ => color_purple_violet, 
 		};
 	}
 
@@ -1350,7 +1350,7 @@ public class AvMain
 			1 => color_item_red, 
 			2 => color_item_purple, 
 			3 => color_item_yellow, 
-			_ => 5130830, 
+			_ => color_gray_bg, 
 		};
 	}
 
@@ -1451,7 +1451,7 @@ public class AvMain
 		{
 			int yPop = y;
 			int xPop = x;
-			g.setColor(15921908);
+			g.setColor(color_white);
 			g.fillRect(xPop, yPop, w, h);
 			int parts = 4;
 			int wPart = PopupChat.mPopup[0].getWidth();
