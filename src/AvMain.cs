@@ -1058,7 +1058,7 @@ public class AvMain
 	{
 		// Colour id 5 gets only a drop shadow. Every other id gets an eight-direction black
 		// outline.
-		if (color == 5)
+		if (color == COLOR_YELLOW)
 		{
 			mFont.tahoma_7b_black.drawString(g, str, x + 1, y + 1, ar);
 		}
@@ -1082,11 +1082,11 @@ public class AvMain
 		// anything else white.
 		return id switch
 		{
-			0 => 3, 
-			1 => 2, 
-			2 => 1, 
-			-1 => 6, 
-			_ => 0, 
+			0 => COLOR_ORANGE, 
+			1 => COLOR_PURPLE, 
+			2 => COLOR_GREEN, 
+			-1 => COLOR_RED, 
+			_ => COLOR_WHITE, 
 		};
 	}
 
@@ -1109,18 +1109,18 @@ public class AvMain
 		// levels, is red.
 		return lv switch
 		{
-			0 => 0, 
-			1 => 0, 
-			2 => 4, 
-			3 => 4, 
-			4 => 5, 
-			5 => 5, 
-			6 => 2, 
-			7 => 2, 
-			8 => 3, 
-			9 => 3, 
-			10 => 3, 
-			_ => 6, 
+			0 => COLOR_WHITE, 
+			1 => COLOR_WHITE, 
+			2 => COLOR_BLUE, 
+			3 => COLOR_BLUE, 
+			4 => COLOR_YELLOW, 
+			5 => COLOR_YELLOW, 
+			6 => COLOR_PURPLE, 
+			7 => COLOR_PURPLE, 
+			8 => COLOR_ORANGE, 
+			9 => COLOR_ORANGE, 
+			10 => COLOR_ORANGE, 
+			_ => COLOR_RED, 
 		};
 	}
 
@@ -1357,7 +1357,7 @@ public class AvMain
 	public static void paintOnlineStatus(mGraphics g, sbyte type, int x, int y)
 	{
 		int f = 0;
-		if (type == 0)
+		if (type == stt_online)
 		{
 			f = 2;
 		}
