@@ -1628,8 +1628,8 @@ public class PaintInfoGameScreen : AvMain {
 			int _w = fraHPMon.frameWidth;
 			int x = dxHpmon - _w - GameCanvas.getIPdx();
 			int _h = fraHPMon.frameHeight;
-			int wDC = y + 8 + _h;
-			fraHPMon.drawFrame(1, x, wDC, 0, 0, g);
+			int yBar = y + 8 + _h;
+			fraHPMon.drawFrame(1, x, yBar, 0, 0, g);
 			if (monPaintHp.hpPaint > 0) {
 				xDamge = monPaintHp.hpPaint * _w / monPaintHp.maxHp;
 				if (xDamge <= 5) {
@@ -1639,7 +1639,7 @@ public class PaintInfoGameScreen : AvMain {
 				}
 				// Below 30% the monster bar blinks: it shows for 10 of every 17 ticks.
 				int percent = monPaintHp.hpPaint * 100 / monPaintHp.maxHp;
-				g.setClip(x + _w - xDamge, wDC, xDamge, _h);
+				g.setClip(x + _w - xDamge, yBar, xDamge, _h);
 				bool isPaint = true;
 				if (percent < 30) {
 					if (GameCanvas.gameTick % 17 < 10) {
@@ -1649,7 +1649,7 @@ public class PaintInfoGameScreen : AvMain {
 					}
 				}
 				if (isPaint) {
-					fraHPMon.drawFrame(0, x, wDC, 0, 0, g);
+					fraHPMon.drawFrame(0, x, yBar, 0, 0, g);
 				}
 				GameCanvas.resetTrans(g);
 			}
@@ -1756,30 +1756,30 @@ public class PaintInfoGameScreen : AvMain {
 		yMonney = GameCanvas.getIPdx();
 		xMonney = MotherCanvas.w - w - yMonney - GameCanvas.getIPdx();
 
-		int tmp = yMonney + 3;
-		int tmp2 = yMonney + h_k - (fra_Money.frameHeight) - 3;
-		int tmp3 = 0;
+		int yCoin = yMonney + 3;
+		int yGem = yMonney + h_k - (fra_Money.frameHeight) - 3;
+		int yPoint = 0;
 		if (diem >= 0) {
-			tmp = yMonney + 3;
-			tmp2 = yMonney + 12;
-			tmp3 = yMonney + h_k - (fra_Money.frameHeight) - 3;
+			yCoin = yMonney + 3;
+			yGem = yMonney + 12;
+			yPoint = yMonney + h_k - (fra_Money.frameHeight) - 3;
 		}
 
 		if (GameCanvas.currentScreen != GameCanvas.game) {
 			AvMain.paintbutton_vuong(g, 0, xMonney, yMonney, w, h_k);
 		}
-		fra_Money.drawFrame(0, xMonney + dx / 2, tmp, 0, g);
-		fra_Money.drawFrame(1, xMonney + dx / 2, tmp2, 0, g);
+		fra_Money.drawFrame(0, xMonney + dx / 2, yCoin, 0, g);
+		fra_Money.drawFrame(1, xMonney + dx / 2, yGem, 0, g);
 		if (diem >= 0) {
-			fra_Money.drawFrame(2, xMonney + dx / 2, tmp3, 0, g);
+			fra_Money.drawFrame(2, xMonney + dx / 2, yPoint, 0, g);
 		}
 
 		int dwt = xMonney + dx / 2 + fra_Money.frameWidth;
 
-		f.drawString(g, "" + coin, dwt, tmp, 0);
-		f.drawString(g, "" + gioi, dwt, tmp2, 0);
+		f.drawString(g, "" + coin, dwt, yCoin, 0);
+		f.drawString(g, "" + gioi, dwt, yGem, 0);
 		if (diem >= 0) {
-			f.drawString(g, "" + diem, dwt, tmp3, 0);
+			f.drawString(g, "" + diem, dwt, yPoint, 0);
 		}
 	}
 	#endregion
@@ -2516,7 +2516,7 @@ public class PaintInfoGameScreen : AvMain {
 
 		int hxv = AvMain.fra_PVE_Bar_0.frameHeight;
 
-		int xName = y + hxv + 5;
+		int yName = y + hxv + 5;
 		if (ispaintPhubangBar())
 		{
 			int wC1 = AvMain.fra_PVE_Bar_1.frameWidth;
@@ -2622,8 +2622,8 @@ public class PaintInfoGameScreen : AvMain {
 
 			if (phuban_Info.type_PB != 2)
 			{
-				AvMain.setTextColor(phuban_Info.color_1, 1).drawString_border(g, phuban_Info.nameTeam1, x - AvMain.imgVS.getWidth(), xName, mFont.RIGHT, mFont.tahoma_7b_black);
-				AvMain.setTextColor(phuban_Info.color_2, 1).drawString_border(g, phuban_Info.nameTeam2, x + AvMain.imgVS.getWidth(), xName, mFont.LEFT, mFont.tahoma_7b_black);
+				AvMain.setTextColor(phuban_Info.color_1, 1).drawString_border(g, phuban_Info.nameTeam1, x - AvMain.imgVS.getWidth(), yName, mFont.RIGHT, mFont.tahoma_7b_black);
+				AvMain.setTextColor(phuban_Info.color_2, 1).drawString_border(g, phuban_Info.nameTeam2, x + AvMain.imgVS.getWidth(), yName, mFont.LEFT, mFont.tahoma_7b_black);
 			}
 			int d2c = y + hxv / 2 - 1;
 			mFont.num_skill_white.drawString(g, "" + phuban_Info.pointTeam1, x1 + wC / 2, d2c, mFont.CENTER);
@@ -2632,7 +2632,7 @@ public class PaintInfoGameScreen : AvMain {
 
 			if (phuban_Info.type_PB == 2)
 			{
-				paintChienTruong_Life(g, phuban_Info.maxLife, phuban_Info.color_1, phuban_Info.lifeTeam1, x - 20, phuban_Info.color_2, phuban_Info.lifeTeam2, x + 20, xName + 10);
+				paintChienTruong_Life(g, phuban_Info.maxLife, phuban_Info.color_1, phuban_Info.lifeTeam1, x - 20, phuban_Info.color_2, phuban_Info.lifeTeam2, x + 20, yName + 10);
 			}
 		}
 
@@ -2648,7 +2648,7 @@ public class PaintInfoGameScreen : AvMain {
 			{
 				wCart = 200;
 			}
-			GameScreen.infoGame.paintChienTruong_Info(g, x, xName + 17, wCart);
+			GameScreen.infoGame.paintChienTruong_Info(g, x, yName + 17, wCart);
 		}
 	}
 
