@@ -872,7 +872,7 @@ public class PaintInfoGameScreen : AvMain {
 				// The tap range is taken from this class's first skill template. A tapped object
 				// counts as in range only when both x and y distance are under it. Otherwise the
 				// player walks to the tap point.
-				int _xRange = Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[(int)GameScreen.player.idClass][0], 3, Skill_Info.vec_Active_Skill).getSkill_range();
+				int _xRange = Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[GameScreen.player.idClass][0], 3, Skill_Info.vec_Active_Skill).getSkill_range();
 				bool isFocus = false;
 				if (_Xs < _xRange && _Ys < _xRange) {
 					isFocus = true;
@@ -1912,7 +1912,7 @@ public class PaintInfoGameScreen : AvMain {
 			}
 			int dx = 8;
 			int dy = c.h + c.dy + 15;
-			if (c.typeObject == 0) {
+			if (c.typeObject == MainObject.PLAYER) {
 				dy += 15;
 			}
 			if (c.isMount) {
@@ -2081,7 +2081,7 @@ public class PaintInfoGameScreen : AvMain {
 				}
 			}
 			int wi = f_svAlert.getWidth(strSvAlert);
-			AvMain.setTextColor(0, 0).drawString(g, "" + infoSvAlert, xt_svAlert + (type_svAlert != -1 ? 20 : 0) + wi, y_svAlert + 1, 0);
+			AvMain.setTextColor(COLOR_WHITE, 0).drawString(g, "" + infoSvAlert, xt_svAlert + (type_svAlert != -1 ? 20 : 0) + wi, y_svAlert + 1, 0);
 		}
 	}
 
@@ -2559,7 +2559,7 @@ public class PaintInfoGameScreen : AvMain {
 			{
 				int dp = 2;
 				int dt = 3;
-				if (phuban_Info.color_1 == 4)
+				if (phuban_Info.color_1 == COLOR_BLUE)
 				{
 					dp = 4;
 					dt = 5;
@@ -2590,7 +2590,7 @@ public class PaintInfoGameScreen : AvMain {
 			{
 				int dp = 2;
 				int dt = 3;
-				if (phuban_Info.color_2 == 4)
+				if (phuban_Info.color_2 == COLOR_BLUE)
 				{
 					dp = 4;
 					dt = 5;
@@ -2780,7 +2780,7 @@ public class PaintInfoGameScreen : AvMain {
 				int col = 0;
 				if (i < lifeTeam1)
 				{
-					if (cl1 == 6)
+					if (cl1 == COLOR_RED)
 					{
 						col = 1;
 					}
@@ -2796,7 +2796,7 @@ public class PaintInfoGameScreen : AvMain {
 				int col = 0;
 				if (i < lifeTeam2)
 				{
-					if (cl2 == 6)
+					if (cl2 == COLOR_RED)
 					{
 						col = 1;
 					}
@@ -2838,7 +2838,7 @@ public class PaintInfoGameScreen : AvMain {
 		{
 			return;
 		}
-		mFont f_info = AvMain.setTextColor(0, 0);
+		mFont f_info = AvMain.setTextColor(COLOR_WHITE, 0);
 		// The scoreboard height is rows times (font height + 5) plus a 20 px header. It is capped
 		// at screen height minus 70, but never below two rows plus the header.
 		hChienTruong_Info = phuban_Info.vecInfo.size() * (f_info.getHeight() + 5) + 20;
@@ -2938,7 +2938,7 @@ public class PaintInfoGameScreen : AvMain {
 		{
 			if (typeChat == 4)
 			{
-				int h = vec.size() * (AvMain.setTextColor(0, 0).getHeight() + 5);
+				int h = vec.size() * (AvMain.setTextColor(COLOR_WHITE, 0).getHeight() + 5);
 				if (GameCanvas.isTouchNoOrPC())
 				{
 					// Scrolling is limited to content height minus the visible box. A negative
