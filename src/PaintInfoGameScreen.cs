@@ -2789,7 +2789,7 @@ public class PaintInfoGameScreen : AvMain {
 				// Lives are drawn outward from each anchor: team 1 to the left, team 2 to the
 				// right. Filled slots use row 1 when the team colour is 6, otherwise row 2. Empty
 				// slots use row 0.
-				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x1 - i * h, y, 33);
+				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x1 - i * h, y, mGraphics.BOTTOM | mGraphics.HCENTER);
 			}
 			for (int i = 0; i < maxLife; i++)
 			{
@@ -2802,7 +2802,7 @@ public class PaintInfoGameScreen : AvMain {
 					}
 					else col = 2;
 				}
-				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x2 + i * h, y, 33);
+				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x2 + i * h, y, mGraphics.BOTTOM | mGraphics.HCENTER);
 			}
 		}
 	}
