@@ -872,7 +872,7 @@ public class PaintInfoGameScreen : AvMain {
 				// The tap range is taken from this class's first skill template. A tapped object
 				// counts as in range only when both x and y distance are under it. Otherwise the
 				// player walks to the tap point.
-				int _xRange = Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[(int)GameScreen.player.idClass][0], 3, Skill_Info.vec_Active_Skill).getSkill_range();
+				int _xRange = Skill_Info.getSkill_idTem(Skill_Info.listSkill_template[GameScreen.player.idClass][0], 3, Skill_Info.vec_Active_Skill).getSkill_range();
 				bool isFocus = false;
 				if (_Xs < _xRange && _Ys < _xRange) {
 					isFocus = true;
@@ -1628,8 +1628,8 @@ public class PaintInfoGameScreen : AvMain {
 			int _w = fraHPMon.frameWidth;
 			int x = dxHpmon - _w - GameCanvas.getIPdx();
 			int _h = fraHPMon.frameHeight;
-			int wDC = y + 8 + _h;
-			fraHPMon.drawFrame(1, x, wDC, 0, 0, g);
+			int yBar = y + 8 + _h;
+			fraHPMon.drawFrame(1, x, yBar, 0, 0, g);
 			if (monPaintHp.hpPaint > 0) {
 				xDamge = monPaintHp.hpPaint * _w / monPaintHp.maxHp;
 				if (xDamge <= 5) {
@@ -1639,7 +1639,7 @@ public class PaintInfoGameScreen : AvMain {
 				}
 				// Below 30% the monster bar blinks: it shows for 10 of every 17 ticks.
 				int percent = monPaintHp.hpPaint * 100 / monPaintHp.maxHp;
-				g.setClip(x + _w - xDamge, wDC, xDamge, _h);
+				g.setClip(x + _w - xDamge, yBar, xDamge, _h);
 				bool isPaint = true;
 				if (percent < 30) {
 					if (GameCanvas.gameTick % 17 < 10) {
@@ -1649,7 +1649,7 @@ public class PaintInfoGameScreen : AvMain {
 					}
 				}
 				if (isPaint) {
-					fraHPMon.drawFrame(0, x, wDC, 0, 0, g);
+					fraHPMon.drawFrame(0, x, yBar, 0, 0, g);
 				}
 				GameCanvas.resetTrans(g);
 			}
@@ -1756,30 +1756,30 @@ public class PaintInfoGameScreen : AvMain {
 		yMonney = GameCanvas.getIPdx();
 		xMonney = MotherCanvas.w - w - yMonney - GameCanvas.getIPdx();
 
-		int tmp = yMonney + 3;
-		int tmp2 = yMonney + h_k - (fra_Money.frameHeight) - 3;
-		int tmp3 = 0;
+		int yCoin = yMonney + 3;
+		int yGem = yMonney + h_k - (fra_Money.frameHeight) - 3;
+		int yPoint = 0;
 		if (diem >= 0) {
-			tmp = yMonney + 3;
-			tmp2 = yMonney + 12;
-			tmp3 = yMonney + h_k - (fra_Money.frameHeight) - 3;
+			yCoin = yMonney + 3;
+			yGem = yMonney + 12;
+			yPoint = yMonney + h_k - (fra_Money.frameHeight) - 3;
 		}
 
 		if (GameCanvas.currentScreen != GameCanvas.game) {
 			AvMain.paintbutton_vuong(g, 0, xMonney, yMonney, w, h_k);
 		}
-		fra_Money.drawFrame(0, xMonney + dx / 2, tmp, 0, g);
-		fra_Money.drawFrame(1, xMonney + dx / 2, tmp2, 0, g);
+		fra_Money.drawFrame(0, xMonney + dx / 2, yCoin, 0, g);
+		fra_Money.drawFrame(1, xMonney + dx / 2, yGem, 0, g);
 		if (diem >= 0) {
-			fra_Money.drawFrame(2, xMonney + dx / 2, tmp3, 0, g);
+			fra_Money.drawFrame(2, xMonney + dx / 2, yPoint, 0, g);
 		}
 
 		int dwt = xMonney + dx / 2 + fra_Money.frameWidth;
 
-		f.drawString(g, "" + coin, dwt, tmp, 0);
-		f.drawString(g, "" + gioi, dwt, tmp2, 0);
+		f.drawString(g, "" + coin, dwt, yCoin, 0);
+		f.drawString(g, "" + gioi, dwt, yGem, 0);
 		if (diem >= 0) {
-			f.drawString(g, "" + diem, dwt, tmp3, 0);
+			f.drawString(g, "" + diem, dwt, yPoint, 0);
 		}
 	}
 	#endregion
@@ -1912,7 +1912,7 @@ public class PaintInfoGameScreen : AvMain {
 			}
 			int dx = 8;
 			int dy = c.h + c.dy + 15;
-			if (c.typeObject == 0) {
+			if (c.typeObject == MainObject.PLAYER) {
 				dy += 15;
 			}
 			if (c.isMount) {
@@ -2081,7 +2081,7 @@ public class PaintInfoGameScreen : AvMain {
 				}
 			}
 			int wi = f_svAlert.getWidth(strSvAlert);
-			AvMain.setTextColor(0, 0).drawString(g, "" + infoSvAlert, xt_svAlert + (type_svAlert != -1 ? 20 : 0) + wi, y_svAlert + 1, 0);
+			AvMain.setTextColor(COLOR_WHITE, 0).drawString(g, "" + infoSvAlert, xt_svAlert + (type_svAlert != -1 ? 20 : 0) + wi, y_svAlert + 1, 0);
 		}
 	}
 
@@ -2516,7 +2516,7 @@ public class PaintInfoGameScreen : AvMain {
 
 		int hxv = AvMain.fra_PVE_Bar_0.frameHeight;
 
-		int xName = y + hxv + 5;
+		int yName = y + hxv + 5;
 		if (ispaintPhubangBar())
 		{
 			int wC1 = AvMain.fra_PVE_Bar_1.frameWidth;
@@ -2559,7 +2559,7 @@ public class PaintInfoGameScreen : AvMain {
 			{
 				int dp = 2;
 				int dt = 3;
-				if (phuban_Info.color_1 == 4)
+				if (phuban_Info.color_1 == COLOR_BLUE)
 				{
 					dp = 4;
 					dt = 5;
@@ -2590,7 +2590,7 @@ public class PaintInfoGameScreen : AvMain {
 			{
 				int dp = 2;
 				int dt = 3;
-				if (phuban_Info.color_2 == 4)
+				if (phuban_Info.color_2 == COLOR_BLUE)
 				{
 					dp = 4;
 					dt = 5;
@@ -2622,8 +2622,8 @@ public class PaintInfoGameScreen : AvMain {
 
 			if (phuban_Info.type_PB != 2)
 			{
-				AvMain.setTextColor(phuban_Info.color_1, 1).drawString_border(g, phuban_Info.nameTeam1, x - AvMain.imgVS.getWidth(), xName, mFont.RIGHT, mFont.tahoma_7b_black);
-				AvMain.setTextColor(phuban_Info.color_2, 1).drawString_border(g, phuban_Info.nameTeam2, x + AvMain.imgVS.getWidth(), xName, mFont.LEFT, mFont.tahoma_7b_black);
+				AvMain.setTextColor(phuban_Info.color_1, 1).drawString_border(g, phuban_Info.nameTeam1, x - AvMain.imgVS.getWidth(), yName, mFont.RIGHT, mFont.tahoma_7b_black);
+				AvMain.setTextColor(phuban_Info.color_2, 1).drawString_border(g, phuban_Info.nameTeam2, x + AvMain.imgVS.getWidth(), yName, mFont.LEFT, mFont.tahoma_7b_black);
 			}
 			int d2c = y + hxv / 2 - 1;
 			mFont.num_skill_white.drawString(g, "" + phuban_Info.pointTeam1, x1 + wC / 2, d2c, mFont.CENTER);
@@ -2632,7 +2632,7 @@ public class PaintInfoGameScreen : AvMain {
 
 			if (phuban_Info.type_PB == 2)
 			{
-				paintChienTruong_Life(g, phuban_Info.maxLife, phuban_Info.color_1, phuban_Info.lifeTeam1, x - 20, phuban_Info.color_2, phuban_Info.lifeTeam2, x + 20, xName + 10);
+				paintChienTruong_Life(g, phuban_Info.maxLife, phuban_Info.color_1, phuban_Info.lifeTeam1, x - 20, phuban_Info.color_2, phuban_Info.lifeTeam2, x + 20, yName + 10);
 			}
 		}
 
@@ -2648,7 +2648,7 @@ public class PaintInfoGameScreen : AvMain {
 			{
 				wCart = 200;
 			}
-			GameScreen.infoGame.paintChienTruong_Info(g, x, xName + 17, wCart);
+			GameScreen.infoGame.paintChienTruong_Info(g, x, yName + 17, wCart);
 		}
 	}
 
@@ -2780,7 +2780,7 @@ public class PaintInfoGameScreen : AvMain {
 				int col = 0;
 				if (i < lifeTeam1)
 				{
-					if (cl1 == 6)
+					if (cl1 == COLOR_RED)
 					{
 						col = 1;
 					}
@@ -2789,20 +2789,20 @@ public class PaintInfoGameScreen : AvMain {
 				// Lives are drawn outward from each anchor: team 1 to the left, team 2 to the
 				// right. Filled slots use row 1 when the team colour is 6, otherwise row 2. Empty
 				// slots use row 0.
-				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x1 - i * h, y, 33);
+				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x1 - i * h, y, mGraphics.BOTTOM | mGraphics.HCENTER);
 			}
 			for (int i = 0; i < maxLife; i++)
 			{
 				int col = 0;
 				if (i < lifeTeam2)
 				{
-					if (cl2 == 6)
+					if (cl2 == COLOR_RED)
 					{
 						col = 1;
 					}
 					else col = 2;
 				}
-				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x2 + i * h, y, 33);
+				g.drawRegion(img2, 0, col * h, img2.getWidth(), h, 0, x2 + i * h, y, mGraphics.BOTTOM | mGraphics.HCENTER);
 			}
 		}
 	}
@@ -2838,7 +2838,7 @@ public class PaintInfoGameScreen : AvMain {
 		{
 			return;
 		}
-		mFont f_info = AvMain.setTextColor(0, 0);
+		mFont f_info = AvMain.setTextColor(COLOR_WHITE, 0);
 		// The scoreboard height is rows times (font height + 5) plus a 20 px header. It is capped
 		// at screen height minus 70, but never below two rows plus the header.
 		hChienTruong_Info = phuban_Info.vecInfo.size() * (f_info.getHeight() + 5) + 20;
@@ -2938,7 +2938,7 @@ public class PaintInfoGameScreen : AvMain {
 		{
 			if (typeChat == 4)
 			{
-				int h = vec.size() * (AvMain.setTextColor(0, 0).getHeight() + 5);
+				int h = vec.size() * (AvMain.setTextColor(COLOR_WHITE, 0).getHeight() + 5);
 				if (GameCanvas.isTouchNoOrPC())
 				{
 					// Scrolling is limited to content height minus the visible box. A negative
