@@ -105,11 +105,11 @@ public class PopupChat : AvMain
 		if (this.vecItem.size() > 0)
 		{
 			this.h = this.strChat.Length * GameCanvas.hText + 20;
-			int num = 20;
-			int num2 = num * this.vecItem.size();
-			if (num2 > this.w)
+			int wItem = 20;
+			int wItems = wItem * this.vecItem.size();
+			if (wItems > this.w)
 			{
-				this.w = num2;
+				this.w = wItems;
 			}
 			if (this.w > MotherCanvas.w - 10)
 			{
@@ -122,7 +122,7 @@ public class PopupChat : AvMain
 				if (mainItem != null)
 				{
 					// Icons are centred on x. Example: 3 items give offsets -30, -10 and 10.
-					this.mPosItem[i][0] = i * num - this.vecItem.size() * num / 2;
+					this.mPosItem[i][0] = i * wItem - this.vecItem.size() * wItem / 2;
 					this.mPosItem[i][1] = this.strChat.Length * GameCanvas.hText + 2;
 				}
 			}
@@ -213,73 +213,72 @@ public class PopupChat : AvMain
 		try
 		{
 			// The bubble is drawn above the anchor point, offset by the slide dy.
-			int num = this.y - this.h + this.dy - 10;
-			int num2 = this.x - this.w / 2;
+			int yp = this.y - this.h + this.dy - 10;
+			int xp = this.x - this.w / 2;
 			g.setColor(AvMain.color_white);
-			g.fillRect(num2 - 1, num - 1, this.w + 2, this.h + 2);
-			int num3 = 4;
+			g.fillRect(xp - 1, yp - 1, this.w + 2, this.h + 2);
 			int width = PopupChat.mPopup[0].getWidth();
 			// Each border sprite holds 4 stacked tiles: top, left, right and bottom.
-			int num4 = PopupChat.mPopup[0].getHeight() / num3;
-			int num5 = this.w / width;
+			int hTile = PopupChat.mPopup[0].getHeight() / 4;
+			int nTileW = this.w / width;
 			if (this.w % width > 0)
 			{
-				num5++;
+				nTileW++;
 			}
-			for (int i = 0; i < num5; i++)
+			for (int i = 0; i < nTileW; i++)
 			{
 				// The last tile is aligned to the right or bottom edge, so a partial tile overlaps
 				// instead of overrunning the box.
-				if (i < num5 - 1)
+				if (i < nTileW - 1)
 				{
-					g.drawRegion(PopupChat.mPopup[2], 0, 0, width, num4, 0, num2 + i * width, num - num4, 0);
-					g.drawRegion(PopupChat.mPopup[2], 0, 3 * num4, width, num4, 0, num2 + i * width, num + this.h, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, 0, width, hTile, 0, xp + i * width, yp - hTile, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, 3 * hTile, width, hTile, 0, xp + i * width, yp + this.h, 0);
 				}
 				else
 				{
-					g.drawRegion(PopupChat.mPopup[2], 0, 0, width, num4, 0, num2 + this.w - width, num - num4, 0);
-					g.drawRegion(PopupChat.mPopup[2], 0, 3 * num4, width, num4, 0, num2 + this.w - width, num + this.h, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, 0, width, hTile, 0, xp + this.w - width, yp - hTile, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, 3 * hTile, width, hTile, 0, xp + this.w - width, yp + this.h, 0);
 				}
 			}
-			int num6 = this.h / num4;
-			if (this.h % num4 > 0)
+			int nTileH = this.h / hTile;
+			if (this.h % hTile > 0)
 			{
-				num6++;
+				nTileH++;
 			}
-			for (int j = 0; j < num6; j++)
+			for (int j = 0; j < nTileH; j++)
 			{
-				if (j < num6 - 1)
+				if (j < nTileH - 1)
 				{
-					g.drawRegion(PopupChat.mPopup[2], 0, num4, width, num4, 0, num2 - num4, num + j * num4, 0);
-					g.drawRegion(PopupChat.mPopup[2], 0, 2 * num4, width, num4, 0, num2 + this.w, num + j * num4, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, hTile, width, hTile, 0, xp - hTile, yp + j * hTile, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, 2 * hTile, width, hTile, 0, xp + this.w, yp + j * hTile, 0);
 				}
 				else
 				{
-					g.drawRegion(PopupChat.mPopup[2], 0, num4, width, num4, 0, num2 - num4, num + this.h - num4, 0);
-					g.drawRegion(PopupChat.mPopup[2], 0, 2 * num4, width, num4, 0, num2 + this.w, num + this.h - num4, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, hTile, width, hTile, 0, xp - hTile, yp + this.h - hTile, 0);
+					g.drawRegion(PopupChat.mPopup[2], 0, 2 * hTile, width, hTile, 0, xp + this.w, yp + this.h - hTile, 0);
 				}
 			}
-			g.drawRegion(PopupChat.mPopup[0], 0, 0, width, num4, 0, num2 - width, num - num4, 0);
-			g.drawRegion(PopupChat.mPopup[0], 0, num4, width, num4, 0, num2 + this.w, num - num4, 0);
-			g.drawRegion(PopupChat.mPopup[0], 0, 3 * num4, width, num4, 0, num2 - width, num + this.h, 0);
-			g.drawRegion(PopupChat.mPopup[0], 0, 2 * num4, width, num4, 0, num2 + this.w, num + this.h, 0);
+			g.drawRegion(PopupChat.mPopup[0], 0, 0, width, hTile, 0, xp - width, yp - hTile, 0);
+			g.drawRegion(PopupChat.mPopup[0], 0, hTile, width, hTile, 0, xp + this.w, yp - hTile, 0);
+			g.drawRegion(PopupChat.mPopup[0], 0, 3 * hTile, width, hTile, 0, xp - width, yp + this.h, 0);
+			g.drawRegion(PopupChat.mPopup[0], 0, 2 * hTile, width, hTile, 0, xp + this.w, yp + this.h, 0);
 			// indexpaint 1 draws the tail flipped on top. Otherwise the tail is drawn below the
 			// bubble.
 			if (this.indexpaint == 1)
 			{
-				g.drawRegion(PopupChat.mPopup[1], 0, 0, 7, 7, 3, num2 + this.w / 2 - width, num - 9, 0);
+				g.drawRegion(PopupChat.mPopup[1], 0, 0, 7, 7, 3, xp + this.w / 2 - width, yp - 9, 0);
 			}
 			else
 			{
-				g.drawImage(PopupChat.mPopup[1], num2 + this.w / 2 - width, num + this.h + 2, 0);
+				g.drawImage(PopupChat.mPopup[1], xp + this.w / 2 - width, yp + this.h + 2, 0);
 			}
 			for (int k = 0; k < this.strChat.Length; k++)
 			{
-				mFont.pixel_black.drawString(g, this.strChat[k], num2 + this.w / 2, num + k * GameCanvas.hText, 2);
+				mFont.pixel_black.drawString(g, this.strChat[k], xp + this.w / 2, yp + k * GameCanvas.hText, 2);
 			}
 			if (this.imgChat != null)
 			{
-				g.drawImage(this.imgChat, num2 + this.w / 2 - this.imgChat.getWidth() / 2, num + this.strChat.Length * GameCanvas.hText + 5, 0);
+				g.drawImage(this.imgChat, xp + this.w / 2 - this.imgChat.getWidth() / 2, yp + this.strChat.Length * GameCanvas.hText + 5, 0);
 			}
 			if (this.isItem)
 			{
@@ -288,10 +287,10 @@ public class PopupChat : AvMain
 					MainItem mainItem = (MainItem)this.vecItem.elementAt(l);
 					if (mainItem != null)
 					{
-						int num7 = this.x + this.mPosItem[l][0];
-						int num8 = num + this.mPosItem[l][1];
-						mainItem.paint(g, num7, num8, mImage.getImageWidth(AvMain.imgTab[4].image), true, true);
-						g.drawImage(AvMain.imgTab[4], num7, num8, 0);
+						int xItem = this.x + this.mPosItem[l][0];
+						int yItem = yp + this.mPosItem[l][1];
+						mainItem.paint(g, xItem, yItem, mImage.getImageWidth(AvMain.imgTab[4].image), true, true);
+						g.drawImage(AvMain.imgTab[4], xItem, yItem, 0);
 					}
 				}
 			}
