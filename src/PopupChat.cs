@@ -90,7 +90,7 @@ public class PopupChat : AvMain
 		}
 		else
 		{
-			this.timeEnd = GameCanvas.timeNow + (long)(this.seconds * 1000);
+			this.timeEnd = GameCanvas.timeNow + this.seconds * 1000;
 		}
 	}
 
@@ -140,7 +140,7 @@ public class PopupChat : AvMain
 		}
 		else
 		{
-			this.timeEnd = GameCanvas.timeNow + (long)(this.seconds * 1000);
+			this.timeEnd = GameCanvas.timeNow + this.seconds * 1000;
 		}
 	}
 
