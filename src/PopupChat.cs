@@ -274,7 +274,7 @@ public class PopupChat : AvMain
 			}
 			for (int k = 0; k < this.strChat.Length; k++)
 			{
-				mFont.pixel_black.drawString(g, this.strChat[k], xp + this.w / 2, yp + k * GameCanvas.hText, 2);
+				mFont.pixel_black.drawString(g, this.strChat[k], xp + this.w / 2, yp + k * GameCanvas.hText, mFont.CENTER);
 			}
 			if (this.imgChat != null)
 			{
@@ -337,7 +337,7 @@ public class PopupChat : AvMain
 
 	private int[] color = new int[]
 	{
-		1313820,
-		15921908
+		AvMain.color_black,
+		AvMain.color_white
 	};
 }
