@@ -116,7 +116,7 @@ public class LuckyJar
 				PaintInfoGameScreen.isPaint_PointerSkill = false;
 			}
 		}
-		int num = 0;
+		int nDone = 0;
 		for (int i = 0; i < this.vecJar.size(); i++)
 		{
 			Point point = (Point)this.vecJar.elementAt(i);
@@ -179,13 +179,13 @@ public class LuckyJar
 					}
 					if (point.itemDrop == null)
 					{
-						num++;
+						nDone++;
 						// btn_Captcha must have at least as many entries as there are jars.
 						PaintInfoGameScreen.btn_Captcha[i].setCooldown(true);
 					}
-					// num can equal the jar count only at the last index, so tick grows once per
+					// nDone can equal the jar count only at the last index, so tick grows once per
 					// update. The panel removes itself after more than 20 such updates.
-					if (num >= this.vecJar.size())
+					if (nDone >= this.vecJar.size())
 					{
 						this.tick++;
 						if (this.tick > 20)
@@ -206,14 +206,14 @@ public class LuckyJar
 			g.drawRegion(LuckyJar.imgLuckyFrame, 0, 0, 15, 15, 2, this.xp + this.w - 15, this.yp, 0);
 			// The count is rounded up, and the last tile is pinned against the right corner.
 			// Example: w 205 gives 12 tiles, and the last one overlaps its neighbour.
-			int num = (this.w - 30) / 15;
+			int nTileW = (this.w - 30) / 15;
 			if ((this.w - 30) % 15 != 0)
 			{
-				num++;
+				nTileW++;
 			}
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < nTileW; i++)
 			{
-				if (i == num - 1)
+				if (i == nTileW - 1)
 				{
 					g.drawRegion(LuckyJar.imgLuckyFrame, 0, 30, 15, 15, 0, this.xp + this.w - 30, this.yp, 0);
 				}
@@ -223,14 +223,14 @@ public class LuckyJar
 				}
 			}
 			// h 100 gives 6 side tiles, with the last one at yp + 85.
-			int num2 = (this.h - 15) / 15;
+			int nTileH = (this.h - 15) / 15;
 			if ((this.h - 15) % 15 != 0)
 			{
-				num2++;
+				nTileH++;
 			}
-			for (int j = 0; j < num2; j++)
+			for (int j = 0; j < nTileH; j++)
 			{
-				if (j == num2 - 1)
+				if (j == nTileH - 1)
 				{
 					g.drawRegion(LuckyJar.imgLuckyFrame, 0, 15, 15, 15, 0, this.xp, this.yp + this.h - 15, 0);
 					g.drawRegion(LuckyJar.imgLuckyFrame, 0, 15, 15, 15, 2, this.xp + this.w - 15, this.yp + this.h - 15, 0);
@@ -271,12 +271,12 @@ public class LuckyJar
 					LuckyJar.fraJar.drawFrame(f, point.x, point.y, 0, 33, g);
 					if (!point.isChange)
 					{
-						mImage mImage = null;
+						mImage imgString = null;
 						if (point.dirThrow % 2 == 0)
 						{
 							if (LuckyJar.imgJarString2 != null)
 							{
-								mImage = LuckyJar.imgJarString2;
+								imgString = LuckyJar.imgJarString2;
 							}
 							else
 							{
@@ -285,30 +285,30 @@ public class LuckyJar
 						}
 						else if (LuckyJar.imgJarString_a != null)
 						{
-							mImage = LuckyJar.imgJarString_a;
+							imgString = LuckyJar.imgJarString_a;
 						}
 						else
 						{
 							LuckyJar.imgJarString_a = mImage.createImage("/interface/dapnieu_3.png");
 						}
-						if (mImage != null)
+						if (imgString != null)
 						{
-							g.drawRegion(mImage, 0, 0, mImage.getWidth(), mImage.getHeight(), 0, point.x, point.y - 8, 33);
+							g.drawRegion(imgString, 0, 0, imgString.getWidth(), imgString.getHeight(), 0, point.x, point.y - 8, 33);
 						}
-						mFont mFont = mFont.small_yellow;
-						string text = (k + 1).ToString() + string.Empty;
+						mFont font = mFont.small_yellow;
+						string strKey = (k + 1).ToString() + string.Empty;
 						if (!GameCanvas.isTouch)
 						{
 							if (k < PaintInfoGameScreen.arrNumPad_Java.Length)
 							{
-								text = PaintInfoGameScreen.arrNumPad_Java[k];
+								strKey = PaintInfoGameScreen.arrNumPad_Java[k];
 							}
 							if (this.vecJar.size() > 5)
 							{
-								mFont = mFont.pixel_yellow;
+								font = mFont.pixel_yellow;
 							}
 						}
-						mFont.drawString(g, text, point.x, point.y - 7, 2);
+						font.drawString(g, strKey, point.x, point.y - 7, 2);
 					}
 					else if (point.itemDrop != null)
 					{
