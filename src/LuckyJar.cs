@@ -51,7 +51,7 @@ public class LuckyJar
 	/// </summary>
 	public void setItemJar(short index, Item_Drop item, MainObject objGetItem)
 	{
-		Point point = (Point)this.vecJar.elementAt((int)index);
+		Point point = (Point)this.vecJar.elementAt(index);
 		if (point != null && !point.isRemove)
 		{
 			item.setxy(point.x, this.yp + this.h);
@@ -296,7 +296,7 @@ public class LuckyJar
 							g.drawRegion(imgString, 0, 0, imgString.getWidth(), imgString.getHeight(), 0, point.x, point.y - 8, 33);
 						}
 						mFont font = mFont.small_yellow;
-						string strKey = (k + 1).ToString() + string.Empty;
+						string strKey = (k + 1).ToString();
 						if (!GameCanvas.isTouch)
 						{
 							if (k < PaintInfoGameScreen.arrNumPad_Java.Length)
