@@ -308,7 +308,7 @@ public class LuckyJar
 								font = mFont.pixel_yellow;
 							}
 						}
-						font.drawString(g, strKey, point.x, point.y - 7, 2);
+						font.drawString(g, strKey, point.x, point.y - 7, mFont.CENTER);
 					}
 					else if (point.itemDrop != null)
 					{
