@@ -38,25 +38,25 @@ public class MsgOtherCharInfo : MsgDialog
 	public void getItemCurNew()
 	{
 		this.resetShowInfo();
-		mVector mVector = this.vecEquip;
+		mVector vecItem = this.vecEquip;
 		if (this.isPaintFashion)
 		{
-			mVector = this.vecFashion;
+			vecItem = this.vecFashion;
 		}
-		if (mVector == null)
+		if (vecItem == null)
 		{
 			return;
 		}
-		if (mVector.size() <= 0)
+		if (vecItem.size() <= 0)
 		{
 			this.itemCur = null;
 		}
 		// The slot comes from the item's idPaintEquip, not its list position, so the whole list is
 		// searched.
-		for (int i = 0; i < mVector.size(); i++)
+		for (int i = 0; i < vecItem.size(); i++)
 		{
 			MainItem mainItem = null;
-			mainItem = (MainItem)mVector.elementAt(i);
+			mainItem = (MainItem)vecItem.elementAt(i);
 			if (mainItem != null)
 			{
 				if (mainItem.idPaintEquip == this.idSelect)
@@ -81,58 +81,58 @@ public class MsgOtherCharInfo : MsgDialog
 	public override void updatekey()
 	{
 		base.updatekey();
-		bool flag = false;
-		int num = this.idSelect % this.numwEquip;
-		int num2 = this.idSelect / this.numwEquip;
+		bool isMoved = false;
+		int col = this.idSelect % this.numwEquip;
+		int row = this.idSelect / this.numwEquip;
 		if (GameCanvas.keyMove(2))
 		{
-			if (num > 0)
+			if (col > 0)
 			{
 				this.idSelect--;
 			}
 			GameCanvas.clearKeyMove(2);
-			flag = true;
+			isMoved = true;
 		}
 		else if (GameCanvas.keyMove(0))
 		{
-			if (num < this.numwEquip - 1)
+			if (col < this.numwEquip - 1)
 			{
 				this.idSelect++;
 			}
 			GameCanvas.clearKeyMove(0);
-			flag = true;
+			isMoved = true;
 		}
 		else if (GameCanvas.keyMove(1))
 		{
-			if (num2 > 0)
+			if (row > 0)
 			{
 				this.idSelect -= this.numwEquip;
 			}
 			GameCanvas.clearKeyMove(1);
-			flag = true;
+			isMoved = true;
 		}
 		else if (GameCanvas.keyMove(3))
 		{
-			if (num2 < this.numhEquip - 1)
+			if (row < this.numhEquip - 1)
 			{
 				this.idSelect += this.numwEquip;
 			}
 			GameCanvas.clearKeyMove(3);
-			flag = true;
+			isMoved = true;
 		}
 		// The last row can be partly empty, so the selection is clamped to the real slot count for
 		// the current mode.
-		int num3 = Tab_MyInfo.maxNumEquip;
+		int maxNum = Tab_MyInfo.maxNumEquip;
 		if (this.isPaintFashion)
 		{
-			num3 = Tab_MyInfo.maxNumFashion;
+			maxNum = Tab_MyInfo.maxNumFashion;
 		}
-		if (this.idSelect > num3 - 1)
+		if (this.idSelect > maxNum - 1)
 		{
-			this.idSelect = num3 - 1;
+			this.idSelect = maxNum - 1;
 		}
 		// The selected item is looked up again only after a move, not every frame.
-		if (flag)
+		if (isMoved)
 		{
 			this.getItemCurNew();
 		}
@@ -170,17 +170,16 @@ public class MsgOtherCharInfo : MsgDialog
 			{
 				if (GameCanvas.isPointSelect(MsgOtherCharInfo.mposEquip[j][0], MsgOtherCharInfo.mposEquip[j][1], this.wItem, this.wItem, 0))
 				{
-					int num = j;
-					int num2 = Tab_MyInfo.maxNumEquip;
+					int maxNum = Tab_MyInfo.maxNumEquip;
 					if (this.isPaintFashion)
 					{
-						num2 = Tab_MyInfo.maxNumFashion;
+						maxNum = Tab_MyInfo.maxNumFashion;
 					}
-					if (num >= 0 && num < num2)
+					if (j >= 0 && j < maxNum)
 					{
-						if (num != this.idSelect)
+						if (j != this.idSelect)
 						{
-							this.idSelect = num;
+							this.idSelect = j;
 						}
 						this.getItemCurNew();
 					}
@@ -322,43 +321,43 @@ public class MsgOtherCharInfo : MsgDialog
 	/// </summary>
 	public void paint_HP(mGraphics g)
 	{
-		int num = 0;
+		int wHp = 0;
 		int frameWidth = AvMain.fraHPMon.frameWidth;
-		int num2 = this.xDia + this.wDia - frameWidth - 2;
+		int xBar = this.xDia + this.wDia - frameWidth - 2;
 		int frameHeight = AvMain.fraHPMon.frameHeight;
-		int num3 = this.yDia + frameHeight - 3;
-		AvMain.fraHPMon.drawFrame(1, num2, num3, 0, 0, g);
+		int yBar = this.yDia + frameHeight - 3;
+		AvMain.fraHPMon.drawFrame(1, xBar, yBar, 0, 0, g);
 		// The maxHp > 0 check guards the divisions below. The level is still drawn when the check
 		// fails.
 		if (this.objCur.maxHp > 0)
 		{
-			num = this.objCur.hp * frameWidth / this.objCur.maxHp;
-			if (num <= 5)
+			wHp = this.objCur.hp * frameWidth / this.objCur.maxHp;
+			if (wHp <= 5)
 			{
-				num = 5;
+				wHp = 5;
 			}
-			else if (num > frameWidth)
+			else if (wHp > frameWidth)
 			{
-				num = frameWidth;
+				wHp = frameWidth;
 			}
-			int num4 = this.objCur.hp * 100 / this.objCur.maxHp;
-			g.setClip(num2 + frameWidth - num, num3, num, frameHeight);
-			bool flag = true;
+			int percentHp = this.objCur.hp * 100 / this.objCur.maxHp;
+			g.setClip(xBar + frameWidth - wHp, yBar, wHp, frameHeight);
+			bool isPaintBar = true;
 			// Below 30% HP the bar blinks. It is visible on 10 of every 17 game ticks.
-			if (num4 < 30)
+			if (percentHp < 30)
 			{
 				if (GameCanvas.gameTick % 17 < 10)
 				{
-					flag = true;
+					isPaintBar = true;
 				}
 				else
 				{
-					flag = false;
+					isPaintBar = false;
 				}
 			}
-			if (flag)
+			if (isPaintBar)
 			{
-				AvMain.fraHPMon.drawFrame(0, num2, num3, 0, 0, g);
+				AvMain.fraHPMon.drawFrame(0, xBar, yBar, 0, 0, g);
 			}
 			GameCanvas.resetTrans(g);
 			mFont.pixel_white.drawString(g, this.objCur.hp + "/" + this.objCur.maxHp, this.xDia + this.wDia - 2, this.yDia + 10, 1);
@@ -387,38 +386,38 @@ public class MsgOtherCharInfo : MsgDialog
 		for (int i = 0; i < itemCur.vecInfo.size(); i++)
 		{
 			infoShow infoShow = (infoShow)itemCur.vecInfo.elementAt(i);
-			int num2 = x;
+			int xP = x;
 			// An icon line advances by whichever is taller, the icon or the text height. A text
 			// line advances by hText only.
 			if (infoShow.type == 1)
 			{
 				if (infoShow.align == 1)
 				{
-					num2 = x + w - 1;
+					xP = x + w - 1;
 				}
 				else if (infoShow.align == 2)
 				{
-					num2 = x + w / 2;
+					xP = x + w / 2;
 				}
-				infoShow.paintTypeIcon(g, num2, y + num);
-				int num3 = GameCanvas.hText;
-				if (num3 < infoShow.imgIcon.frameHeight)
+				infoShow.paintTypeIcon(g, xP, y + num);
+				int hP = GameCanvas.hText;
+				if (hP < infoShow.imgIcon.frameHeight)
 				{
-					num3 = infoShow.imgIcon.frameHeight;
+					hP = infoShow.imgIcon.frameHeight;
 				}
-				y += num3;
+				y += hP;
 			}
 			else
 			{
 				if (infoShow.align == 1)
 				{
-					num2 = x + w;
+					xP = x + w;
 				}
 				else
 				{
-					num2 = x + 2;
+					xP = x + 2;
 				}
-				infoShow.paintTypeStr(g, num2, y + num, w);
+				infoShow.paintTypeStr(g, xP, y + num, w);
 				y += GameCanvas.hText;
 			}
 		}
@@ -450,8 +449,8 @@ public class MsgOtherCharInfo : MsgDialog
 		{
 			return;
 		}
-		int num = GameCanvas.gameTick % 6 + 5;
-		g.drawImage(AvMain.imgFocus, x - wItem + num, y - wItem - cmx + num, 0);
+		int dis = GameCanvas.gameTick % 6 + 5;
+		g.drawImage(AvMain.imgFocus, x - wItem + dis, y - wItem - cmx + dis, 0);
 	}
 
 	/// <summary>
@@ -460,26 +459,26 @@ public class MsgOtherCharInfo : MsgDialog
 	/// </summary>
 	public void paintEquipbox(mGraphics g, int xTab, int yTab, int numW, int numH)
 	{
-		int num = 0;
-		int num2 = 0;
+		int hImg = 0;
+		int wImg = 0;
 		if (AvMain.imgTab[6] != null)
 		{
-			num2 = mImage.getImageWidth(AvMain.imgTab[6].image);
-			num = mImage.getImageHeight(AvMain.imgTab[6].image);
+			wImg = mImage.getImageWidth(AvMain.imgTab[6].image);
+			hImg = mImage.getImageHeight(AvMain.imgTab[6].image);
 		}
 		for (int i = 0; i < numH; i++)
 		{
 			for (int j = 0; j < numW; j++)
 			{
-				int num3 = Tab_MyInfo.maxNumEquip;
+				int maxNum = Tab_MyInfo.maxNumEquip;
 				if (this.isPaintFashion)
 				{
-					num3 = Tab_MyInfo.maxNumFashion;
+					maxNum = Tab_MyInfo.maxNumFashion;
 				}
-				if (i * numW + j < num3)
+				if (i * numW + j < maxNum)
 				{
-					int num4 = xTab + this.w2cmd + j * (this.wItem + this.w2cmd);
-					int num5 = yTab + this.w2cmd + i * (this.wItem + this.w2cmd);
+					int xSlot = xTab + this.w2cmd + j * (this.wItem + this.w2cmd);
+					int ySlot = yTab + this.w2cmd + i * (this.wItem + this.w2cmd);
 					if (this.isPaintFashion)
 					{
 						// In fashion mode the first 4 slots use strips from imgTab[6], and later
@@ -487,17 +486,17 @@ public class MsgOtherCharInfo : MsgDialog
 						// image height divided by maxNumEquip.
 						if (i * numW + j < 4)
 						{
-							g.drawRegion(AvMain.imgTab[6], 0, (i * numW + j) * (num / Tab_MyInfo.maxNumEquip), num2, num / Tab_MyInfo.maxNumEquip, 0, num4 + this.wItem / 2, num5 + this.wItem / 2, mGraphics.VCENTER | mGraphics.HCENTER);
+							g.drawRegion(AvMain.imgTab[6], 0, (i * numW + j) * (hImg / Tab_MyInfo.maxNumEquip), wImg, hImg / Tab_MyInfo.maxNumEquip, 0, xSlot + this.wItem / 2, ySlot + this.wItem / 2, mGraphics.VCENTER | mGraphics.HCENTER);
 						}
 						else
 						{
-							int num6 = i * numW + j - 4;
-							g.drawRegion(AvMain.imgTab[21], 0, num6 * (num / Tab_MyInfo.maxNumEquip), num2, num / Tab_MyInfo.maxNumEquip, 0, num4 + this.wItem / 2, num5 + this.wItem / 2, mGraphics.VCENTER | mGraphics.HCENTER);
+							int idStrip = i * numW + j - 4;
+							g.drawRegion(AvMain.imgTab[21], 0, idStrip * (hImg / Tab_MyInfo.maxNumEquip), wImg, hImg / Tab_MyInfo.maxNumEquip, 0, xSlot + this.wItem / 2, ySlot + this.wItem / 2, mGraphics.VCENTER | mGraphics.HCENTER);
 						}
 					}
 					else
 					{
-						g.drawRegion(AvMain.imgTab[6], 0, (i * numW + j) * (num / Tab_MyInfo.maxNumEquip), num2, num / Tab_MyInfo.maxNumEquip, 0, num4 + this.wItem / 2, num5 + this.wItem / 2, mGraphics.VCENTER | mGraphics.HCENTER);
+						g.drawRegion(AvMain.imgTab[6], 0, (i * numW + j) * (hImg / Tab_MyInfo.maxNumEquip), wImg, hImg / Tab_MyInfo.maxNumEquip, 0, xSlot + this.wItem / 2, ySlot + this.wItem / 2, mGraphics.VCENTER | mGraphics.HCENTER);
 					}
 				}
 			}
@@ -505,35 +504,35 @@ public class MsgOtherCharInfo : MsgDialog
 		for (int k = 0; k < MsgOtherCharInfo.mposEquip.Length; k++)
 		{
 			MainItem mainItem = null;
-			mVector mVector = this.vecEquip;
+			mVector vecItem = this.vecEquip;
 			if (this.isPaintFashion)
 			{
-				mVector = this.vecFashion;
+				vecItem = this.vecFashion;
 			}
 			// Items are placed at the mposEquip entry for their idPaintEquip, so the order of the
 			// list does not matter.
-			mainItem = (MainItem)mVector.elementAt(k);
+			mainItem = (MainItem)vecItem.elementAt(k);
 			if (mainItem != null)
 			{
-				int num7 = MsgOtherCharInfo.mposEquip[(int)mainItem.idPaintEquip][0];
-				int num8 = MsgOtherCharInfo.mposEquip[(int)mainItem.idPaintEquip][1];
-				mainItem.paint(g, num7, num8, this.wItem, true, true);
+				int xItem = MsgOtherCharInfo.mposEquip[(int)mainItem.idPaintEquip][0];
+				int yItem = MsgOtherCharInfo.mposEquip[(int)mainItem.idPaintEquip][1];
+				mainItem.paint(g, xItem, yItem, this.wItem, true, true);
 			}
 		}
 		for (int l = 0; l < numH; l++)
 		{
 			for (int m = 0; m < numW; m++)
 			{
-				int num9 = Tab_MyInfo.maxNumEquip;
+				int maxNum = Tab_MyInfo.maxNumEquip;
 				if (this.isPaintFashion)
 				{
-					num9 = Tab_MyInfo.maxNumFashion;
+					maxNum = Tab_MyInfo.maxNumFashion;
 				}
-				if (l * numW + m < num9)
+				if (l * numW + m < maxNum)
 				{
-					int num10 = xTab + this.w2cmd + m * (this.wItem + this.w2cmd);
-					int num11 = yTab + this.w2cmd + l * (this.wItem + this.w2cmd);
-					g.drawRegion(AvMain.imgTab[4], 0, 0, mImage.getImageWidth(AvMain.imgTab[4].image), mImage.getImageHeight(AvMain.imgTab[4].image), 0, num10, num11, 0);
+					int xSlot = xTab + this.w2cmd + m * (this.wItem + this.w2cmd);
+					int ySlot = yTab + this.w2cmd + l * (this.wItem + this.w2cmd);
+					g.drawRegion(AvMain.imgTab[4], 0, 0, mImage.getImageWidth(AvMain.imgTab[4].image), mImage.getImageHeight(AvMain.imgTab[4].image), 0, xSlot, ySlot, 0);
 				}
 			}
 		}
