@@ -55,8 +55,7 @@ public class MsgOtherCharInfo : MsgDialog
 		// searched.
 		for (int i = 0; i < vecItem.size(); i++)
 		{
-			MainItem mainItem = null;
-			mainItem = (MainItem)vecItem.elementAt(i);
+			MainItem mainItem = (MainItem)vecItem.elementAt(i);
 			if (mainItem != null)
 			{
 				if (mainItem.idPaintEquip == this.idSelect)
@@ -203,8 +202,7 @@ public class MsgOtherCharInfo : MsgDialog
 		int width = AvMain.setTextColor(item.colorName, 1).getWidth(item.namepaint) + item.nRare * 8 + 5;
 		if (width > this.wInfo)
 		{
-			int num = width - this.wInfo;
-			if (CRes.abs(this.xCmInfo) < num)
+			if (CRes.abs(this.xCmInfo) < width - this.wInfo)
 			{
 				if (this.timeRun_xCmInfo - GameCanvas.timeNow < 0L)
 				{
@@ -230,8 +228,7 @@ public class MsgOtherCharInfo : MsgDialog
 	{
 		if (hText > h)
 		{
-			int num = hText - h;
-			if (CRes.abs(this.yCm) < num)
+			if (CRes.abs(this.yCm) < hText - h)
 			{
 				if (this.timeRun_yCm - GameCanvas.timeNow < 0L)
 				{
@@ -382,7 +379,6 @@ public class MsgOtherCharInfo : MsgDialog
 		y += GameCanvas.hText + 5;
 		g.setClip(x, y, w, h - GameCanvas.hText - 5);
 		g.translate(0, -this.listInfo.cmx);
-		int num = 0;
 		for (int i = 0; i < itemCur.vecInfo.size(); i++)
 		{
 			infoShow infoShow = (infoShow)itemCur.vecInfo.elementAt(i);
@@ -399,7 +395,7 @@ public class MsgOtherCharInfo : MsgDialog
 				{
 					xP = x + w / 2;
 				}
-				infoShow.paintTypeIcon(g, xP, y + num);
+				infoShow.paintTypeIcon(g, xP, y);
 				int hP = GameCanvas.hText;
 				if (hP < infoShow.imgIcon.frameHeight)
 				{
@@ -417,7 +413,7 @@ public class MsgOtherCharInfo : MsgDialog
 				{
 					xP = x + 2;
 				}
-				infoShow.paintTypeStr(g, xP, y + num, w);
+				infoShow.paintTypeStr(g, xP, y, w);
 				y += GameCanvas.hText;
 			}
 		}
