@@ -510,8 +510,8 @@ public class MsgOtherCharInfo : MsgDialog
 			mainItem = (MainItem)vecItem.elementAt(k);
 			if (mainItem != null)
 			{
-				int xItem = MsgOtherCharInfo.mposEquip[(int)mainItem.idPaintEquip][0];
-				int yItem = MsgOtherCharInfo.mposEquip[(int)mainItem.idPaintEquip][1];
+				int xItem = MsgOtherCharInfo.mposEquip[mainItem.idPaintEquip][0];
+				int yItem = MsgOtherCharInfo.mposEquip[mainItem.idPaintEquip][1];
 				mainItem.paint(g, xItem, yItem, this.wItem, true, true);
 			}
 		}
