@@ -357,9 +357,9 @@ public class MsgOtherCharInfo : MsgDialog
 				AvMain.fraHPMon.drawFrame(0, xBar, yBar, 0, 0, g);
 			}
 			GameCanvas.resetTrans(g);
-			mFont.pixel_white.drawString(g, this.objCur.hp + "/" + this.objCur.maxHp, this.xDia + this.wDia - 2, this.yDia + 10, 1);
+			mFont.pixel_white.drawString(g, this.objCur.hp + "/" + this.objCur.maxHp, this.xDia + this.wDia - 2, this.yDia + 10, mFont.RIGHT);
 		}
-		mFont.pixel_white.drawString(g, Lang.Lv + "." + this.objCur.Lv, this.xDia + this.wDia - 2, this.yDia + 20, 1);
+		mFont.pixel_white.drawString(g, Lang.Lv + "." + this.objCur.Lv, this.xDia + this.wDia - 2, this.yDia + 20, mFont.RIGHT);
 	}
 
 	/// <summary>
