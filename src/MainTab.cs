@@ -100,8 +100,8 @@ public class MainTab : AvMain {
         hInfo = hPaintInTab;
         // With the side info pane, the grid shifts left by half the pane width so grid and pane
         // together stay centred.
-        int n3 = this.isPaint_Tab_InfoItem ? (wInfo / 2) : 0;
-        xPaintInTab = MotherCanvas.hw - wPaintInTab / 2 - n3 + 2;
+        int xShift = this.isPaint_Tab_InfoItem ? (wInfo / 2) : 0;
+        xPaintInTab = MotherCanvas.hw - wPaintInTab / 2 - xShift + 2;
         yPaintInTab = MotherCanvas.hh - hPaintInTab / 2 + hTabName / 2;
         // Keeps the content area from starting at or above the top edge on short screens.
         if (yPaintInTab <= 0) {
@@ -458,12 +458,12 @@ public class MainTab : AvMain {
         g.fillRect(x + 1, y + 1, w - 2, h - 2);
         // Edge tile count rounds up, and the last tile is aligned to the far end so a partial
         // remainder overlaps the previous tile instead of leaving a gap.
-        int num = ws / w2;
+        int nTileW = ws / w2;
         if (ws % w2 > 0) {
-            ++num;
+            ++nTileW;
         }
-        for (int n = 0; n < num; ++n) {
-            if (n < num - 1) {
+        for (int n = 0; n < nTileW; ++n) {
+            if (n < nTileW - 1) {
                 g.drawRegion(AvMain.imgTab[18], 0, 0, w2, h2, 0, x + w2 + n * w2, y, 0);
                 g.drawRegion(AvMain.imgTab[18], 0, 3 * h2, w2, h2, 0, x + w2 + n * w2, y + h - h2, 0);
             }
@@ -472,12 +472,12 @@ public class MainTab : AvMain {
                 g.drawRegion(AvMain.imgTab[18], 0, 3 * h2, w2, h2, 0, x + ws, y + h - h2, 0);
             }
         }
-        int num2 = hs / h2;
+        int nTileH = hs / h2;
         if (hs % h2 > 0) {
-            ++num2;
+            ++nTileH;
         }
-        for (int m = 0; m < num2; ++m) {
-            if (m < num2 - 1) {
+        for (int m = 0; m < nTileH; ++m) {
+            if (m < nTileH - 1) {
                 // Side tiles step by w2 even though tiles are h2 tall; this only lines up when the
                 // tiles are square.
                 g.drawRegion(AvMain.imgTab[18], 0, h2, w2, h2, 0, x, y + h2 + m * w2, 0);
