@@ -71,8 +71,7 @@ public class MainTab : AvMain {
         if (MotherCanvas.h - GameCanvas.hMin > 45) {
             // One extra item row per 20 pixels of spare height, capped at 8 rows below. Example:
             // 105 spare pixels gives 4 + 5 = 9, clamped to 8.
-            int n = (MotherCanvas.h - GameCanvas.hMin) / 20;
-            numhItemBox = (sbyte)(4 + n);
+            numhItemBox = (sbyte)(4 + (MotherCanvas.h - GameCanvas.hMin) / 20);
         } else {
             numhItemBox = 4;
         }
@@ -89,8 +88,7 @@ public class MainTab : AvMain {
         hPaintInTab = (numhItemBox + 1) * w2Box + numhItemBox * mImage.getImageWidth(AvMain.imgTab[4].image);
         hTabName = mImage.getImageHeight(AvMain.imgTab[10].image) + mImage.getImageHeight(AvMain.imgTab[3].image);
         if (!GameCanvas.isSmallScreen) {
-            int n2 = MotherCanvas.w - GameCanvas.wMin - 20;
-            wInfo = 85 + n2;
+            wInfo = 85 + (MotherCanvas.w - GameCanvas.wMin - 20);
             if (wInfo > wPaintInTab) {
                 wInfo = wPaintInTab;
             }
@@ -175,8 +173,7 @@ public class MainTab : AvMain {
     public void setListTabInfo(int h, int hlech) {
         // Scroll limit for the info list is the content height plus hlech text lines and a 5-pixel
         // margin, minus the visible grid height.
-        int h2 = h + hlech * GameCanvas.hText + 5 - MainTab.hPaintInTab;
-        this.list_Info.setMaxCamera(h2);
+        this.list_Info.setMaxCamera(h + hlech * GameCanvas.hText + 5 - MainTab.hPaintInTab);
         this.list_Info.resetList();
     }
     public override void keypress(int keyCode) {
@@ -388,8 +385,7 @@ public class MainTab : AvMain {
             AvMain.paint_MainTab(g, x, y, w, h, 1, MainTab.numhItemBox, MainTab.wItemCur + MainTab.w2Box, true);
         }
         if (questCur == null || GameCanvas.currentScreen.getCurTypetab(0)) {
-            string info = Lang.mInfoTab[2];
-            string[] infos = mFont.tahoma_7b_white.splitFontArray(info, w - 4);
+            string[] infos = mFont.tahoma_7b_white.splitFontArray(Lang.mInfoTab[2], w - 4);
             for (int k = 0; k < infos.Length; ++k) {
                 mFont.tahoma_7b_white.drawString(g, infos[k], x + 4, y + 4 + k * mFont.tahoma_7b_white.getHeight(), 0);
             }
