@@ -393,7 +393,7 @@ public class MainTab : AvMain {
         }
         g.setClip(x, y, w, h);
         if (questCur.typeMainSub == 1) {
-            g.drawRegion(AvMain.imgMain_Corner, 0, 0, AvMain.imgMain_Corner.getWidth(), AvMain.imgMain_Corner.getHeight(), 1, (float)(x + w - AvMain.imgMain_Corner.getWidth()), (float)(y + 1), 0);
+            g.drawRegion(AvMain.imgMain_Corner, 0, 0, AvMain.imgMain_Corner.getWidth(), AvMain.imgMain_Corner.getHeight(), 1, x + w - AvMain.imgMain_Corner.getWidth(), y + 1, 0);
         }
         else {
             AvMain.fraCorner.drawFrame(questCur.setColorIcon(), x + w - AvMain.fraCorner.frameWidth, y + 1, 1, g);
