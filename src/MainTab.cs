@@ -71,8 +71,7 @@ public class MainTab : AvMain {
         if (MotherCanvas.h - GameCanvas.hMin > 45) {
             // One extra item row per 20 pixels of spare height, capped at 8 rows below. Example:
             // 105 spare pixels gives 4 + 5 = 9, clamped to 8.
-            int n = (MotherCanvas.h - GameCanvas.hMin) / 20;
-            numhItemBox = (sbyte)(4 + n);
+            numhItemBox = (sbyte)(4 + (MotherCanvas.h - GameCanvas.hMin) / 20);
         } else {
             numhItemBox = 4;
         }
@@ -89,8 +88,7 @@ public class MainTab : AvMain {
         hPaintInTab = (numhItemBox + 1) * w2Box + numhItemBox * mImage.getImageWidth(AvMain.imgTab[4].image);
         hTabName = mImage.getImageHeight(AvMain.imgTab[10].image) + mImage.getImageHeight(AvMain.imgTab[3].image);
         if (!GameCanvas.isSmallScreen) {
-            int n2 = MotherCanvas.w - GameCanvas.wMin - 20;
-            wInfo = 85 + n2;
+            wInfo = 85 + (MotherCanvas.w - GameCanvas.wMin - 20);
             if (wInfo > wPaintInTab) {
                 wInfo = wPaintInTab;
             }
@@ -100,8 +98,8 @@ public class MainTab : AvMain {
         hInfo = hPaintInTab;
         // With the side info pane, the grid shifts left by half the pane width so grid and pane
         // together stay centred.
-        int n3 = this.isPaint_Tab_InfoItem ? (wInfo / 2) : 0;
-        xPaintInTab = MotherCanvas.hw - wPaintInTab / 2 - n3 + 2;
+        int xShift = this.isPaint_Tab_InfoItem ? (wInfo / 2) : 0;
+        xPaintInTab = MotherCanvas.hw - wPaintInTab / 2 - xShift + 2;
         yPaintInTab = MotherCanvas.hh - hPaintInTab / 2 + hTabName / 2;
         // Keeps the content area from starting at or above the top edge on short screens.
         if (yPaintInTab <= 0) {
@@ -175,8 +173,7 @@ public class MainTab : AvMain {
     public void setListTabInfo(int h, int hlech) {
         // Scroll limit for the info list is the content height plus hlech text lines and a 5-pixel
         // margin, minus the visible grid height.
-        int h2 = h + hlech * GameCanvas.hText + 5 - MainTab.hPaintInTab;
-        this.list_Info.setMaxCamera(h2);
+        this.list_Info.setMaxCamera(h + hlech * GameCanvas.hText + 5 - MainTab.hPaintInTab);
         this.list_Info.resetList();
     }
     public override void keypress(int keyCode) {
@@ -388,8 +385,7 @@ public class MainTab : AvMain {
             AvMain.paint_MainTab(g, x, y, w, h, 1, MainTab.numhItemBox, MainTab.wItemCur + MainTab.w2Box, true);
         }
         if (questCur == null || GameCanvas.currentScreen.getCurTypetab(0)) {
-            string info = Lang.mInfoTab[2];
-            string[] infos = mFont.tahoma_7b_white.splitFontArray(info, w - 4);
+            string[] infos = mFont.tahoma_7b_white.splitFontArray(Lang.mInfoTab[2], w - 4);
             for (int k = 0; k < infos.Length; ++k) {
                 mFont.tahoma_7b_white.drawString(g, infos[k], x + 4, y + 4 + k * mFont.tahoma_7b_white.getHeight(), 0);
             }
@@ -397,7 +393,7 @@ public class MainTab : AvMain {
         }
         g.setClip(x, y, w, h);
         if (questCur.typeMainSub == 1) {
-            g.drawRegion(AvMain.imgMain_Corner, 0, 0, AvMain.imgMain_Corner.getWidth(), AvMain.imgMain_Corner.getHeight(), 1, (float)(x + w - AvMain.imgMain_Corner.getWidth()), (float)(y + 1), 0);
+            g.drawRegion(AvMain.imgMain_Corner, 0, 0, AvMain.imgMain_Corner.getWidth(), AvMain.imgMain_Corner.getHeight(), 1, x + w - AvMain.imgMain_Corner.getWidth(), y + 1, 0);
         }
         else {
             AvMain.fraCorner.drawFrame(questCur.setColorIcon(), x + w - AvMain.fraCorner.frameWidth, y + 1, 1, g);
@@ -458,12 +454,12 @@ public class MainTab : AvMain {
         g.fillRect(x + 1, y + 1, w - 2, h - 2);
         // Edge tile count rounds up, and the last tile is aligned to the far end so a partial
         // remainder overlaps the previous tile instead of leaving a gap.
-        int num = ws / w2;
+        int nTileW = ws / w2;
         if (ws % w2 > 0) {
-            ++num;
+            ++nTileW;
         }
-        for (int n = 0; n < num; ++n) {
-            if (n < num - 1) {
+        for (int n = 0; n < nTileW; ++n) {
+            if (n < nTileW - 1) {
                 g.drawRegion(AvMain.imgTab[18], 0, 0, w2, h2, 0, x + w2 + n * w2, y, 0);
                 g.drawRegion(AvMain.imgTab[18], 0, 3 * h2, w2, h2, 0, x + w2 + n * w2, y + h - h2, 0);
             }
@@ -472,12 +468,12 @@ public class MainTab : AvMain {
                 g.drawRegion(AvMain.imgTab[18], 0, 3 * h2, w2, h2, 0, x + ws, y + h - h2, 0);
             }
         }
-        int num2 = hs / h2;
+        int nTileH = hs / h2;
         if (hs % h2 > 0) {
-            ++num2;
+            ++nTileH;
         }
-        for (int m = 0; m < num2; ++m) {
-            if (m < num2 - 1) {
+        for (int m = 0; m < nTileH; ++m) {
+            if (m < nTileH - 1) {
                 // Side tiles step by w2 even though tiles are h2 tall; this only lines up when the
                 // tiles are square.
                 g.drawRegion(AvMain.imgTab[18], 0, h2, w2, h2, 0, x, y + h2 + m * w2, 0);
